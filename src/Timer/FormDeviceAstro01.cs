@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Timer
+{
+public partial class FormDeviceAstro01 : Form
+{
+    private DeviceAstro01 device;
+
+    private ToolStripStatusLabel programCountToolStripStatusLabel;
+
+    private List<ProgramAstro01> lstNewProgramRows;
+    /// <summary>
+    /// progSetNow false stops RowsAdded from numbering and listing rows during reloads; deletingRow
+    /// skips those handlers mid-removal.
+    /// </summary>
+    private bool deletingRow, progSetNow;
+    /// <summary>
+    /// Kept in program-number order; deleteProgramInfo decrements the Cells[0] number of every row
+    /// after the removed one.
+    /// </summary>
+    private List<DataGridViewRow> lstProgramRows;
+    private int onStatusID, onRelayID, offStatusID, offRelayID;
+
+    private Dictionary<string, int> chart1Xon;
+    private Dictionary<string, int> chart1Xoff;
+
+    private bool programModified;
+
+    private ProgramType curTab;
+
+    private int curRowIndex;
+
+    private delegate void DelegateUpdateStatus();
+
+    private DelegateUpdateStatus updateDataGridTimeDelegate, updateDataGridAstroDelegate, updateDataGridTempDelegate;
+
+    public FormDeviceAstro01()
+    {
+        //
+        // The InitializeComponent() call is required for Windows Forms designer support.
+        //
+        this.InitializeComponent();
+
+        #region Language 初始化
+        this.updateLanguage();
+        #endregion
+    }
+
+    /// <summary>
+    /// Used by importProgram: any type not allowed here throws, and importProgram reports that as a
+    /// failed import.
+    /// </summary>
+    private sealed class ProgramBinder : System.Runtime.Serialization.SerializationBinder
+    {
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type type = Type.GetType(typeName + ", " + assemblyName, false);
+            if (type != null && IsAllowed(type))
+            {
+                return type;
+            }
+            throw new System.Runtime.Serialization.SerializationException(typeName);
+        }
+
+        /// <summary>
+        /// Arrays and List&lt;T&gt; are allowed only when their element type is, checked
+        /// recursively; otherwise only primitives, enums, string, DateTime, decimal and
+        /// ProgramAstro01 pass.
+        /// </summary>
+        private static bool IsAllowed(Type type)
+        {
+            if (type.IsArray)
+            {
+                return IsAllowed(type.GetElementType());
+            }
+            if (type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(DateTime) || type == typeof(decimal))
+            {
+                return true;
+            }
+            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+            {
+                return IsAllowed(type.GetGenericArguments()[0]);
+            }
+            return type == typeof(ProgramAstro01);
+        }
+    }
+}
+}
