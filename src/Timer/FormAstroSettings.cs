@@ -97,7 +97,7 @@ namespace Timer
             // Load Documents.
             DocLocation = new DocumentLocation();
 
-            CountriesList = DocLocation.GetCountriesList();
+            CountriesList = DocLocation.LoadCountries();
 
             // Initialize Controls.
             InitCountryList();
@@ -938,7 +938,7 @@ namespace Timer
             }
 
             // Get Data.
-            List<Country2> countriesList = (new DocumentLocation()).GetCountriesList();
+            List<Country2> countriesList = (new DocumentLocation()).LoadCountries();
 
             int Latitude_ = device.GetTable()[33];
             int LatitudeMin = device.GetTable()[34];

@@ -36,16 +36,60 @@ public partial class FormDeviceAstro01 : Form
 
     private DelegateUpdateStatus updateDataGridTimeDelegate, updateDataGridAstroDelegate, updateDataGridTempDelegate;
 
-    public FormDeviceAstro01()
+    public FormDeviceAstro01(DeviceAstro01 device)
     {
+        this.device = device;
+        this.lstProgramRows = new List<DataGridViewRow>();
+        this.lstNewProgramRows = new List<ProgramAstro01>();
+        this.chart1Xon = new Dictionary<string, int>();
+        this.chart1Xoff = new Dictionary<string, int>();
+        this.updateDataGridTimeDelegate = new DelegateUpdateStatus(this.updateDataGridTime);
+        this.updateDataGridAstroDelegate = new DelegateUpdateStatus(this.updateDataGridAstro);
+        this.updateDataGridTempDelegate = new DelegateUpdateStatus(this.updateDataGridTemp);
+        // The chart's Y-axis labels sit at these values.
+        this.onRelayID = 20;
+        this.onStatusID = 30;
+        this.offRelayID = 40;
+        this.offStatusID = 50;
         //
         // The InitializeComponent() call is required for Windows Forms designer support.
         //
         this.InitializeComponent();
+        this.programCountToolStripStatusLabel = new ToolStripStatusLabel();
+        StatusStrip statusStrip = new StatusStrip();
+        statusStrip.Items.Add(this.programCountToolStripStatusLabel);
+        this.Controls.Add(statusStrip);
 
         #region Language 初始化
         this.updateLanguage();
         #endregion
+
+        this.initChart();
+        this.progSetNow = true;
+    }
+
+    /// <summary>
+    /// The program-enable check box.
+    /// </summary>
+    public CheckBox this_vue_Checked
+    {
+        get { return this.checkBoxSchedulePlan; }
+    }
+
+    /// <summary>
+    /// The devices this form edits.
+    /// </summary>
+    public List<DeviceAstro01> GetDevices()
+    {
+        return new List<DeviceAstro01> { this.device };
+    }
+
+    /// <summary>
+    /// Redraws the run-time chart.
+    /// </summary>
+    public void patternScreen()
+    {
+        this.setProgram();
     }
 
     /// <summary>

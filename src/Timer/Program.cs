@@ -1,0 +1,18 @@
+using System;
+using System.Windows.Forms;
+
+namespace Timer
+{
+	static class Program
+	{
+		[STAThread]
+		static void Main()
+		{
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			SettingFile.nn();
+			Settings.ApplyLanguage();
+			Application.Run(new MDIParent());
+		}
+	}
+}
