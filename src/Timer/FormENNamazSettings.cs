@@ -46,6 +46,28 @@ namespace Timer
 
 		private DeviceAstro01 _device;
 
+		public FormENNamazSettings(DeviceAstro01 device)
+		{
+			InitializeComponent();
+			_device = device;
+			ApplyLanguage();
+			this.KeyPreview = true;
+
+			// Shows the device's state, so that OK keeps what the user does not change.
+			checkBoxEnable.Checked = (_device.GetFlags()[3] & 0x20) != 0;
+			RadioButton[] methods = { radioButtonMethod0, radioButtonMethod1, radioButtonMethod2, radioButtonMethod3, radioButtonMethod4, radioButtonMethod5, radioButtonCustom };
+			byte method = _device.GetParameters()[42];
+			if (method < methods.Length)
+			{
+				methods[method].Checked = true;
+			}
+			if (radioButtonCustom.Checked)
+			{
+				numericFajr.Value = _device.GetParameters()[43];
+				numericIsha.Value = _device.GetParameters()[44];
+			}
+		}
+
 		private void InitializeComponent()
 		{
 			this.splitContainerMain = new SplitContainer();

@@ -49,6 +49,7 @@ namespace Timer
 		public static Language abd() { return Instance(); }
 
 		public String getString(String str) { return GetText(str); }
+		public String TranslateEnglishKey(String str) { return GetText(str); }
 
 		public static Language Instance()
 		{
