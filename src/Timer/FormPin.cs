@@ -75,8 +75,8 @@ namespace Timer
 
 			this.Text =					lang.getString("pinTitle");
 			this.labelPin.Text =		lang.getString("pinLabel");
-			this.buttonOK.Text =		lang.getString("ok");
-			this.buttonCancel.Text =	lang.getString("cancel");
+			this.buttonOK.Text =		lang.getString(Strings.OK);
+			this.buttonCancel.Text =	lang.getString(Strings.CANCEL);
 		}
 
 		/// <summary>

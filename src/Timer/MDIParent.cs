@@ -58,8 +58,8 @@ namespace Timer
 			this.menuImport.Text = language.getString("menuImport");
 			this.menuSettings.Text = language.getString("menuSettings");
 			this.menuSummary.Text = language.getString("sumary_caption");
-			this.menuDevice.Text = language.getString("menuDevice");
-			this.menuAstro.Text = language.getString("menuAstro");
+			this.menuDevice.Text = language.getString(Strings.AS01CONFIG_TITLE);
+			this.menuAstro.Text = language.getString("titleFormAstro");
 			this.menuPrayer.Text = language.getString("menuPrayer");
 			this.menuPCSoftware.Text = language.getString("menuPCSoftware");
 			this.formDevice.updateLanguage();
