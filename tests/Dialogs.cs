@@ -1,0 +1,45 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Timer.Tests
+{
+	/// <summary>
+	/// Answers the modal dialogs (message boxes, the PIN dialog) that open while an action runs:
+	/// a timer on the UI thread hands each new one to answer, which must close it. Returns them.
+	/// </summary>
+	static class Dialogs
+	{
+		public static List<Form> Answer(Action action, Action<Form> answer)
+		{
+			List<Form> seen = new List<Form>();
+			using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
+			{
+				timer.Interval = 50;
+				timer.Tick += delegate
+				{
+					foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+					{
+						if (form.Modal && !seen.Contains(form))
+						{
+							seen.Add(form);
+							answer(form);
+						}
+					}
+				};
+				timer.Start();
+				action();
+			}
+			return seen;
+		}
+
+		/// <summary>
+		/// Runs the action, closing every dialog it opens.
+		/// </summary>
+		public static List<Form> Close(Action action)
+		{
+			return Answer(action, form => form.Close());
+		}
+	}
+}

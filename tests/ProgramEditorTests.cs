@@ -1,0 +1,231 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using Xunit;
+
+namespace Timer.Tests
+{
+	/// <summary>
+	/// The program editor as the main window shows it: rows typed into the grids, the chart,
+	/// export and import, and writing to the timer stand-in.
+	/// </summary>
+	public class ProgramEditorTests : IDisposable
+	{
+		private readonly MDIParent main = new MDIParent();
+		private readonly FormDeviceAstro01 editor;
+		private readonly DeviceAstro01 device;
+
+		public ProgramEditorTests()
+		{
+			this.editor = (FormDeviceAstro01)this.main.MdiChildren.Single();
+			this.device = this.editor.GetDevices().Single();
+			this.editor.this_vue_Checked.Checked = true;
+			this.main.Show();
+		}
+
+		public void Dispose()
+		{
+			this.main.Dispose();
+		}
+
+		private T Get<T>(string name)
+		{
+			return (T)typeof(FormDeviceAstro01).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this.editor);
+		}
+
+		private void Call(string name, params object[] args)
+		{
+			typeof(FormDeviceAstro01).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.editor, args);
+		}
+
+		private static string Text(string key)
+		{
+			return Language.getInstance().getString(key);
+		}
+
+		/// <summary>
+		/// Types a row into a grid as a user does and ends the edit. For the time grid the
+		/// third value is the time text, else the mode, then the offset text.
+		/// </summary>
+		private DataGridViewRow Enter(string grid, object status, object relay, object third, string offset, params int[] days)
+		{
+			DataGridView view = this.Get<DataGridView>(grid);
+			DataGridViewRow row = view.Rows[view.Rows.Add()];
+			row.Cells[1].Value = status;
+			row.Cells[2].Value = relay;
+			row.Cells[3].Value = third;
+			int firstDay = grid == "dataGridViewTime" ? 4 : 5;
+			if (offset != null)
+				row.Cells[4].Value = offset;
+			foreach (int day in days)
+				row.Cells[firstDay + day].Value = true;
+			this.Call(grid + "_CellEndEdit", view, new DataGridViewCellEventArgs(3, row.Index));
+			return row;
+		}
+
+		private static string Note(DataGridViewRow row)
+		{
+			return (string)row.Cells[row.Cells.Count - 1].Value;
+		}
+
+		[Fact]
+		public void RowsGetNotesForMissingFieldsAndBadTimesAndAllDaysTicksTheRow()
+		{
+			Assert.Equal(Text("pleaseSetupStatus"), Note(this.Enter("dataGridViewTime", null, 0, "06:30:00", null, 0)));
+			Assert.Equal(Text("pleaseSetupHour"), Note(this.Enter("dataGridViewTime", 0, null, "06:30:00", null, 0)));
+			Assert.Equal(Text("timeTypeError"), Note(this.Enter("dataGridViewTime", 0, 0, "25:00:00", null, 0)));
+			Assert.Equal(Text("timeTypeError"), Note(this.Enter("dataGridViewTime", 0, 0, "06:30", null, 0)));
+			Assert.Equal(Text("pleaseSetupAstroMode"), Note(this.Enter("dataGridViewAstro", 0, 0, null, "10", 0)));
+			Assert.Equal(Text("offsetError"), Note(this.Enter("dataGridViewAstro", 0, 0, 0, "ten", 0)));
+			Assert.Equal(Text("timeIsTooLarge").Replace("#1", "1439"), Note(this.Enter("dataGridViewTemp", 0, 0, 4, "1440", 0)));
+			Assert.Equal(Text("pleaseSetupTempMode"), Note(this.Enter("dataGridViewTemp", 0, 0, null, "10", 0)));
+
+			DataGridViewRow row = this.Enter("dataGridViewAstro", 0, 1, 1, "-15");
+			Assert.Equal(Text("pleaseSetupDays"), Note(row));
+			this.Get<Button>("buttonSet").PerformClick();
+			Assert.All(Enumerable.Range(5, 7), i => Assert.True((bool)row.Cells[i].Value));
+			Assert.Equal("", Note(row));
+		}
+
+		[Fact]
+		public void RowDeletesFromTheContextMenuAndLaterRowsMoveUp()
+		{
+			this.Enter("dataGridViewTime", 0, 0, "06:30:00", null, 0);
+			DataGridViewRow astro = this.Enter("dataGridViewAstro", 0, 0, 0, "0", 0);
+			DataGridViewRow last = this.Enter("dataGridViewTime", 1, 0, "07:00:00", null, 0);
+			Assert.Equal(3, last.Cells[0].Value);
+
+			astro.Selected = true;
+			this.Get<ToolStripMenuItem>("TSMIdataGridViewDeleteAstro").PerformClick();
+
+			Assert.Equal(2, this.editor.ProgramRows.Count);
+			Assert.Equal(1, this.Get<DataGridView>("dataGridViewAstro").Rows.Count);
+			Assert.Equal(2, last.Cells[0].Value);
+		}
+
+		[Fact]
+		public void RowLimitWarnsAndStopsNewRows()
+		{
+			DataGridView time = this.Get<DataGridView>("dataGridViewTime");
+			for (int i = 0; i < MDIParent.getMaxProgramRows(); i++)
+				time.Rows.Add();
+			Form warning = Dialogs.Close(() => this.Call("forcedOnlyEndTo12", time, new DataGridViewCellEventArgs(0, 0))).Single();
+
+			Assert.Equal(Text("tip"), warning.Text);
+			Assert.False(time.AllowUserToAddRows);
+			Assert.False(this.Get<DataGridView>("dataGridViewTemp").AllowUserToAddRows);
+		}
+
+		[Fact]
+		public void DrawStepsAtTheEnteredTimesAndAtSunriseAndSunsetPlusOffset()
+		{
+			// Paris, 48°51' N 2°21' E, UTC+1, as Astro settings stores it.
+			byte[] data = this.device.GetDataFix();
+			data[33] = 48; data[34] = 51; data[35] = 2; data[36] = 21; data[38] = 0x11; data[39] = 1;
+			this.Get<DateTimePicker>("dateTimePicker1").Value = new DateTime(2027, 6, 21);
+			this.Enter("dataGridViewTime", 0, 0, "06:30:00", null, 0);
+			this.Enter("dataGridViewTime", 1, 0, "22:15:00", null, 0);
+			this.Enter("dataGridViewAstro", 0, 1, 0, "30", 0, 1, 2, 3, 4, 5, 6);
+			this.Enter("dataGridViewAstro", 1, 1, 1, "0", 0, 1, 2, 3, 4, 5, 6);
+
+			this.editor.setProgram();
+
+			Series[] series = this.Get<Chart>("chart1").Series.ToArray();
+			Func<int, int, int, double> at = (s, hour, minute) => series[s].Points.Single(p => p.AxisLabel == "Mon_" + hour.ToString("00") + "_" + minute.ToString("00") + "_00").YValues[0];
+			Assert.Equal(20, at(0, 6, 29));
+			Assert.Equal(30, at(0, 6, 30));
+			Assert.Equal(30, at(0, 22, 14));
+			Assert.Equal(20, at(0, 22, 15));
+
+			int rise = this.device.getSunHours()[0] * 60 + this.device.getSunMinutes()[0] + 30;
+			int set = this.device.getMoonHours()[0] * 60 + this.device.getMoonMinutes()[0];
+			Assert.Equal(40, at(1, (rise - 1) / 60, (rise - 1) % 60));
+			Assert.Equal(50, at(1, rise / 60, rise % 60));
+			Assert.Equal(50, at(1, (set - 1) / 60, (set - 1) % 60));
+			Assert.Equal(40, at(1, set / 60, set % 60));
+		}
+
+		[Fact]
+		public void SunTimesFollowThePlaceSignsAndTimeZone()
+		{
+			// Greenwich, 51°28' N 0°0', UTC: about 03:43 and 20:21 at midsummer.
+			byte[] data = this.device.GetDataFix();
+			data[33] = 51; data[34] = 28; data[38] = 0x11;
+			this.device.calculateAstroTimes(new DateTime(2027, 6, 23));
+			Assert.InRange(this.device.getSunHours()[0] * 60 + this.device.getSunMinutes()[0], 3 * 60 + 40, 3 * 60 + 46);
+			Assert.InRange(this.device.getMoonHours()[0] * 60 + this.device.getMoonMinutes()[0], 20 * 60 + 18, 20 * 60 + 24);
+
+			// Sydney, 33°52' S 151°13' E, UTC+10: about 07:00 and 16:54 at midwinter.
+			data[33] = 33; data[34] = 52; data[35] = 151; data[36] = 13; data[38] = 0x10; data[39] = 10;
+			this.device.calculateAstroTimes(new DateTime(2027, 6, 23));
+			Assert.InRange(this.device.getSunHours()[0] * 60 + this.device.getSunMinutes()[0], 6 * 60 + 57, 7 * 60 + 3);
+			Assert.InRange(this.device.getMoonHours()[0] * 60 + this.device.getMoonMinutes()[0], 16 * 60 + 51, 16 * 60 + 57);
+		}
+
+		[Fact]
+		public void ExportThenImportBringsTheRowsBackAndAForeignFileIsRefused()
+		{
+			string file = Path.GetTempFileName();
+			this.Enter("dataGridViewTime", 1, 1, "21:05:09", null, 2, 6);
+			this.Enter("dataGridViewAstro", 0, 1, 1, "-75", 0);
+			Assert.True(this.editor.exportProgram(file));
+
+			using (MDIParent other = new MDIParent())
+			{
+				FormDeviceAstro01 copy = (FormDeviceAstro01)other.MdiChildren.Single();
+				copy.importProgram(file);
+				Func<DataGridViewRow, string> cells = r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Take(r.Cells.Count - 1).Select(c => c.FormattedValue));
+				Assert.Equal(this.editor.ProgramRows.Select(cells), copy.ProgramRows.Select(cells));
+
+				File.WriteAllText(file, "not a program");
+				Form error = Dialogs.Close(() => copy.importProgram(file)).Single();
+				Assert.Equal(Text("isError"), error.Text);
+				Assert.Equal(2, copy.ProgramRows.Count);
+			}
+			File.Delete(file);
+		}
+
+		[Fact]
+		public void WriteAsksForTheDeviceCodeRefusesAWrongOneAndSendsAfterTheRightOne()
+		{
+			string file = Path.GetTempFileName();
+			File.Delete(file);
+			Environment.SetEnvironmentVariable("TIMER_DEVICE_FILE", file);
+			// Device code 1234, as Device settings writes it.
+			this.device.GetFlags()[2] |= 0x80;
+			this.device.GetDataFix()[30] = 0x04;
+			this.device.GetDataFix()[31] = 0xD2;
+			this.Enter("dataGridViewTime", 0, 0, "06:30:00", null, 0, 4);
+			try
+			{
+				foreach (string code in new[] { "4321", "1234" })
+				{
+					Dialogs.Answer(this.editor.writeProgram, form =>
+					{
+						if (form is FormPin)
+						{
+							form.Controls.OfType<TextBox>().Single().Text = code;
+							// Clicked later, so that the error box it may show is answered too.
+							form.BeginInvoke(new MethodInvoker(((Button)form.AcceptButton).PerformClick));
+						}
+						else
+							form.Close();
+					});
+					Assert.Equal(code == "1234", File.Exists(file));
+				}
+				string sent = File.ReadAllText(file);
+				Assert.Contains("command 01", sent);
+				Assert.Contains("program type 1 days 11 status 0 relay 0 astro 0 mode 0 offset 0 time 06:30:00", sent);
+				Assert.Equal(0x10, this.device.GetFlags()[3] & 0x10);
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("TIMER_DEVICE_FILE", null);
+				File.Delete(file);
+			}
+		}
+	}
+}
