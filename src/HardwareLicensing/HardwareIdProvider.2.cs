@@ -7,6 +7,7 @@ using System.Security.Principal;
 using System.Windows.Forms;
 using System.Threading;
 using System.ComponentModel;
+using LicenseBundle = HardwareLicensing.HardwareIdProvider.vfsy7Uui0N96g54wr0;
 
 namespace HardwareLicensing
 {

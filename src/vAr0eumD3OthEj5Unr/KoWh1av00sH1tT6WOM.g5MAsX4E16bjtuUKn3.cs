@@ -10,10 +10,11 @@ using System.IO;
 using System.Security.Cryptography.X509Certificates;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
+using TusGwQPYVSjIs6xc4Y = HardwareLicensing.HardwareIdProvider;
 
-namespace vAr0eumD3OthEj5Unr
+namespace HardwareLicensing
 {
-	internal partial class TusGwQPYVSjIs6xc4Y : LicenseProvider
+	internal partial class HardwareIdProvider : LicenseProvider
 	{
 		/// <summary>
 		/// Builds the dashed machine code. With updateStored true it first refreshes aho through
@@ -81,7 +82,7 @@ namespace vAr0eumD3OthEj5Unr
 				{
 					try
 					{
-						TusGwQPYVSjIs6xc4Y.aho = TusGwQPYVSjIs6xc4Y.alg();
+						TusGwQPYVSjIs6xc4Y.aho = TusGwQPYVSjIs6xc4Y.GetDeviceSerial();
 					}
 					catch
 					{
@@ -289,10 +290,10 @@ namespace vAr0eumD3OthEj5Unr
 				TusGwQPYVSjIs6xc4Y.ahs = true;
 				try
 				{
-					ManagementObjectCollection managementObjectCollection = TusGwQPYVSjIs6xc4Y.ald(KoWh1av00sH1tT6WOM.g5MAsX4E16bjtuUKn3.aen(21762));
+					ManagementObjectCollection managementObjectCollection = TusGwQPYVSjIs6xc4Y.GetWmiInstances(KoWh1av00sH1tT6WOM.g5MAsX4E16bjtuUKn3.aen(21762));
 					// The three properties are concatenated in a fixed order. Changing that order
 					// changes every derived code.
-					TusGwQPYVSjIs6xc4Y.ahr = TusGwQPYVSjIs6xc4Y.alc(managementObjectCollection, KoWh1av00sH1tT6WOM.g5MAsX4E16bjtuUKn3.aen(21796)) + TusGwQPYVSjIs6xc4Y.alc(managementObjectCollection, KoWh1av00sH1tT6WOM.g5MAsX4E16bjtuUKn3.aen(21814)) + TusGwQPYVSjIs6xc4Y.alc(managementObjectCollection, KoWh1av00sH1tT6WOM.g5MAsX4E16bjtuUKn3.aen(21842));
+					TusGwQPYVSjIs6xc4Y.ahr = TusGwQPYVSjIs6xc4Y.GetPropertyFromCollection(managementObjectCollection, KoWh1av00sH1tT6WOM.g5MAsX4E16bjtuUKn3.aen(21796)) + TusGwQPYVSjIs6xc4Y.GetPropertyFromCollection(managementObjectCollection, KoWh1av00sH1tT6WOM.g5MAsX4E16bjtuUKn3.aen(21814)) + TusGwQPYVSjIs6xc4Y.GetPropertyFromCollection(managementObjectCollection, KoWh1av00sH1tT6WOM.g5MAsX4E16bjtuUKn3.aen(21842));
 				}
 				catch
 				{
@@ -311,7 +312,7 @@ namespace vAr0eumD3OthEj5Unr
 			{
 				try
 				{
-					string text = TusGwQPYVSjIs6xc4Y.alk();
+					string text = TusGwQPYVSjIs6xc4Y.GetRawIdentifier();
 					if (text.Length == 0)
 					{
 						text = string.Empty;
