@@ -424,6 +424,151 @@ namespace HardwareLicensing
 		{
 		}
 
+		/// <summary>
+		/// The licence data this provider checks: a little-endian Int32 length N, N signature
+		/// bytes, then the signed bytes, as ValidateLicense reads it.
+		/// </summary>
+		internal byte[] LicenseData;
+
+		private static bool macAddressLoaded;
+
+		private static string cachedMacAddress = "";
+
+		private static bool baseBoardSerialLoaded;
+
+		private static string cachedBaseBoardSerial = "";
+
+		private static bool processorInfoLoaded;
+
+		private static string cachedProcessorInfo = "";
+
+		private static bool deviceSerialLoaded;
+
+		private static string cachedDeviceSerial = "";
+
+		private static bool mappedSerialLoaded;
+
+		private static string cachedMappedSerial = "";
+
+		private static bool volumeSerialLoaded;
+
+		private static string cachedVolumeSerial = "";
+
+		/// <summary>
+		/// Grants a licence only when ValidateLicense accepts LicenseData. Otherwise it answers as
+		/// a LicenseProvider does without a valid licence: a LicenseException when exceptions are
+		/// allowed, else null.
+		/// </summary>
+		public override License GetLicense(LicenseContext context, Type type, object instance, bool allowExceptions)
+		{
+			if (ProviderState.ValidateLicense(LicenseData))
+			{
+				return new DataLicense(Convert.ToBase64String(LicenseData));
+			}
+			if (allowExceptions)
+			{
+				throw new LicenseException(type, instance);
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// The licence GetLicense grants; its key is the checked data in Base64.
+		/// </summary>
+		private class DataLicense : License
+		{
+			private string key;
+
+			internal DataLicense(string key)
+			{
+				this.key = key;
+			}
+
+			public override string LicenseKey
+			{
+				get { return key; }
+			}
+
+			public override void Dispose()
+			{
+				key = null;
+			}
+		}
+
+		/// <summary>
+		/// The address of this machine's network adapter, read from System.Net.NetworkInformation
+		/// alone, for when the WMI query in GetMacAddress fails: the Ethernet adapter with IPv4 and
+		/// the lowest IPv4 index, its hex digits regrouped in pairs as GetMacAddress does. "" when
+		/// there is none.
+		/// </summary>
+		private static string GetFallbackMacAddress()
+		{
+			string text = "";
+			int num = int.MaxValue;
+			try
+			{
+				foreach (NetworkInterface networkInterface in NetworkInterface.GetAllNetworkInterfaces())
+				{
+					if ((networkInterface.NetworkInterfaceType != NetworkInterfaceType.Ethernet && networkInterface.NetworkInterfaceType != NetworkInterfaceType.FastEthernetFx && networkInterface.NetworkInterfaceType != NetworkInterfaceType.FastEthernetT) || !networkInterface.Supports(NetworkInterfaceComponent.IPv4))
+					{
+						continue;
+					}
+					string addr = networkInterface.GetPhysicalAddress().ToString();
+					IPv4InterfaceProperties iPv4Properties = networkInterface.GetIPProperties().GetIPv4Properties();
+					if (addr.Length > 0 && iPv4Properties != null && iPv4Properties.Index < num)
+					{
+						num = iPv4Properties.Index;
+						text = addr;
+					}
+				}
+			}
+			catch
+			{
+				text = "";
+			}
+			string text2 = "";
+			for (int num2 = 0; num2 < text.Length / 2; num2++)
+			{
+				if (num2 > 0)
+				{
+					text2 += StringLookup.GetString(11086);
+				}
+				text2 += text.Substring(num2 * 2, 2);
+			}
+			return text2;
+		}
+
+		/// <summary>
+		/// iphlpapi: fills the buffer with IP_ADAPTER_INFO records; 111 (ERROR_BUFFER_OVERFLOW)
+		/// reports the size needed in size.
+		/// </summary>
+		[DllImport("iphlpapi.dll")]
+		private static extern int GetAdaptersInfo(IntPtr adapterInfo, ref long size);
+
+		/// <summary>
+		/// The head of IP_ADAPTER_INFO up to the hardware address, which is all GetRawIdentifier
+		/// reads. The record is longer, so the first GetAdaptersInfo call reports 111 and the buffer
+		/// grows.
+		/// </summary>
+		[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
+		private struct AdapterInfo
+		{
+			internal IntPtr Next;
+
+			internal int ComboIndex;
+
+			[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+			internal string AdapterName;
+
+			[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 132)]
+			internal string Description;
+
+			internal uint AddressLength;
+
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
+			internal byte[] Address;
+		}
+
 		private static string GetMacAddress()
 		{
 			if (!macAddressLoaded)

@@ -17,6 +17,44 @@ namespace HardwareLicensing
 	internal partial class HardwareIdProvider : LicenseProvider
 	{
 		/// <summary>
+		/// agv prefixes the machine text when non-empty; ahe is a stored machine code; ahn holds the
+		/// code akh(true) built and aho the one aki built. ahp/ahr/aht cache the lookups of akx, aky
+		/// and akz, and ahq/ahs/ahu mark them done.
+		/// </summary>
+		internal static string agv = "";
+
+		internal static string ahe = "";
+
+		internal static string ahn = "";
+
+		internal static string aho = "";
+
+		private static string ahp = "";
+
+		private static bool ahq;
+
+		private static string ahr = "";
+
+		private static bool ahs;
+
+		private static string aht = "";
+
+		private static bool ahu;
+
+		/// <summary>
+		/// Turns the machine text into a Base64 SHA-1 digest of its UTF-16 bytes: always 28
+		/// characters, so the 16 bytes akh and aki format are there, and equal text gives an equal
+		/// code.
+		/// </summary>
+		internal static string akg(string text)
+		{
+			using (SHA1 sha = SHA1.Create())
+			{
+				return Convert.ToBase64String(sha.ComputeHash(Encoding.Unicode.GetBytes(text)));
+			}
+		}
+
+		/// <summary>
 		/// Builds the dashed machine code. With updateStored true it first refreshes aho through
 		/// aki, prefixes agv when it is non-empty, and stores the result in ahn. With false it
 		/// leaves shared state alone, so callers can preview the code.
@@ -355,5 +393,22 @@ namespace HardwareLicensing
 			}
 			return TusGwQPYVSjIs6xc4Y.aht;
 		}
+
+		// kernel32 file calls used on alternate streams. The handle is taken as a 32-bit value and
+		// 4294967295 (INVALID_HANDLE_VALUE) marks failure.
+		[DllImport("kernel32.dll", EntryPoint = "CreateFileW", CharSet = CharSet.Unicode, SetLastError = true)]
+		private static extern uint akr(string fileName, uint desiredAccess, uint shareMode, IntPtr securityAttributes, uint creationDisposition, uint flagsAndAttributes, IntPtr templateFile);
+
+		[DllImport("kernel32.dll", EntryPoint = "GetFileSize", SetLastError = true)]
+		private static extern uint akp(uint handle, IntPtr fileSizeHigh);
+
+		[DllImport("kernel32.dll", EntryPoint = "ReadFile", SetLastError = true)]
+		private static extern bool akq(uint handle, byte[] buffer, uint numberOfBytesToRead, ref uint numberOfBytesRead, IntPtr overlapped);
+
+		[DllImport("kernel32.dll", EntryPoint = "WriteFile", SetLastError = true)]
+		private static extern bool akt(uint handle, byte[] buffer, uint numberOfBytesToWrite, ref uint numberOfBytesWritten, IntPtr overlapped);
+
+		[DllImport("kernel32.dll", EntryPoint = "CloseHandle")]
+		private static extern bool aku(uint handle);
 	}
 }
