@@ -510,11 +510,11 @@ namespace Timer
             {
                 locValueChanging = true;
 
-                // Value.
-                latitude.Text = District.GetLatitude().ToString();
-                latitudeMinutes.Text = District.GetLatitudeMins().ToString();
-                longitude.Text = District.GetLongitude().ToString();
-                longitudeMinutes.Text = District.GetLongitudeMins().ToString();
+                // Value. Set as numbers: under Mono, NumericUpDown parses only every other Text set.
+                latitude.Value = District.GetLatitude();
+                latitudeMinutes.Value = District.GetLatitudeMins();
+                longitude.Value = District.GetLongitude();
+                longitudeMinutes.Value = District.GetLongitudeMins();
 
                 // Special case, Lhasa Tibet.
                 if( this.Country.Name == "Tibet" )
