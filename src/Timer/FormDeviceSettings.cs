@@ -1580,7 +1580,7 @@ namespace Timer
 			// maskedTextBoxOff
 			// 
 			this.maskedTextBoxOff.Location = new System.Drawing.Point(121, 42);
-			this.maskedTextBoxOff.Mask = "Contrast";
+			this.maskedTextBoxOff.Mask = "9999";
 			this.maskedTextBoxOff.Name = "maskedTextBoxOff";
 			this.maskedTextBoxOff.PasswordChar = '*';
 			this.maskedTextBoxOff.Size = new System.Drawing.Size(117, 20);
@@ -1590,7 +1590,7 @@ namespace Timer
 			// maskedTextBoxOn
 			// 
 			this.maskedTextBoxOn.Location = new System.Drawing.Point(121, 16);
-			this.maskedTextBoxOn.Mask = "Contrast";
+			this.maskedTextBoxOn.Mask = "9999";
 			this.maskedTextBoxOn.Name = "maskedTextBoxOn";
 			this.maskedTextBoxOn.PasswordChar = '*';
 			this.maskedTextBoxOn.Size = new System.Drawing.Size(117, 20);
