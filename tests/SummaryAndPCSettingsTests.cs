@@ -69,6 +69,29 @@ namespace Timer.Tests
 		}
 
 		[Fact]
+		public void ClosingTheSummaryOpenedFromTheMenuLeavesTheMainWindowUsable()
+		{
+			using (MDIParent main = new MDIParent())
+			{
+				main.Show();
+				System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+				timer.Tick += delegate
+				{
+					FormSummary summary = Application.OpenForms.OfType<FormSummary>().FirstOrDefault();
+					if (summary != null && summary.Visible)
+					{
+						timer.Stop();
+						Invoke(summary, "BtCancel_Click");
+					}
+				};
+				timer.Start();
+				((ToolStripMenuItem)Field(main, "menuSummary")).PerformClick();
+				Assert.True(main.Enabled);
+				Assert.True(main.MdiChildren.Single().Enabled);
+			}
+		}
+
+		[Fact]
 		public void PCSettingsOkSavesAndAppliesTheLanguageWhileCancelAndEscapeChangeNothing()
 		{
 			string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Timer.settings");
