@@ -81,9 +81,20 @@ namespace Timer
 				this.formDevice.importProgram(dialog.FileName);
 		}
 
+		/// <summary>
+		/// The dialogs close by disposing themselves; under Mono that leaves their owner
+		/// disabled, so it is enabled again here.
+		/// </summary>
+		private void showDialog(Form dialog)
+		{
+			dialog.ShowDialog(this);
+			this.Enabled = true;
+			this.formDevice.Enabled = true;
+		}
+
 		private void menuPCSoftware_Click(object sender, EventArgs e)
 		{
-			new FormSettingsPCSoftware().ShowDialog(this);
+			this.showDialog(new FormSettingsPCSoftware());
 			Settings.ApplyLanguage();
 			this.updateLanguage();
 		}
@@ -97,10 +108,10 @@ namespace Timer
 			this.menuExport = new ToolStripMenuItem(null, null, this.menuExport_Click);
 			this.menuImport = new ToolStripMenuItem(null, null, this.menuImport_Click);
 			this.menuSettings = new ToolStripMenuItem();
-			this.menuSummary = new ToolStripMenuItem(null, null, delegate { new FormSummary(this.formDevice, device).ShowDialog(this); });
-			this.menuDevice = new ToolStripMenuItem(null, null, delegate { new FormDeviceSettings(device).ShowDialog(this); });
-			this.menuAstro = new ToolStripMenuItem(null, null, delegate { new FormAstroSettings(device).ShowDialog(this); });
-			this.menuPrayer = new ToolStripMenuItem(null, null, delegate { new FormENNamazSettings(device).ShowDialog(this); });
+			this.menuSummary = new ToolStripMenuItem(null, null, delegate { this.showDialog(new FormSummary(this.formDevice, device)); });
+			this.menuDevice = new ToolStripMenuItem(null, null, delegate { this.showDialog(new FormDeviceSettings(device)); });
+			this.menuAstro = new ToolStripMenuItem(null, null, delegate { this.showDialog(new FormAstroSettings(device)); });
+			this.menuPrayer = new ToolStripMenuItem(null, null, delegate { this.showDialog(new FormENNamazSettings(device)); });
 			this.menuPCSoftware = new ToolStripMenuItem(null, null, this.menuPCSoftware_Click);
 			this.menuProgram.DropDownItems.AddRange(new ToolStripItem[] { this.menuDraw, this.menuWrite, this.menuExport, this.menuImport });
 			this.menuSettings.DropDownItems.AddRange(new ToolStripItem[] { this.menuSummary, this.menuDevice, this.menuAstro, this.menuPrayer, this.menuPCSoftware });
