@@ -15,22 +15,22 @@ namespace Timer.Tests
 			device.GetFlags()[3] = 0x20; // prayer-time bit, not this dialog's
 			FormDeviceSettings form = new FormDeviceSettings(device);
 			Set(form, "SetRadio", true);
-			Field<ComboBox>(form, "combo_radio_operation").SelectedIndex = 1;
+			Ui.Field<ComboBox>(form, "combo_radio_operation").SelectedIndex = 1;
 			SetCombos(form, 3, 1, 2, 8, 4, 5);
-			Field<DateTimePicker>(form, "dateTimePickerOnTime").Value = new DateTime(2020, 1, 1, 5, 30, 0);
-			Field<DateTimePicker>(form, "dateTimePickerOffTime").Value = new DateTime(2020, 1, 1, 21, 15, 0);
+			Ui.Field<DateTimePicker>(form, "dateTimePickerOnTime").Value = new DateTime(2020, 1, 1, 5, 30, 0);
+			Ui.Field<DateTimePicker>(form, "dateTimePickerOffTime").Value = new DateTime(2020, 1, 1, 21, 15, 0);
 			Set(form, "SetDateTime", true);
-			Field<DateTimePicker>(form, "dateTimePickerAstroDate").Value = new DateTime(2015, 7, 14, 10, 45, 0);
+			Ui.Field<DateTimePicker>(form, "dateTimePickerAstroDate").Value = new DateTime(2015, 7, 14, 10, 45, 0);
 			Set(form, "SetBeep", true);
 			SetPeriods(form, new DateTime(2020, 1, 2), new DateTime(2020, 3, 4), new DateTime(2021, 5, 6), new DateTime(2021, 7, 8));
 			Set(form, "SetLight", true);
-			Field<MaskedTextBox>(form, "maskedTextBoxOn").Text = "300";
-			Field<MaskedTextBox>(form, "maskedTextBoxOff").Text = "300";
+			Ui.Field<MaskedTextBox>(form, "maskedTextBoxOn").Text = "300";
+			Ui.Field<MaskedTextBox>(form, "maskedTextBoxOff").Text = "300";
 			Set(form, "SetFlash", true);
 			Set(form, "checkBoxFlashOn", true);
 			Set(form, "SetLCD", true);
-			Field<TrackBar>(form, "trackBarContrast").Value = 5;
-			Call(form, "onButtonOK", null, EventArgs.Empty);
+			Ui.Field<TrackBar>(form, "trackBarContrast").Value = 5;
+			Ui.Call(form, "onButtonOK", null, EventArgs.Empty);
 
 			Assert.True(form.IsDisposed);
 			Assert.Equal(new byte[] { 0x02 | 0x04 | 0x20 | 0x40 | 0x80, 0x03 | 0x0C | 0x20 | 0x80 }, device.GetFlags().Skip(2));
@@ -42,16 +42,16 @@ namespace Timer.Tests
 
 			using (FormDeviceSettings again = new FormDeviceSettings(device))
 			{
-				Assert.True(new[] { "SetRadio", "SetDateTime", "SetBeep", "BeepHour", "BeepAlarm", "SetLight", "SetFlash", "checkBoxFlashOn", "SetLCD" }.All(name => Field<CheckBox>(again, name).Checked));
-				Assert.False(Field<CheckBox>(again, "checkBoxFlashOff").Checked);
-				Assert.Equal(1, Field<ComboBox>(again, "combo_radio_operation").SelectedIndex);
-				Assert.Equal(new[] { 3, 1, 2, 8, 4, 5 }, new[] { "comboBoxOnMonth", "comboBoxOnWeek", "comboDateTimeOn", "comboBoxOffMonth", "comboBoxOffWeek", "comboDateTimeOff" }.Select(name => Field<ComboBox>(again, name).SelectedIndex));
-				Assert.Equal("05:30 21:15", Field<DateTimePicker>(again, "dateTimePickerOnTime").Value.ToString("HH:mm") + " " + Field<DateTimePicker>(again, "dateTimePickerOffTime").Value.ToString("HH:mm"));
-				Assert.Equal(new DateTime(2015, 7, 14, 10, 45, 0), Field<DateTimePicker>(again, "dateTimePickerAstroDate").Value);
-				Assert.Equal(new[] { new DateTime(2020, 1, 2), new DateTime(2020, 3, 4), new DateTime(2021, 5, 6), new DateTime(2021, 7, 8) }, new[] { "dateTimePickerStart", "dateTimePickerFinish", "dateTimePickerAstroStart", "dateTimePickerAstroFinish" }.Select(name => Field<DateTimePicker>(again, name).Value));
-				Assert.Equal("300", Field<MaskedTextBox>(again, "maskedTextBoxOn").Text);
-				Assert.Equal("300", Field<MaskedTextBox>(again, "maskedTextBoxOff").Text);
-				Assert.Equal(5, Field<TrackBar>(again, "trackBarContrast").Value);
+				Assert.True(new[] { "SetRadio", "SetDateTime", "SetBeep", "BeepHour", "BeepAlarm", "SetLight", "SetFlash", "checkBoxFlashOn", "SetLCD" }.All(name => Ui.Field<CheckBox>(again, name).Checked));
+				Assert.False(Ui.Field<CheckBox>(again, "checkBoxFlashOff").Checked);
+				Assert.Equal(1, Ui.Field<ComboBox>(again, "combo_radio_operation").SelectedIndex);
+				Assert.Equal(new[] { 3, 1, 2, 8, 4, 5 }, new[] { "comboBoxOnMonth", "comboBoxOnWeek", "comboDateTimeOn", "comboBoxOffMonth", "comboBoxOffWeek", "comboDateTimeOff" }.Select(name => Ui.Field<ComboBox>(again, name).SelectedIndex));
+				Assert.Equal("05:30 21:15", Ui.Field<DateTimePicker>(again, "dateTimePickerOnTime").Value.ToString("HH:mm") + " " + Ui.Field<DateTimePicker>(again, "dateTimePickerOffTime").Value.ToString("HH:mm"));
+				Assert.Equal(new DateTime(2015, 7, 14, 10, 45, 0), Ui.Field<DateTimePicker>(again, "dateTimePickerAstroDate").Value);
+				Assert.Equal(new[] { new DateTime(2020, 1, 2), new DateTime(2020, 3, 4), new DateTime(2021, 5, 6), new DateTime(2021, 7, 8) }, new[] { "dateTimePickerStart", "dateTimePickerFinish", "dateTimePickerAstroStart", "dateTimePickerAstroFinish" }.Select(name => Ui.Field<DateTimePicker>(again, name).Value));
+				Assert.Equal("300", Ui.Field<MaskedTextBox>(again, "maskedTextBoxOn").Text);
+				Assert.Equal("300", Ui.Field<MaskedTextBox>(again, "maskedTextBoxOff").Text);
+				Assert.Equal(5, Ui.Field<TrackBar>(again, "trackBarContrast").Value);
 			}
 		}
 
@@ -61,7 +61,7 @@ namespace Timer.Tests
 			// Different codes, an empty code, an hourly and an alarm beeper start after the finish.
 			Action<FormDeviceSettings>[] faults =
 			{
-				form => { Set(form, "SetLight", true); Field<MaskedTextBox>(form, "maskedTextBoxOn").Text = "300"; Field<MaskedTextBox>(form, "maskedTextBoxOff").Text = "301"; },
+				form => { Set(form, "SetLight", true); Ui.Field<MaskedTextBox>(form, "maskedTextBoxOn").Text = "300"; Ui.Field<MaskedTextBox>(form, "maskedTextBoxOff").Text = "301"; },
 				form => Set(form, "SetLight", true),
 				form => { Set(form, "SetBeep", true); SetPeriods(form, new DateTime(2020, 5, 2), new DateTime(2020, 5, 1), new DateTime(2020, 1, 1), new DateTime(2020, 1, 1)); },
 				form => { Set(form, "SetBeep", true); SetPeriods(form, new DateTime(2020, 1, 1), new DateTime(2020, 1, 1), new DateTime(2021, 1, 1), new DateTime(2020, 12, 31)); },
@@ -74,7 +74,7 @@ namespace Timer.Tests
 					Set(form, "SetDateTime", true);
 					Set(form, "SetLCD", true);
 					fault(form);
-					Assert.Equal(1, ClosingMessageBoxes(() => Call(form, "onButtonOK", null, EventArgs.Empty)));
+					Assert.Single(Ui.CloseDialogs(() => Ui.Call(form, "onButtonOK", null, EventArgs.Empty)));
 					Assert.False(form.IsDisposed);
 				}
 				Assert.True(device.GetFlags().Concat(device.GetDataFix()).All(b => b == 0));
@@ -92,26 +92,26 @@ namespace Timer.Tests
 			FormENNamazSettings form = new FormENNamazSettings(device);
 			Set(form, "checkBoxEnable", true);
 			Set(form, "radioButtonMethod3", true);
-			Call(form, "buttonOk_Click", null, EventArgs.Empty);
+			Ui.Call(form, "buttonOk_Click", null, EventArgs.Empty);
 			Assert.Equal(new byte[] { 0xAF, 3, 15, 16 }, new[] { device.GetFlags()[3] }.Concat(device.GetParameters().Skip(42).Take(3)));
 
 			form = new FormENNamazSettings(device);
 			Set(form, "radioButtonCustom", true);
-			Field<NumericUpDown>(form, "numericFajr").Value = 19;
-			Field<NumericUpDown>(form, "numericIsha").Value = 14;
-			Call(form, "buttonOk_Click", null, EventArgs.Empty);
+			Ui.Field<NumericUpDown>(form, "numericFajr").Value = 19;
+			Ui.Field<NumericUpDown>(form, "numericIsha").Value = 14;
+			Ui.Call(form, "buttonOk_Click", null, EventArgs.Empty);
 			Assert.Equal(new byte[] { 0xAF, 6, 19, 14 }, new[] { device.GetFlags()[3] }.Concat(device.GetParameters().Skip(42).Take(3)));
 
 			// Reopened, the dialog shows the custom angles; OK unchanged keeps them, unticked it
 			// clears only bit 0x20.
 			form = new FormENNamazSettings(device);
-			Assert.True(Field<RadioButton>(form, "radioButtonCustom").Checked);
-			Assert.Equal(19, Field<NumericUpDown>(form, "numericFajr").Value);
-			Call(form, "buttonOk_Click", null, EventArgs.Empty);
+			Assert.True(Ui.Field<RadioButton>(form, "radioButtonCustom").Checked);
+			Assert.Equal(19, Ui.Field<NumericUpDown>(form, "numericFajr").Value);
+			Ui.Call(form, "buttonOk_Click", null, EventArgs.Empty);
 			Assert.Equal(new byte[] { 0xAF, 6, 19, 14 }, new[] { device.GetFlags()[3] }.Concat(device.GetParameters().Skip(42).Take(3)));
 			form = new FormENNamazSettings(device);
 			Set(form, "checkBoxEnable", false);
-			Call(form, "buttonOk_Click", null, EventArgs.Empty);
+			Ui.Call(form, "buttonOk_Click", null, EventArgs.Empty);
 			Assert.Equal(new byte[] { 0x8F, 6, 19, 14 }, new[] { device.GetFlags()[3] }.Concat(device.GetParameters().Skip(42).Take(3)));
 		}
 
@@ -130,78 +130,41 @@ namespace Timer.Tests
 				if (escape)
 				{
 					Assert.True(settings.KeyPreview && prayer.KeyPreview);
-					Call(settings, "OnKeyPress", new KeyPressEventArgs((char)27));
-					Call(prayer, "OnKeyPress", new KeyPressEventArgs((char)27));
+					Ui.Call(settings, "OnKeyPress", new KeyPressEventArgs((char)27));
+					Ui.Call(prayer, "OnKeyPress", new KeyPressEventArgs((char)27));
 				}
 				else
 				{
-					Call(settings, "onButtonCancel", null, EventArgs.Empty);
-					Call(prayer, "buttonCancel_Click", null, EventArgs.Empty);
+					Ui.Call(settings, "onButtonCancel", null, EventArgs.Empty);
+					Ui.Call(prayer, "buttonCancel_Click", null, EventArgs.Empty);
 				}
 				Assert.True(settings.IsDisposed && prayer.IsDisposed);
 				Assert.True(device.GetFlags().Concat(device.GetDataFix()).All(b => b == 0));
 			}
 		}
 
-		/// <summary>
-		/// Runs the action and closes each message box it shows (they are modal); returns how
-		/// many it closed.
-		/// </summary>
-		private static int ClosingMessageBoxes(Action action)
-		{
-			int closed = 0;
-			using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
-			{
-				timer.Interval = 100;
-				timer.Tick += delegate
-				{
-					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-					{
-						box.Close();
-						closed++;
-					}
-				};
-				timer.Start();
-				action();
-			}
-			return closed;
-		}
-
 		private static void SetPeriods(Form form, DateTime start, DateTime finish, DateTime alarmStart, DateTime alarmFinish)
 		{
-			Field<DateTimePicker>(form, "dateTimePickerStart").Value = start;
-			Field<DateTimePicker>(form, "dateTimePickerFinish").Value = finish;
-			Field<DateTimePicker>(form, "dateTimePickerAstroStart").Value = alarmStart;
-			Field<DateTimePicker>(form, "dateTimePickerAstroFinish").Value = alarmFinish;
+			Ui.Field<DateTimePicker>(form, "dateTimePickerStart").Value = start;
+			Ui.Field<DateTimePicker>(form, "dateTimePickerFinish").Value = finish;
+			Ui.Field<DateTimePicker>(form, "dateTimePickerAstroStart").Value = alarmStart;
+			Ui.Field<DateTimePicker>(form, "dateTimePickerAstroFinish").Value = alarmFinish;
 		}
 
 		private static void SetCombos(Form form, params int[] indices)
 		{
 			string[] names = { "comboBoxOnMonth", "comboBoxOnWeek", "comboDateTimeOn", "comboBoxOffMonth", "comboBoxOffWeek", "comboDateTimeOff" };
 			for (int i = 0; i < names.Length; i++)
-				Field<ComboBox>(form, names[i]).SelectedIndex = indices[i];
+				Ui.Field<ComboBox>(form, names[i]).SelectedIndex = indices[i];
 		}
 
 		private static void Set(Form form, string name, bool value)
 		{
-			Control box = Field<Control>(form, name);
+			Control box = Ui.Field<Control>(form, name);
 			if (box is RadioButton)
 				((RadioButton)box).Checked = value;
 			else
 				((CheckBox)box).Checked = value;
-		}
-
-		private static T Field<T>(object form, string name)
-		{
-			return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-		}
-
-		private static void Call(object form, string name, params object[] args)
-		{
-			Type type = form.GetType();
-			while (type.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly) == null)
-				type = type.BaseType;
-			type.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).Invoke(form, args);
 		}
 	}
 }

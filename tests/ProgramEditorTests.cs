@@ -31,16 +31,6 @@ namespace Timer.Tests
 			this.main.Dispose();
 		}
 
-		private T Get<T>(string name)
-		{
-			return (T)typeof(FormDeviceAstro01).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this.editor);
-		}
-
-		private void Call(string name, params object[] args)
-		{
-			typeof(FormDeviceAstro01).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.editor, args);
-		}
-
 		private static string Text(string key)
 		{
 			return Language.getInstance().getString(key);
@@ -52,7 +42,7 @@ namespace Timer.Tests
 		/// </summary>
 		private DataGridViewRow Enter(string grid, object status, object relay, object third, string offset, params int[] days)
 		{
-			DataGridView view = this.Get<DataGridView>(grid);
+			DataGridView view = Ui.Field<DataGridView>(this.editor, grid);
 			DataGridViewRow row = view.Rows[view.Rows.Add()];
 			row.Cells[1].Value = status;
 			row.Cells[2].Value = relay;
@@ -62,7 +52,7 @@ namespace Timer.Tests
 				row.Cells[4].Value = offset;
 			foreach (int day in days)
 				row.Cells[firstDay + day].Value = true;
-			this.Call(grid + "_CellEndEdit", view, new DataGridViewCellEventArgs(3, row.Index));
+			Ui.Call(this.editor, grid + "_CellEndEdit", view, new DataGridViewCellEventArgs(3, row.Index));
 			return row;
 		}
 
@@ -85,7 +75,7 @@ namespace Timer.Tests
 
 			DataGridViewRow row = this.Enter("dataGridViewAstro", 0, 1, 1, "-15");
 			Assert.Equal(Text("pleaseSetupDays"), Note(row));
-			this.Get<Button>("buttonSet").PerformClick();
+			Ui.Field<Button>(this.editor, "buttonSet").PerformClick();
 			Assert.All(Enumerable.Range(5, 7), i => Assert.True((bool)row.Cells[i].Value));
 			Assert.Equal("", Note(row));
 		}
@@ -99,24 +89,24 @@ namespace Timer.Tests
 			Assert.Equal(3, last.Cells[0].Value);
 
 			astro.Selected = true;
-			this.Get<ToolStripMenuItem>("TSMIdataGridViewDeleteAstro").PerformClick();
+			Ui.Field<ToolStripMenuItem>(this.editor, "TSMIdataGridViewDeleteAstro").PerformClick();
 
 			Assert.Equal(2, this.editor.ProgramRows.Count);
-			Assert.Equal(1, this.Get<DataGridView>("dataGridViewAstro").Rows.Count);
+			Assert.Equal(1, Ui.Field<DataGridView>(this.editor, "dataGridViewAstro").Rows.Count);
 			Assert.Equal(2, last.Cells[0].Value);
 		}
 
 		[Fact]
 		public void RowLimitWarnsAndStopsNewRows()
 		{
-			DataGridView time = this.Get<DataGridView>("dataGridViewTime");
+			DataGridView time = Ui.Field<DataGridView>(this.editor, "dataGridViewTime");
 			for (int i = 0; i < MDIParent.getMaxProgramRows(); i++)
 				time.Rows.Add();
-			Form warning = Dialogs.Close(() => this.Call("forcedOnlyEndTo12", time, new DataGridViewCellEventArgs(0, 0))).Single();
+			Form warning = Ui.CloseDialogs(() => Ui.Call(this.editor, "forcedOnlyEndTo12", time, new DataGridViewCellEventArgs(0, 0))).Single();
 
 			Assert.Equal(Text("tip"), warning.Text);
 			Assert.False(time.AllowUserToAddRows);
-			Assert.False(this.Get<DataGridView>("dataGridViewTemp").AllowUserToAddRows);
+			Assert.False(Ui.Field<DataGridView>(this.editor, "dataGridViewTemp").AllowUserToAddRows);
 		}
 
 		[Fact]
@@ -125,7 +115,7 @@ namespace Timer.Tests
 			// Paris, 48°51' N 2°21' E, UTC+1, as Astro settings stores it.
 			byte[] data = this.device.GetDataFix();
 			data[33] = 48; data[34] = 51; data[35] = 2; data[36] = 21; data[38] = 0x11; data[39] = 1;
-			this.Get<DateTimePicker>("dateTimePicker1").Value = new DateTime(2027, 6, 21);
+			Ui.Field<DateTimePicker>(this.editor, "dateTimePicker1").Value = new DateTime(2027, 6, 21);
 			this.Enter("dataGridViewTime", 0, 0, "06:30:00", null, 0);
 			this.Enter("dataGridViewTime", 1, 0, "22:15:00", null, 0);
 			this.Enter("dataGridViewAstro", 0, 1, 0, "30", 0, 1, 2, 3, 4, 5, 6);
@@ -133,7 +123,7 @@ namespace Timer.Tests
 
 			this.editor.setProgram();
 
-			Series[] series = this.Get<Chart>("chart1").Series.ToArray();
+			Series[] series = Ui.Field<Chart>(this.editor, "chart1").Series.ToArray();
 			Func<int, int, int, double> at = (s, hour, minute) => series[s].Points.Single(p => p.AxisLabel == "Mon_" + hour.ToString("00") + "_" + minute.ToString("00") + "_00").YValues[0];
 			Assert.Equal(20, at(0, 6, 29));
 			Assert.Equal(30, at(0, 6, 30));
@@ -181,7 +171,7 @@ namespace Timer.Tests
 				Assert.Equal(this.editor.ProgramRows.Select(cells), copy.ProgramRows.Select(cells));
 
 				File.WriteAllText(file, "not a program");
-				Form error = Dialogs.Close(() => copy.importProgram(file)).Single();
+				Form error = Ui.CloseDialogs(() => copy.importProgram(file)).Single();
 				Assert.Equal(Text("isError"), error.Text);
 				Assert.Equal(2, copy.ProgramRows.Count);
 			}
@@ -203,7 +193,7 @@ namespace Timer.Tests
 			{
 				foreach (string code in new[] { "4321", "1234" })
 				{
-					Dialogs.Answer(this.editor.writeProgram, form =>
+					Ui.Answer(this.editor.writeProgram, form =>
 					{
 						if (form is FormPin)
 						{

@@ -38,11 +38,11 @@ namespace Timer.Tests
 					data[43] = 18;
 					data[44] = 17;
 					editor.this_vue_Checked.Checked = true;
-					Series on = ((Chart)Field(editor, "chart1")).Series[0];
+					Series on = Ui.Field<Chart>(editor, "chart1").Series[0];
 					string firstLabel = on.Points[0].AxisLabel;
 
 					FormSummary summary = new FormSummary(editor, device);
-					string text = ((TextBox)Field(summary, "textBoxview")).Text;
+					string text = Ui.Field<TextBox>(summary, "textBoxview").Text;
 					Language lg = Language.Instance();
 					Assert.Contains(new DateTime(2025, 12, 24, 18, 45, 0).ToString("dd/MM/yyyy HH:mm"), text);
 					Assert.Contains(new DateTime(2025, 6, 1).ToString("dd/MM/yyyy") + " - " + new DateTime(2025, 6, 30).ToString("dd/MM/yyyy"), text);
@@ -50,12 +50,12 @@ namespace Timer.Tests
 					Assert.Contains(lg.TranslateEnglishKey("Heartbeat_units") + ": 18", text);
 					Assert.Contains(lg.TranslateEnglishKey("Time_port_units") + ": 17", text);
 
-					Invoke(summary, "BtCancel_Click");
+					Ui.Call(summary, "BtCancel_Click", null, EventArgs.Empty);
 					Assert.True(summary.IsDisposed);
 					Assert.Equal(firstLabel, on.Points[0].AxisLabel);
 
 					summary = new FormSummary(editor, device);
-					Invoke(summary, "Accept_Click");
+					Ui.Call(summary, "Accept_Click", null, EventArgs.Empty);
 					Assert.True(summary.IsDisposed);
 					// The redrawn chart has a point for every minute of the week, labelled to the second.
 					Assert.Equal(7 * 24 * 60, on.Points.Count);
@@ -81,11 +81,11 @@ namespace Timer.Tests
 					if (summary != null && summary.Visible)
 					{
 						timer.Stop();
-						Invoke(summary, "BtCancel_Click");
+						Ui.Call(summary, "BtCancel_Click", null, EventArgs.Empty);
 					}
 				};
 				timer.Start();
-				((ToolStripMenuItem)Field(main, "menuSummary")).PerformClick();
+				Ui.Field<ToolStripMenuItem>(main, "menuSummary").PerformClick();
 				Assert.True(main.Enabled);
 				Assert.True(main.MdiChildren.Single().Enabled);
 			}
@@ -101,11 +101,11 @@ namespace Timer.Tests
 			try
 			{
 				FormSettingsPCSoftware form = new FormSettingsPCSoftware();
-				ComboBox combo = (ComboBox)Field(form, "comboLanguage");
+				ComboBox combo = Ui.Field<ComboBox>(form, "comboLanguage");
 				int other = 1 - combo.SelectedIndex;
 				string otherCulture = other == 0 ? Const.CultureEN : Const.CultureJP;
 				combo.SelectedIndex = other;
-				Invoke(form, "OnOkClick");
+				Ui.Call(form, "OnOkClick", null, EventArgs.Empty);
 				Assert.True(form.IsDisposed);
 				Assert.Equal("Language=" + other, File.ReadAllText(file).Trim());
 				Settings.ApplyLanguage();
@@ -121,8 +121,8 @@ namespace Timer.Tests
 				foreach (string close in new[] { "OnCloseClick", "OnFormKeyPress" })
 				{
 					form = new FormSettingsPCSoftware();
-					((ComboBox)Field(form, "comboLanguage")).SelectedIndex = 1 - other;
-					Invoke(form, close, null, close == "OnCloseClick" ? EventArgs.Empty : new KeyPressEventArgs((char)27));
+					Ui.Field<ComboBox>(form, "comboLanguage").SelectedIndex = 1 - other;
+					Ui.Call(form, close, null, close == "OnCloseClick" ? EventArgs.Empty : new KeyPressEventArgs((char)27));
 					Assert.True(form.IsDisposed);
 					Settings.ApplyLanguage();
 					Assert.Equal("Language=" + other, File.ReadAllText(file).Trim());
@@ -138,18 +138,6 @@ namespace Timer.Tests
 				Settings.Language = language;
 				typeof(Language).GetField("_culture", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Language.Instance(), culture);
 			}
-		}
-
-		private static object Field(object target, string name)
-		{
-			return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-		}
-
-		private static void Invoke(object target, string name, params object[] args)
-		{
-			if (args.Length == 0)
-				args = new object[] { null, EventArgs.Empty };
-			target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
 		}
 	}
 }

@@ -1,16 +1,28 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Timer.Tests
 {
 	/// <summary>
-	/// Answers the modal dialogs (message boxes, the PIN dialog) that open while an action runs:
+	/// Drives the forms as a user does: reads their private controls, calls their event
+	/// handlers, and answers the modal dialogs (message boxes, the PIN dialog) that open while an action runs:
 	/// a timer on the UI thread hands each new one to answer, which must close it. Returns them.
 	/// </summary>
-	static class Dialogs
+	static class Ui
 	{
+		public static T Field<T>(object form, string name)
+		{
+			return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		}
+
+		public static void Call(object form, string name, params object[] args)
+		{
+			form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+		}
+
 		public static List<Form> Answer(Action action, Action<Form> answer)
 		{
 			List<Form> seen = new List<Form>();
@@ -37,7 +49,7 @@ namespace Timer.Tests
 		/// <summary>
 		/// Runs the action, closing every dialog it opens.
 		/// </summary>
-		public static List<Form> Close(Action action)
+		public static List<Form> CloseDialogs(Action action)
 		{
 			return Answer(action, form => form.Close());
 		}
