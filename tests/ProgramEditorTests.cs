@@ -116,7 +116,8 @@ namespace Timer.Tests
 			byte[] data = this.device.GetDataFix();
 			data[33] = 48; data[34] = 51; data[35] = 2; data[36] = 21; data[38] = 0x11; data[39] = 1;
 			Ui.Field<DateTimePicker>(this.editor, "dateTimePicker1").Value = new DateTime(2027, 6, 21);
-			this.Enter("dataGridViewTime", 0, 0, "06:30:00", null, 0);
+			// A choice made in a drop-down cell under Mono is kept as its shown name.
+			this.Enter("dataGridViewTime", Text("on"), Text("astroSun"), "06:30:00", null, 0);
 			this.Enter("dataGridViewTime", 1, 0, "22:15:00", null, 0);
 			this.Enter("dataGridViewAstro", 0, 1, 0, "30", 0, 1, 2, 3, 4, 5, 6);
 			this.Enter("dataGridViewAstro", 1, 1, 1, "0", 0, 1, 2, 3, 4, 5, 6);

@@ -259,6 +259,7 @@ namespace Timer
         {
             this.curTab = ProgramType.TIME;
             this.curRowIndex = e.RowIndex;
+            this.takeEditedRow(this.dataGridViewTime.Rows[e.RowIndex]);
             this.checkTimeSettingOK(this.dataGridViewTime.Rows[e.RowIndex]);
         }
 
@@ -270,7 +271,7 @@ namespace Timer
 
             row.Cells[noteCode].Value = "";
 
-            int status = (row.Cells[1].Value == null) ? -1 : (int)row.Cells[1].Value;
+            int status = ProgramAstro01.CellId(row.Cells[1]);
 
             if (status == -1)
             {
@@ -278,7 +279,7 @@ namespace Timer
                 return false;
             }
 
-            int hour = (row.Cells[2].Value == null) ? -1 : (int)row.Cells[2].Value;
+            int hour = ProgramAstro01.CellId(row.Cells[2]);
 
             if (hour == -1)
             {
@@ -362,6 +363,7 @@ namespace Timer
         {
             this.curTab = ProgramType.ASTRO;
             this.curRowIndex = e.RowIndex;
+            this.takeEditedRow(this.dataGridViewAstro.Rows[e.RowIndex]);
             this.checkAstroSettingOK(this.dataGridViewAstro.Rows[e.RowIndex]);
         }
 
@@ -374,7 +376,7 @@ namespace Timer
 
             row.Cells[noteCode].Value = "";
 
-            int status = (row.Cells[1].Value == null) ? -1 : (int)row.Cells[1].Value;
+            int status = ProgramAstro01.CellId(row.Cells[1]);
 
             if (status == -1)
             {
@@ -382,7 +384,7 @@ namespace Timer
                 return false;
             }
 
-            int hour = (row.Cells[2].Value == null) ? -1 : (int)row.Cells[2].Value;
+            int hour = ProgramAstro01.CellId(row.Cells[2]);
 
             if (hour == -1)
             {
@@ -390,7 +392,7 @@ namespace Timer
                 return false;
             }
 
-            int val1 = (row.Cells[3].Value == null) ? -1 : (int)row.Cells[3].Value;
+            int val1 = ProgramAstro01.CellId(row.Cells[3]);
 
             if (val1 == -1)
             {
@@ -491,6 +493,7 @@ namespace Timer
         {
             this.curTab = ProgramType.TEMP;
             this.curRowIndex = e.RowIndex;
+            this.takeEditedRow(this.dataGridViewTemp.Rows[e.RowIndex]);
             this.checkTempSettingOK(this.dataGridViewTemp.Rows[e.RowIndex]);
         }
 
@@ -502,7 +505,7 @@ namespace Timer
 
             row.Cells[noteCode].Value = "";
 
-            int status = (row.Cells[1].Value == null) ? -1 : (int)row.Cells[1].Value;
+            int status = ProgramAstro01.CellId(row.Cells[1]);
 
             if (status == -1)
             {
@@ -510,7 +513,7 @@ namespace Timer
                 return false;
             }
 
-            int hour = (row.Cells[2].Value == null) ? -1 : (int)row.Cells[2].Value;
+            int hour = ProgramAstro01.CellId(row.Cells[2]);
 
             if (hour == -1)
             {
@@ -518,7 +521,7 @@ namespace Timer
                 return false;
             }
 
-            int val1 = (row.Cells[3].Value == null) ? -1 : (int)row.Cells[3].Value;
+            int val1 = ProgramAstro01.CellId(row.Cells[3]);
 
             if (val1 == -1)
             {

@@ -69,6 +69,20 @@ public partial class FormDeviceAstro01 : Form
     }
 
     /// <summary>
+    /// Under Mono a row typed into a grid's new-row line raises no RowsAdded; this lists and
+    /// numbers such a row as itemRowsChanged does.
+    /// </summary>
+    private void takeEditedRow(DataGridViewRow row)
+    {
+        if (!this.lstProgramRows.Contains(row))
+        {
+            row.Cells[0].Value = this.lstProgramRows.Count + 1;
+            this.lstProgramRows.Add(row);
+            this.updateProgramInfo();
+        }
+    }
+
+    /// <summary>
     /// The program-enable check box.
     /// </summary>
     public CheckBox this_vue_Checked

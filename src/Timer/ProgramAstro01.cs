@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 
 namespace Timer
@@ -29,8 +30,8 @@ namespace Timer
 		/// </summary>
 		public ProgramAstro01(DataGridViewRow row)
 		{
-			this.Status = (int)row.Cells[1].Value;
-			this.Relay = (int)row.Cells[2].Value;
+			this.Status = CellId(row.Cells[1]);
+			this.Relay = CellId(row.Cells[2]);
 			int firstDay = 5;
 			switch (row.DataGridView.Name)
 			{
@@ -44,11 +45,11 @@ namespace Timer
 					break;
 				case "dataGridViewAstro":
 					this.ProgramType = 0;
-					this.AstroMode = (int)row.Cells[3].Value;
+					this.AstroMode = CellId(row.Cells[3]);
 					break;
 				default:
 					this.ProgramType = 2;
-					this.TimeMode = (int)row.Cells[3].Value;
+					this.TimeMode = CellId(row.Cells[3]);
 					break;
 			}
 			if (this.ProgramType != 1)
@@ -62,6 +63,22 @@ namespace Timer
 				if ((bool)row.Cells[firstDay + i].EditedFormattedValue)
 					this.Days |= (byte)(1 << i);
 			}
+		}
+
+		/// <summary>
+		/// The ID that a drop-down cell holds, -1 when empty. Under Mono a choice made in the
+		/// cell is kept as the shown name, so that name is looked up in the cell's list.
+		/// </summary>
+		internal static int CellId(DataGridViewCell cell)
+		{
+			if (cell.Value == null || cell.Value is int)
+				return cell.Value == null ? -1 : (int)cell.Value;
+			foreach (DataRow item in ((DataTable)((DataGridViewComboBoxCell)cell).DataSource).Rows)
+			{
+				if (item["Name"].Equals(cell.Value))
+					return (int)item["ID"];
+			}
+			return -1;
 		}
 
 		/// <summary>
