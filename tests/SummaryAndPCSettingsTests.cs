@@ -74,18 +74,7 @@ namespace Timer.Tests
 			using (MDIParent main = new MDIParent())
 			{
 				main.Show();
-				System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-				timer.Tick += delegate
-				{
-					FormSummary summary = Application.OpenForms.OfType<FormSummary>().FirstOrDefault();
-					if (summary != null && summary.Visible)
-					{
-						timer.Stop();
-						Ui.Call(summary, "BtCancel_Click", null, EventArgs.Empty);
-					}
-				};
-				timer.Start();
-				Ui.Field<ToolStripMenuItem>(main, "menuSummary").PerformClick();
+				Ui.Answer(Ui.Field<ToolStripMenuItem>(main, "menuSummary").PerformClick, summary => Ui.Call(summary, "BtCancel_Click", null, EventArgs.Empty));
 				Assert.True(main.Enabled);
 				Assert.True(main.MdiChildren.Single().Enabled);
 			}
