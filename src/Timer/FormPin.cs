@@ -11,11 +11,6 @@ namespace Timer
 	{
 		private DeviceAstro01 device = null;
 
-		/// <summary>
-		/// Required designer variable.
-		/// </summary>
-		private System.ComponentModel.IContainer components = null;
-
 		private System.Windows.Forms.Label labelPin;
 		private System.Windows.Forms.TextBox textBoxPin;
 		private System.Windows.Forms.Button buttonOK;
@@ -119,18 +114,6 @@ namespace Timer
 				this.DialogResult = DialogResult.Cancel;
 			}
 		}//onKeyPress
-
-		protected override void Dispose( bool disposing )
-		{
-			if( disposing )
-			{
-				if (components != null) 
-				{
-					components.Dispose();
-				}
-			}
-			base.Dispose( disposing );
-		}
 
 		#region Windows Form Designer generated code
 		/// <summary>
