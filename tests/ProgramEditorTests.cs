@@ -170,6 +170,7 @@ namespace Timer.Tests
 				copy.importProgram(file);
 				Func<DataGridViewRow, string> cells = r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Take(r.Cells.Count - 1).Select(c => c.FormattedValue));
 				Assert.Equal(this.editor.ProgramRows.Select(cells), copy.ProgramRows.Select(cells));
+				Assert.Equal(Text("off"), copy.ProgramRows[0].Cells[1].FormattedValue);
 
 				File.WriteAllText(file, "not a program");
 				Form error = Ui.CloseDialogs(() => copy.importProgram(file)).Single();

@@ -59,6 +59,9 @@ public partial class FormDeviceAstro01 : Form
         StatusStrip statusStrip = new StatusStrip();
         statusStrip.Items.Add(this.programCountToolStripStatusLabel);
         this.Controls.Add(statusStrip);
+        this.dataGridViewTime.CellFormatting += this.showComboName;
+        this.dataGridViewAstro.CellFormatting += this.showComboName;
+        this.dataGridViewTemp.CellFormatting += this.showComboName;
 
         #region Language 初始化
         this.updateLanguage();
@@ -79,6 +82,26 @@ public partial class FormDeviceAstro01 : Form
             row.Cells[0].Value = this.lstProgramRows.Count + 1;
             this.lstProgramRows.Add(row);
             this.updateProgramInfo();
+        }
+    }
+
+    /// <summary>
+    /// Under Mono a drop-down cell shows a stored ID as its number; this shows the name, as .NET
+    /// does.
+    /// </summary>
+    private void showComboName(object sender, DataGridViewCellFormattingEventArgs e)
+    {
+        DataGridViewComboBoxCell cell = e.RowIndex < 0 ? null : ((DataGridView)sender).Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewComboBoxCell;
+        if (cell != null && e.Value is int)
+        {
+            foreach (System.Data.DataRow item in ((System.Data.DataTable)cell.DataSource).Rows)
+            {
+                if (item["ID"].Equals(e.Value))
+                {
+                    e.Value = item["Name"];
+                    e.FormattingApplied = true;
+                }
+            }
         }
     }
 
