@@ -24,8 +24,9 @@ namespace Timer.Tests
 			Set(form, "SetBeep", true);
 			SetPeriods(form, new DateTime(2020, 1, 2), new DateTime(2020, 3, 4), new DateTime(2021, 5, 6), new DateTime(2021, 7, 8));
 			Set(form, "SetLight", true);
-			Ui.Field<MaskedTextBox>(form, "maskedTextBoxOn").Text = "300";
-			Ui.Field<MaskedTextBox>(form, "maskedTextBoxOff").Text = "300";
+			// The mask lets a space stand between the digits.
+			Ui.Field<MaskedTextBox>(form, "maskedTextBoxOn").Text = "3 00";
+			Ui.Field<MaskedTextBox>(form, "maskedTextBoxOff").Text = "3 00";
 			Set(form, "SetFlash", true);
 			Set(form, "checkBoxFlashOn", true);
 			Set(form, "SetLCD", true);

@@ -53,6 +53,15 @@ namespace Timer.Tests
 			var provider = new HardwareIdProvider { LicenseData = forged };
 			Assert.Null(provider.GetLicense(LicenseManager.CurrentContext, typeof(LicensingTests), this, false));
 			Assert.Throws<LicenseException>(() => provider.GetLicense(LicenseManager.CurrentContext, typeof(LicensingTests), this, true));
+			// As .NET's LicenseManager asks the provider: without an instance, then with one.
+			Assert.Throws<LicenseException>(() => LicenseManager.Validate(typeof(Licensed)));
+			Assert.Throws<LicenseException>(() => LicenseManager.Validate(typeof(Licensed), new Licensed()));
+			Assert.False(LicenseManager.IsValid(typeof(Licensed)));
+		}
+
+		[LicenseProvider(typeof(HardwareIdProvider))]
+		private class Licensed
+		{
 		}
 
 		[Fact]

@@ -467,7 +467,7 @@ namespace HardwareLicensing
 			}
 			if (allowExceptions)
 			{
-				throw new LicenseException(type, instance);
+				throw instance == null ? new LicenseException(type) : new LicenseException(type, instance);
 			}
 			return null;
 		}

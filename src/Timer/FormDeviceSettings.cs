@@ -470,7 +470,7 @@ namespace Timer
 		private void onButtonOK(object sender, System.EventArgs ea)
 		{
 			// The code is typed twice. The two boxes must match and must not be empty before
-			// anything is written.
+			// anything is written. The mask lets a space stand in any place; the code is its digits.
 			if( SetLight.Checked == true )
 			{
 				if( maskedTextBoxOn.Text != maskedTextBoxOff.Text)
@@ -483,7 +483,7 @@ namespace Timer
 
 					return;
 				}
-				else if( maskedTextBoxOn.Text == "" )
+				else if( maskedTextBoxOn.Text.Replace(" ", "") == "" )
 				{
 					MessageBox.Show(
 						Language.GetActive().GetResourceManager().GetString(Strings.MADNUM_EMPTY, Language.GetActive().GetCulture()),
@@ -674,7 +674,7 @@ namespace Timer
 			{
 				device.GetFlags()[2] |= 0x80;
 
-				nOnValue = ushort.Parse(maskedTextBoxOn.Text);
+				nOnValue = ushort.Parse(maskedTextBoxOn.Text.Replace(" ", ""));
 
 				// The code is split high byte first. For example, 300 gives 0x01 in byte 30 and
 				// 0x2C in byte 31.

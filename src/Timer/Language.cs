@@ -28,10 +28,6 @@ namespace Timer
 			return _culture;
 		}
 
-		/// <summary>
-		/// Lazily creates the one shared instance on first call; every later call returns that same
-		/// object.
-		/// </summary>
 		public ResourceManager getResourceManager() { return GetResourceManager(); }
 		public ResourceManager GetLanguage() { return GetResourceManager(); }
 		public ResourceManager abb() { return GetResourceManager(); }
@@ -51,6 +47,10 @@ namespace Timer
 		public String getString(String str) { return GetText(str); }
 		public String TranslateEnglishKey(String str) { return GetText(str); }
 
+		/// <summary>
+		/// Lazily creates the one shared instance on first call; every later call returns that same
+		/// object.
+		/// </summary>
 		public static Language Instance()
 		{
 			if (_instance == null)
