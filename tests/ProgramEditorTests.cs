@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -53,6 +54,29 @@ namespace Timer.Tests
 			foreach (int day in days)
 				row.Cells[firstDay + day].Value = true;
 			Ui.Call(this.editor, grid + "_CellEndEdit", view, new DataGridViewCellEventArgs(3, row.Index));
+			Application.DoEvents();
+			return row;
+		}
+
+		/// <summary>
+		/// Enters a value into a cell through the grid's own editing, as a user does: the cell
+		/// becomes current, its editor opens and takes the value (a drop-down's item index or a
+		/// text), and a click on the row's number ends the edit. Without a row the value goes
+		/// into the new-row line.
+		/// </summary>
+		private DataGridViewRow Type(string grid, DataGridViewRow row, int column, object value)
+		{
+			DataGridView view = Ui.Field<DataGridView>(this.editor, grid);
+			row = row ?? view.Rows[view.NewRowIndex];
+			view.CurrentCell = row.Cells[column];
+			view.BeginEdit(true);
+			if (view.EditingControl is ComboBox)
+				((ComboBox)view.EditingControl).SelectedIndex = (int)value;
+			else
+				view.EditingControl.Text = (string)value;
+			Rectangle number = view.GetCellDisplayRectangle(0, row.Index, false);
+			Ui.Click(view, MouseButtons.Left, new Point(number.X + 5, number.Y + 5));
+			Application.DoEvents();
 			return row;
 		}
 
@@ -73,10 +97,16 @@ namespace Timer.Tests
 			Assert.Equal(Text("timeIsTooLarge").Replace("#1", "1439"), Note(this.Enter("dataGridViewTemp", 0, 0, 4, "1440", 0)));
 			Assert.Equal(Text("pleaseSetupTempMode"), Note(this.Enter("dataGridViewTemp", 0, 0, null, "10", 0)));
 
-			DataGridViewRow row = this.Enter("dataGridViewAstro", 0, 1, 1, "-15");
+			// The first value typed into the new-row line gets the note for the next missing field.
+			DataGridViewRow row = this.Type("dataGridViewTime", null, 1, 1);
+			Assert.Equal(Text("pleaseSetupHour"), Note(row));
+			this.Type("dataGridViewTime", row, 2, 2);
+			this.Type("dataGridViewTime", row, 3, "06:30:00");
 			Assert.Equal(Text("pleaseSetupDays"), Note(row));
-			Ui.Field<Button>(this.editor, "buttonSet").PerformClick();
-			Assert.All(Enumerable.Range(5, 7), i => Assert.True((bool)row.Cells[i].Value));
+			// The click moves the focus from the grid to the button first.
+			Ui.Click(Ui.Field<Button>(this.editor, "buttonSet"), MouseButtons.Left, new Point(5, 5));
+			Application.DoEvents();
+			Assert.All(Enumerable.Range(4, 7), i => Assert.True((bool)row.Cells[i].Value));
 			Assert.Equal("", Note(row));
 		}
 
@@ -88,8 +118,14 @@ namespace Timer.Tests
 			DataGridViewRow last = this.Enter("dataGridViewTime", 1, 0, "07:00:00", null, 0);
 			Assert.Equal(3, last.Cells[0].Value);
 
-			astro.Selected = true;
-			Ui.Field<ToolStripMenuItem>(this.editor, "TSMIdataGridViewDeleteAstro").PerformClick();
+			Ui.Field<ComboBox>(this.editor, "comboBoxProgram").SelectedIndex = 1;
+			DataGridView view = Ui.Field<DataGridView>(this.editor, "dataGridViewAstro");
+			Rectangle number = view.GetCellDisplayRectangle(0, astro.Index, false);
+			Ui.Click(view, MouseButtons.Right, new Point(number.X + 5, number.Y + 5));
+			ToolStripItem delete = view.ContextMenuStrip.Items.Cast<ToolStripItem>().Single();
+			Assert.Same(Ui.Field<ToolStripMenuItem>(this.editor, "TSMIdataGridViewDeleteAstro"), delete);
+			delete.PerformClick();
+			view.ContextMenuStrip.Close();
 
 			Assert.Equal(2, this.editor.ProgramRows.Count);
 			Assert.Equal(1, Ui.Field<DataGridView>(this.editor, "dataGridViewAstro").Rows.Count);
@@ -100,13 +136,22 @@ namespace Timer.Tests
 		public void RowLimitWarnsAndStopsNewRows()
 		{
 			DataGridView time = Ui.Field<DataGridView>(this.editor, "dataGridViewTime");
-			for (int i = 0; i < MDIParent.getMaxProgramRows(); i++)
-				time.Rows.Add();
-			Form warning = Ui.CloseDialogs(() => Ui.Call(this.editor, "forcedOnlyEndTo12", time, new DataGridViewCellEventArgs(0, 0))).Single();
+			Form warning = Ui.CloseDialogs(() =>
+			{
+				for (int i = 0; i < MDIParent.getMaxProgramRows(); i++)
+					this.Type("dataGridViewTime", null, 1, 1);
+			}).Single();
 
 			Assert.Equal(Text("tip"), warning.Text);
 			Assert.False(time.AllowUserToAddRows);
 			Assert.False(Ui.Field<DataGridView>(this.editor, "dataGridViewTemp").AllowUserToAddRows);
+
+			// A delete gives the new-row line back after the rows that are left.
+			time.Rows[23].Selected = true;
+			Ui.Field<ToolStripMenuItem>(this.editor, "TSMIdataGridViewDeleteTime").PerformClick();
+			Assert.Equal(24, time.Rows.Count);
+			Assert.False(time.Rows[22].IsNewRow);
+			Assert.True(time.Rows[23].IsNewRow);
 		}
 
 		[Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -8,7 +9,7 @@ namespace Timer.Tests
 {
 	/// <summary>
 	/// Drives the forms as a user does: reads their private controls, calls their event
-	/// handlers, and answers the modal dialogs (message boxes, the PIN dialog) that open while an action runs:
+	/// handlers, clicks them, and answers the modal dialogs (message boxes, the PIN dialog) that open while an action runs:
 	/// a timer on the UI thread hands each new one to answer, which must close it. Returns them.
 	/// </summary>
 	static class Ui
@@ -23,6 +24,18 @@ namespace Timer.Tests
 			form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
 		}
 
+		/// <summary>
+		/// Presses and releases a mouse button over a point of a control through the window
+		/// messages that a real click sends.
+		/// </summary>
+		public static void Click(Control control, MouseButtons button, Point at)
+		{
+			int down = button == MouseButtons.Right ? 0x0204 : 0x0201;
+			IntPtr where = (IntPtr)((at.Y << 16) | at.X);
+			Call(control, "WndProc", Message.Create(control.Handle, down, (IntPtr)(button == MouseButtons.Right ? 2 : 1), where));
+			Call(control, "WndProc", Message.Create(control.Handle, down + 1, IntPtr.Zero, where));
+		}
+
 		public static List<Form> Answer(Action action, Action<Form> answer)
 		{
 			List<Form> seen = new List<Form>();
@@ -31,13 +44,12 @@ namespace Timer.Tests
 				timer.Interval = 50;
 				timer.Tick += delegate
 				{
-					foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+					// The newest first, so that dialogs opened over one another close in turn.
+					Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && !seen.Contains(f));
+					if (form != null)
 					{
-						if (form.Modal && !seen.Contains(form))
-						{
-							seen.Add(form);
-							answer(form);
-						}
+						seen.Add(form);
+						answer(form);
 					}
 				};
 				timer.Start();

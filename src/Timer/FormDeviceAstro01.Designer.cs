@@ -260,7 +260,7 @@ namespace Timer
             this.curTab = ProgramType.TIME;
             this.curRowIndex = e.RowIndex;
             this.takeEditedRow(this.dataGridViewTime.Rows[e.RowIndex]);
-            this.checkTimeSettingOK(this.dataGridViewTime.Rows[e.RowIndex]);
+            this.BeginInvoke(new System.Func<System.Windows.Forms.DataGridViewRow, bool>(this.checkTimeSettingOK), this.dataGridViewTime.Rows[e.RowIndex]);
         }
 
         private bool checkTimeSettingOK(System.Windows.Forms.DataGridViewRow row)
@@ -364,7 +364,7 @@ namespace Timer
             this.curTab = ProgramType.ASTRO;
             this.curRowIndex = e.RowIndex;
             this.takeEditedRow(this.dataGridViewAstro.Rows[e.RowIndex]);
-            this.checkAstroSettingOK(this.dataGridViewAstro.Rows[e.RowIndex]);
+            this.BeginInvoke(new System.Func<System.Windows.Forms.DataGridViewRow, bool>(this.checkAstroSettingOK), this.dataGridViewAstro.Rows[e.RowIndex]);
         }
 
         private bool checkAstroSettingOK(System.Windows.Forms.DataGridViewRow row)
@@ -494,7 +494,7 @@ namespace Timer
             this.curTab = ProgramType.TEMP;
             this.curRowIndex = e.RowIndex;
             this.takeEditedRow(this.dataGridViewTemp.Rows[e.RowIndex]);
-            this.checkTempSettingOK(this.dataGridViewTemp.Rows[e.RowIndex]);
+            this.BeginInvoke(new System.Func<System.Windows.Forms.DataGridViewRow, bool>(this.checkTempSettingOK), this.dataGridViewTemp.Rows[e.RowIndex]);
         }
 
         private bool checkTempSettingOK(System.Windows.Forms.DataGridViewRow row)
@@ -1656,17 +1656,17 @@ namespace Timer
 
         private void leave_dataGridTime(object sender, System.EventArgs e)
         {
-            this.curTab = ProgramType.OVERVIEW;
+            this.BeginInvoke(new System.Windows.Forms.MethodInvoker(this.leaveGrid));
         }
 
         private void leave_dataGridAstro(object sender, System.EventArgs e)
         {
-            this.curTab = ProgramType.OVERVIEW;
+            this.BeginInvoke(new System.Windows.Forms.MethodInvoker(this.leaveGrid));
         }
 
         private void leave_dataGridTemp(object sender, System.EventArgs e)
         {
-            this.curTab = ProgramType.OVERVIEW;
+            this.BeginInvoke(new System.Windows.Forms.MethodInvoker(this.leaveGrid));
         }
 
         private void comboBoxProgramSelectedIndexChanged(object sender, System.EventArgs e)

@@ -28,6 +28,8 @@ public partial class FormDeviceAstro01 : Form
 
     private bool programModified;
 
+    private bool rowLimitCheckPending;
+
     private ProgramType curTab;
 
     private int curRowIndex;
@@ -62,6 +64,16 @@ public partial class FormDeviceAstro01 : Form
         this.dataGridViewTime.CellFormatting += this.showComboName;
         this.dataGridViewAstro.CellFormatting += this.showComboName;
         this.dataGridViewTemp.CellFormatting += this.showComboName;
+        // Under Mono a mouse-down on a cell clears the selection that dataGridView_MouseDown*
+        // makes; the click that follows on the same button selects the row again before the
+        // context menu opens.
+        this.dataGridViewTime.CellMouseClick += this.dataGridView_MouseDown;
+        this.dataGridViewAstro.CellMouseClick += this.dataGridView_MouseDown2;
+        this.dataGridViewTemp.CellMouseClick += this.dataGridView_MouseDown3;
+        // Mono raises no RowValidated; the row limit is checked once a row is left.
+        this.dataGridViewTime.RowLeave += (sender, e) => this.rowLeft(this.forcedOnlyEndTo12, sender, e);
+        this.dataGridViewAstro.RowLeave += (sender, e) => this.rowLeft(this.forcedOnlyEndTo12Astro, sender, e);
+        this.dataGridViewTemp.RowLeave += (sender, e) => this.rowLeft(this.forcedOnlyEndTo12Temp, sender, e);
 
         #region Language 初始化
         this.updateLanguage();
@@ -73,7 +85,8 @@ public partial class FormDeviceAstro01 : Form
 
     /// <summary>
     /// Under Mono a row typed into a grid's new-row line raises no RowsAdded; this lists and
-    /// numbers such a row as itemRowsChanged does.
+    /// numbers such a row as itemRowsChanged does. CellEndEdit runs while the row is still the
+    /// new-row line, whose cells read empty, so the *_CellEndEdit handlers check it afterwards.
     /// </summary>
     private void takeEditedRow(DataGridViewRow row)
     {
@@ -82,6 +95,47 @@ public partial class FormDeviceAstro01 : Form
             row.Cells[0].Value = this.lstProgramRows.Count + 1;
             this.lstProgramRows.Add(row);
             this.updateProgramInfo();
+        }
+    }
+
+    /// <summary>
+    /// Runs a row-limit check (forcedOnlyEndTo12*) after a row is left, once the grid has moved on:
+    /// Mono leaves a row typed into the new-row line as it moves into the next new-row line, and
+    /// a click on another row leaves that line too, so one check runs for the rows left at once.
+    /// A Mono grid told to drop its new-row line while the current cell stands in it, untouched,
+    /// later makes its last row the new-row line; so such a line is cancelled first.
+    /// </summary>
+    private void rowLeft(DataGridViewCellEventHandler check, object sender, DataGridViewCellEventArgs e)
+    {
+        if (this.rowLimitCheckPending)
+        {
+            return;
+        }
+        this.rowLimitCheckPending = true;
+        this.BeginInvoke(new MethodInvoker(delegate
+        {
+            foreach (DataGridView grid in new[] { this.dataGridViewTime, this.dataGridViewAstro, this.dataGridViewTemp })
+            {
+                if (grid.CurrentRow != null && grid.CurrentRow.IsNewRow && !grid.IsCurrentCellInEditMode)
+                {
+                    grid.CancelEdit();
+                }
+            }
+            check(sender, e);
+            this.rowLimitCheckPending = false;
+        }));
+    }
+
+    /// <summary>
+    /// Called after a grid is left. A click on the all-days button moves the focus from the grid
+    /// to the button first, so the row last edited stays for setTabEvent; a move elsewhere
+    /// forgets it.
+    /// </summary>
+    private void leaveGrid()
+    {
+        if (!this.buttonSet.Focused)
+        {
+            this.curTab = ProgramType.OVERVIEW;
         }
     }
 
