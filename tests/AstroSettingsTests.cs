@@ -117,10 +117,14 @@ namespace Timer.Tests
 				Assert.Equal(flags, device.GetSetting());
 				Assert.Equal(data, device.GetTable());
 			}
+			// Without a device, Apply closes the dialog: there is nothing to store.
+			FormAstroSettings unbound = new FormAstroSettings(null);
+			Ui.Call(unbound, "applyButtonClick", null, EventArgs.Empty);
+			Assert.True(unbound.IsDisposed);
 		}
 
 		[Fact]
-		public void MissingLocationFileGivesAnEmptyList()
+		public void MissingLocationFileGivesAnEmptyListAndADeclaredOneIsRead()
 		{
 			string path = Path.GetDirectoryName(Application.ExecutablePath) + Const.DocumentLocation;
 			File.Move(path, path + ".away");
@@ -131,9 +135,12 @@ namespace Timer.Tests
 				{
 					Assert.Empty(Ui.Field<ComboBox>(form, "locationNameComboBox").Items);
 				}
+				File.WriteAllText(path, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n" + File.ReadAllText(path + ".away"));
+				Assert.Equal("Australia", new DocumentLocation().LoadCountries()[0].Name);
 			}
 			finally
 			{
+				File.Delete(path);
 				File.Move(path + ".away", path);
 			}
 		}

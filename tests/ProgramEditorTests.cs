@@ -207,6 +207,9 @@ namespace Timer.Tests
 			string file = Path.GetTempFileName();
 			this.Enter("dataGridViewTime", 1, 1, "21:05:09", null, 2, 6);
 			this.Enter("dataGridViewAstro", 0, 1, 1, "-75", 0);
+			// Reloading the listed rows puts each back into its own grid.
+			Ui.Call(this.editor, "updateProgramToCellAndChart");
+			Assert.Equal(1, Ui.Field<DataGridView>(this.editor, "dataGridViewAstro").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
 			Assert.True(this.editor.exportProgram(file));
 
 			using (MDIParent other = new MDIParent())
@@ -238,6 +241,11 @@ namespace Timer.Tests
 			this.Enter("dataGridViewTime", 0, 0, "06:30:00", null, 0, 4);
 			try
 			{
+				// With the program not enabled, Write warns and sends nothing.
+				this.editor.this_vue_Checked.Checked = false;
+				Assert.Equal(Text("tip"), Ui.CloseDialogs(this.editor.writeProgram).Single().Text);
+				Assert.False(File.Exists(file));
+				this.editor.this_vue_Checked.Checked = true;
 				foreach (string code in new[] { "4321", "1234" })
 				{
 					Ui.Answer(this.editor.writeProgram, form =>

@@ -49,6 +49,8 @@ namespace Timer.Tests
 					Assert.Contains("> +" + 5.5f.ToString("0.0") + "º", text);
 					Assert.Contains(lg.TranslateEnglishKey("Heartbeat_units") + ": 18", text);
 					Assert.Contains(lg.TranslateEnglishKey("Time_port_units") + ": 17", text);
+					// A Windows text box breaks lines only at CR LF.
+					Assert.DoesNotMatch("(?<!\r)\n", text);
 
 					Ui.Call(summary, "BtCancel_Click", null, EventArgs.Empty);
 					Assert.True(summary.IsDisposed);

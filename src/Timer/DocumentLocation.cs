@@ -35,8 +35,8 @@ namespace Timer
 			}
 				
 			// The root's first child must read Location, and its second child holds one element
-			// per country.
-			XmlNode locationInfoNode = _xml_manager.FirstChild;
+			// per country. The root is read past any XML declaration.
+			XmlNode locationInfoNode = _xml_manager.DocumentElement;
 			XmlNode mainNode = locationInfoNode.FirstChild;
 
 			if (mainNode.InnerText.Trim() == "Location")

@@ -645,6 +645,13 @@ namespace Timer
         // Apply.
         private void applyButtonClick(object sender, System.EventArgs e)
         {
+            // Without a device there is nothing to store, as LoadDevSettings loads nothing.
+            if( dev == null )
+            {
+                Dispose();
+                return;
+            }
+
             // Clear 
             {
                 // Both bit fields are cleared first, so an unchecked box leaves its mode at 0 and

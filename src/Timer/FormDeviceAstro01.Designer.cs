@@ -119,12 +119,14 @@ namespace Timer
         private void updateProgramToCellAndChart()
         {
             this.progSetNow = false;
+            // Each row's grid is read before the clear detaches the rows from it.
+            System.Collections.Generic.List<string> gridNames = this.lstProgramRows.ConvertAll(r => r.DataGridView.Name);
             this.dataGridViewTime.Rows.Clear();
             this.dataGridViewAstro.Rows.Clear();
             this.dataGridViewTemp.Rows.Clear();
             foreach (System.Windows.Forms.DataGridViewRow r in this.lstProgramRows)
             {
-                switch (r.DataGridView.Name)
+                switch (gridNames[this.lstProgramRows.IndexOf(r)])
                 {
                     case "dataGridViewTime": this.dataGridViewTime.Rows.Add(r); break;
                     case "dataGridViewAstro": this.dataGridViewAstro.Rows.Add(r); break;
@@ -1322,10 +1324,12 @@ namespace Timer
             if (!this.checkBoxSchedulePlan.Checked)
             {
                 System.Windows.Forms.MessageBox.Show(Language.getInstance().getResourceManager().GetString("commandErrorProgramNotSelected", Language.getInstance().getCultureInfo()), Language.getInstance().getResourceManager().GetString("tip", Language.getInstance().getCultureInfo()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                return;
             }
             else if (this.lstProgramRows.Count > MDIParent.getProtocolProgramCount())
             {
                 System.Windows.Forms.MessageBox.Show(Language.getInstance().getResourceManager().GetString("maxProgramCountProtocol", Language.getInstance().getCultureInfo()), Language.getInstance().getResourceManager().GetString("tip", Language.getInstance().getCultureInfo()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                return;
             }
 
             bool isOK = false;
@@ -1486,6 +1490,7 @@ namespace Timer
             this.column_SchNote7.HeaderText = language.getResourceManager().GetString("timeNote", language.getCultureInfo());
             this.TSMIdataGridViewDeleteTime.Text = language.getResourceManager().GetString("delete", language.getCultureInfo());
             this.TSMIdataGridViewDeleteAstro.Text = language.getResourceManager().GetString("delete", language.getCultureInfo());
+            this.TSMIdataGridViewDeleteTemp.Text = language.getResourceManager().GetString("delete", language.getCultureInfo());
             this.buttonSet.Text = language.getResourceManager().GetString("programSetThis", language.getCultureInfo());
 
             this.updateText();

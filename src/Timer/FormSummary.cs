@@ -172,8 +172,8 @@ namespace Timer
         /// </summary>
         private void UpdateActiveShutter()
         {
-            string line = "\n";
-            string line2 = "\n\n";
+            string line = "\r\n";
+            string line2 = "\r\n\r\n";
             string tab = "     ";
             string td = "\t";
             Language lg = Language.Default();
