@@ -34,7 +34,7 @@ namespace Timer.Tests
 
 		private static string Text(string key)
 		{
-			return Language.getInstance().getString(key);
+			return Language.Instance().GetText(key);
 		}
 
 		/// <summary>

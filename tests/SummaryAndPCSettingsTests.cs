@@ -47,8 +47,8 @@ namespace Timer.Tests
 					Assert.Contains(new DateTime(2025, 12, 24, 18, 45, 0).ToString("dd/MM/yyyy HH:mm"), text);
 					Assert.Contains(new DateTime(2025, 6, 1).ToString("dd/MM/yyyy") + " - " + new DateTime(2025, 6, 30).ToString("dd/MM/yyyy"), text);
 					Assert.Contains("> +" + 5.5f.ToString("0.0") + "º", text);
-					Assert.Contains(lg.TranslateEnglishKey("Heartbeat_units") + ": 18", text);
-					Assert.Contains(lg.TranslateEnglishKey("Time_port_units") + ": 17", text);
+					Assert.Contains(lg.GetText("Heartbeat_units") + ": 18", text);
+					Assert.Contains(lg.GetText("Time_port_units") + ": 17", text);
 					// A Windows text box breaks lines only at CR LF.
 					Assert.DoesNotMatch("(?<!\r)\n", text);
 

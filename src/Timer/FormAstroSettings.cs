@@ -221,20 +221,20 @@ namespace Timer
 
                             if (latNS)
                             {
-                                locationNumberLabelLat.Text = Language.GetInstance().GetLanguage().GetString("positiveLat", Language.GetInstance().GetPresentLanguage());
+                                locationNumberLabelLat.Text = Language.Instance().GetResourceManager().GetString("positiveLat", Language.Instance().GetCulture());
                             }
                             else
                             {
-                                locationNumberLabelLat.Text = Language.GetInstance().GetLanguage().GetString("negativeLat", Language.GetInstance().GetPresentLanguage());
+                                locationNumberLabelLat.Text = Language.Instance().GetResourceManager().GetString("negativeLat", Language.Instance().GetCulture());
                             }
 
                             if (lonWE)
                             {
-                                locationNumberLabelLon.Text = Language.GetInstance().GetLanguage().GetString("positiveLon", Language.GetInstance().GetPresentLanguage());
+                                locationNumberLabelLon.Text = Language.Instance().GetResourceManager().GetString("positiveLon", Language.Instance().GetCulture());
                             }
                             else
                             {
-                                locationNumberLabelLon.Text = Language.GetInstance().GetLanguage().GetString("negativeLon", Language.GetInstance().GetPresentLanguage());
+                                locationNumberLabelLon.Text = Language.Instance().GetResourceManager().GetString("negativeLon", Language.Instance().GetCulture());
                             }
                         }
                         else
@@ -251,11 +251,11 @@ namespace Timer
 
                             if( latNS )
                             {
-                                locationNumberLabelLat.Text = Language.GetInstance().GetLanguage().GetString("positiveLat", Language.GetInstance().GetPresentLanguage());
+                                locationNumberLabelLat.Text = Language.Instance().GetResourceManager().GetString("positiveLat", Language.Instance().GetCulture());
                             }
                             else
                             {
-                                locationNumberLabelLat.Text = Language.GetInstance().GetLanguage().GetString("negativeLat", Language.GetInstance().GetPresentLanguage());
+                                locationNumberLabelLat.Text = Language.Instance().GetResourceManager().GetString("negativeLat", Language.Instance().GetCulture());
                                 // Negate only after the magnitude is in place. Example: byte 33 =
                                 // 34 with bit 0 clear gives -34.
                                 latitude.Value = latitude.Value * (-1);
@@ -263,11 +263,11 @@ namespace Timer
 
                             if( lonWE )
                             {
-                                locationNumberLabelLon.Text = Language.GetInstance().GetLanguage().GetString("positiveLon", Language.GetInstance().GetPresentLanguage());
+                                locationNumberLabelLon.Text = Language.Instance().GetResourceManager().GetString("positiveLon", Language.Instance().GetCulture());
                             }
                             else
                             {
-                                locationNumberLabelLon.Text = Language.GetInstance().GetLanguage().GetString("negativeLon", Language.GetInstance().GetPresentLanguage());
+                                locationNumberLabelLon.Text = Language.Instance().GetResourceManager().GetString("negativeLon", Language.Instance().GetCulture());
                                 longitude.Value = longitude.Value * (-1);
                             }
                         }
@@ -565,13 +565,13 @@ namespace Timer
 
             if( latitude.Value > 0 )
             {
-                locationNumberLabelLat.Text = Language.GetInstance().GetLanguage().GetString("positiveLat", Language.GetInstance().GetPresentLanguage());
+                locationNumberLabelLat.Text = Language.Instance().GetResourceManager().GetString("positiveLat", Language.Instance().GetCulture());
 
                 latNS = true;
             }
             else if( latitude.Value < 0 )
             {
-                locationNumberLabelLat.Text = Language.GetInstance().GetLanguage().GetString("negativeLat", Language.GetInstance().GetPresentLanguage());
+                locationNumberLabelLat.Text = Language.Instance().GetResourceManager().GetString("negativeLat", Language.Instance().GetCulture());
 
                 latNS = false;
             }
@@ -606,13 +606,13 @@ namespace Timer
             // Same rules as latitude. At 0, the hemisphere comes from buttonLonWE.
             if( longitude.Value > 0 )
             {
-                locationNumberLabelLon.Text = Language.GetInstance().GetLanguage().GetString("positiveLon", Language.GetInstance().GetPresentLanguage());
+                locationNumberLabelLon.Text = Language.Instance().GetResourceManager().GetString("positiveLon", Language.Instance().GetCulture());
 
                 lonWE = true;
             }
             else if( longitude.Value < 0 )
             {
-                locationNumberLabelLon.Text = Language.GetInstance().GetLanguage().GetString("negativeLon", Language.GetInstance().GetPresentLanguage());
+                locationNumberLabelLon.Text = Language.Instance().GetResourceManager().GetString("negativeLon", Language.Instance().GetCulture());
 
                 lonWE = false;
             }
@@ -754,12 +754,12 @@ namespace Timer
             {
                 latNS = false;
                 buttonLatNS.Text = "-";
-                locationNumberLabelLat.Text = Language.GetInstance().GetLanguage().GetString("negativeLat", Language.GetInstance().GetPresentLanguage());
+                locationNumberLabelLat.Text = Language.Instance().GetResourceManager().GetString("negativeLat", Language.Instance().GetCulture());
             } else
             {
                 latNS = true;
                 buttonLatNS.Text = "+";
-                locationNumberLabelLat.Text = Language.GetInstance().GetLanguage().GetString("positiveLat", Language.GetInstance().GetPresentLanguage());
+                locationNumberLabelLat.Text = Language.Instance().GetResourceManager().GetString("positiveLat", Language.Instance().GetCulture());
             }
         }
 
@@ -769,13 +769,13 @@ namespace Timer
             {
                 lonWE = false;
                 buttonLonWE.Text = "-";
-                locationNumberLabelLon.Text = Language.GetInstance().GetLanguage().GetString("negativeLon", Language.GetInstance().GetPresentLanguage());
+                locationNumberLabelLon.Text = Language.Instance().GetResourceManager().GetString("negativeLon", Language.Instance().GetCulture());
 
             } else
             {
                 lonWE = true;
                 buttonLonWE.Text = "+";
-                locationNumberLabelLon.Text = Language.GetInstance().GetLanguage().GetString("positiveLon", Language.GetInstance().GetPresentLanguage());
+                locationNumberLabelLon.Text = Language.Instance().GetResourceManager().GetString("positiveLon", Language.Instance().GetCulture());
             }
         }
 
@@ -786,58 +786,58 @@ namespace Timer
         private void LoadLanguage()
         {
             // Load localized resources.
-            Language l = Language.GetInstance();
+            Language l = Language.Instance();
 
-            groupBoxOneFinishDate.Text = l.GetLanguage().GetString("titlePulseStop", l.GetPresentLanguage());
+            groupBoxOneFinishDate.Text = l.GetResourceManager().GetString("titlePulseStop", l.GetCulture());
 
-            checkBoxOneFinishDate.Text = l.GetLanguage().GetString("titleFixPosition", l.GetPresentLanguage());
+            checkBoxOneFinishDate.Text = l.GetResourceManager().GetString("titleFixPosition", l.GetCulture());
 
             // The order of these items is the combo index that applyButtonClick maps to modes 1, 2
             // and 3.
             comboBoxOneFinishDate.Items.AddRange(new object[] {
-            l.GetLanguage().GetString("valueNoFinish", l.GetPresentLanguage()),
-            l.GetLanguage().GetString("valueJustOnce", l.GetPresentLanguage()),
-            l.GetLanguage().GetString("valueOnceYearly", l.GetPresentLanguage())});
+            l.GetResourceManager().GetString("valueNoFinish", l.GetCulture()),
+            l.GetResourceManager().GetString("valueJustOnce", l.GetCulture()),
+            l.GetResourceManager().GetString("valueOnceYearly", l.GetCulture())});
 
-            labelOn.Text = l.GetLanguage().GetString("titleOn", l.GetPresentLanguage());
+            labelOn.Text = l.GetResourceManager().GetString("titleOn", l.GetCulture());
 
-            labelOff.Text = l.GetLanguage().GetString("titleOff", l.GetPresentLanguage());
+            labelOff.Text = l.GetResourceManager().GetString("titleOff", l.GetCulture());
 
-            labelOneFinishDateTime.Text = l.GetLanguage().GetString("titleTime", l.GetPresentLanguage());
+            labelOneFinishDateTime.Text = l.GetResourceManager().GetString("titleTime", l.GetCulture());
 
             comboBoxOneFinishDateMonth.Items.Clear();
-            comboBoxOneFinishDateMonth.Items.Add(l.GetLanguage().GetString("valueMonth1", l.GetPresentLanguage()));
-            comboBoxOneFinishDateMonth.Items.Add(l.GetLanguage().GetString("valueMonth2", l.GetPresentLanguage()));
-            comboBoxOneFinishDateMonth.Items.Add(l.GetLanguage().GetString("valueMonth3", l.GetPresentLanguage()));
-            comboBoxOneFinishDateMonth.Items.Add(l.GetLanguage().GetString("valueMonth4", l.GetPresentLanguage()));
-            comboBoxOneFinishDateMonth.Items.Add(l.GetLanguage().GetString("valueMonth5", l.GetPresentLanguage()));
-            comboBoxOneFinishDateMonth.Items.Add(l.GetLanguage().GetString("valueMonth6", l.GetPresentLanguage()));
-            comboBoxOneFinishDateMonth.Items.Add(l.GetLanguage().GetString("valueMonth7", l.GetPresentLanguage()));
-            comboBoxOneFinishDateMonth.Items.Add(l.GetLanguage().GetString("valueMonth8", l.GetPresentLanguage()));
-            comboBoxOneFinishDateMonth.Items.Add(l.GetLanguage().GetString("valueMonth9", l.GetPresentLanguage()));
-            comboBoxOneFinishDateMonth.Items.Add(l.GetLanguage().GetString("valueMonth10", l.GetPresentLanguage()));
-            comboBoxOneFinishDateMonth.Items.Add(l.GetLanguage().GetString("valueMonth11", l.GetPresentLanguage()));
-            comboBoxOneFinishDateMonth.Items.Add(l.GetLanguage().GetString("valueMonth12", l.GetPresentLanguage()));
+            comboBoxOneFinishDateMonth.Items.Add(l.GetResourceManager().GetString("valueMonth1", l.GetCulture()));
+            comboBoxOneFinishDateMonth.Items.Add(l.GetResourceManager().GetString("valueMonth2", l.GetCulture()));
+            comboBoxOneFinishDateMonth.Items.Add(l.GetResourceManager().GetString("valueMonth3", l.GetCulture()));
+            comboBoxOneFinishDateMonth.Items.Add(l.GetResourceManager().GetString("valueMonth4", l.GetCulture()));
+            comboBoxOneFinishDateMonth.Items.Add(l.GetResourceManager().GetString("valueMonth5", l.GetCulture()));
+            comboBoxOneFinishDateMonth.Items.Add(l.GetResourceManager().GetString("valueMonth6", l.GetCulture()));
+            comboBoxOneFinishDateMonth.Items.Add(l.GetResourceManager().GetString("valueMonth7", l.GetCulture()));
+            comboBoxOneFinishDateMonth.Items.Add(l.GetResourceManager().GetString("valueMonth8", l.GetCulture()));
+            comboBoxOneFinishDateMonth.Items.Add(l.GetResourceManager().GetString("valueMonth9", l.GetCulture()));
+            comboBoxOneFinishDateMonth.Items.Add(l.GetResourceManager().GetString("valueMonth10", l.GetCulture()));
+            comboBoxOneFinishDateMonth.Items.Add(l.GetResourceManager().GetString("valueMonth11", l.GetCulture()));
+            comboBoxOneFinishDateMonth.Items.Add(l.GetResourceManager().GetString("valueMonth12", l.GetCulture()));
 
             comboBoxOneFinishDateMonth.SelectedIndex = 0;
 
             comboBoxOneFinishDateMonthOff.Items.Clear();
-            comboBoxOneFinishDateMonthOff.Items.Add(l.GetLanguage().GetString("valueMonth1", l.GetPresentLanguage()));
-            comboBoxOneFinishDateMonthOff.Items.Add(l.GetLanguage().GetString("valueMonth2", l.GetPresentLanguage()));
-            comboBoxOneFinishDateMonthOff.Items.Add(l.GetLanguage().GetString("valueMonth3", l.GetPresentLanguage()));
-            comboBoxOneFinishDateMonthOff.Items.Add(l.GetLanguage().GetString("valueMonth4", l.GetPresentLanguage()));
-            comboBoxOneFinishDateMonthOff.Items.Add(l.GetLanguage().GetString("valueMonth5", l.GetPresentLanguage()));
-            comboBoxOneFinishDateMonthOff.Items.Add(l.GetLanguage().GetString("valueMonth6", l.GetPresentLanguage()));
-            comboBoxOneFinishDateMonthOff.Items.Add(l.GetLanguage().GetString("valueMonth7", l.GetPresentLanguage()));
-            comboBoxOneFinishDateMonthOff.Items.Add(l.GetLanguage().GetString("valueMonth8", l.GetPresentLanguage()));
-            comboBoxOneFinishDateMonthOff.Items.Add(l.GetLanguage().GetString("valueMonth9", l.GetPresentLanguage()));
-            comboBoxOneFinishDateMonthOff.Items.Add(l.GetLanguage().GetString("valueMonth10", l.GetPresentLanguage()));
-            comboBoxOneFinishDateMonthOff.Items.Add(l.GetLanguage().GetString("valueMonth11", l.GetPresentLanguage()));
-            comboBoxOneFinishDateMonthOff.Items.Add(l.GetLanguage().GetString("valueMonth12", l.GetPresentLanguage()));
+            comboBoxOneFinishDateMonthOff.Items.Add(l.GetResourceManager().GetString("valueMonth1", l.GetCulture()));
+            comboBoxOneFinishDateMonthOff.Items.Add(l.GetResourceManager().GetString("valueMonth2", l.GetCulture()));
+            comboBoxOneFinishDateMonthOff.Items.Add(l.GetResourceManager().GetString("valueMonth3", l.GetCulture()));
+            comboBoxOneFinishDateMonthOff.Items.Add(l.GetResourceManager().GetString("valueMonth4", l.GetCulture()));
+            comboBoxOneFinishDateMonthOff.Items.Add(l.GetResourceManager().GetString("valueMonth5", l.GetCulture()));
+            comboBoxOneFinishDateMonthOff.Items.Add(l.GetResourceManager().GetString("valueMonth6", l.GetCulture()));
+            comboBoxOneFinishDateMonthOff.Items.Add(l.GetResourceManager().GetString("valueMonth7", l.GetCulture()));
+            comboBoxOneFinishDateMonthOff.Items.Add(l.GetResourceManager().GetString("valueMonth8", l.GetCulture()));
+            comboBoxOneFinishDateMonthOff.Items.Add(l.GetResourceManager().GetString("valueMonth9", l.GetCulture()));
+            comboBoxOneFinishDateMonthOff.Items.Add(l.GetResourceManager().GetString("valueMonth10", l.GetCulture()));
+            comboBoxOneFinishDateMonthOff.Items.Add(l.GetResourceManager().GetString("valueMonth11", l.GetCulture()));
+            comboBoxOneFinishDateMonthOff.Items.Add(l.GetResourceManager().GetString("valueMonth12", l.GetCulture()));
 
             comboBoxOneFinishDateMonthOff.SelectedIndex = 0;
 
-            labelOneFinishDateDate.Text = l.GetLanguage().GetString("titleDate", l.GetPresentLanguage());
+            labelOneFinishDateDate.Text = l.GetResourceManager().GetString("titleDate", l.GetCulture());
 
             comboBoxOneFinishDateDay.Items.Clear();
             // The fifth day entry (index 4, stored as 5) is the "last" option.
@@ -846,7 +846,7 @@ namespace Timer
             "2",
             "3",
             "4",
-            l.GetLanguage().GetString("valueLast", l.GetPresentLanguage())});
+            l.GetResourceManager().GetString("valueLast", l.GetCulture())});
 
             comboBoxOneFinishDateDay.SelectedIndex = 0;
 
@@ -856,74 +856,74 @@ namespace Timer
             "2",
             "3",
             "4",
-            l.GetLanguage().GetString("valueLast", l.GetPresentLanguage())});
+            l.GetResourceManager().GetString("valueLast", l.GetCulture())});
 
             comboBoxOneFinishDateDayOff.SelectedIndex = 0;
 
-            labelOneFinishDateAction.Text = l.GetLanguage().GetString("titleAction", l.GetPresentLanguage());
+            labelOneFinishDateAction.Text = l.GetResourceManager().GetString("titleAction", l.GetCulture());
 
             comboBoxOneFinishDateHour.Items.Clear();
             // Seven hour bands. Their index 0 to 6 is stored directly in table bytes 3 and 8.
-            comboBoxOneFinishDateHour.Items.Add(l.GetLanguage().GetString("valueHour1-2", l.GetPresentLanguage()));
-            comboBoxOneFinishDateHour.Items.Add(l.GetLanguage().GetString("valueHour2-4", l.GetPresentLanguage()));
-            comboBoxOneFinishDateHour.Items.Add(l.GetLanguage().GetString("valueHour4-6", l.GetPresentLanguage()));
-            comboBoxOneFinishDateHour.Items.Add(l.GetLanguage().GetString("valueHour6-8", l.GetPresentLanguage()));
-            comboBoxOneFinishDateHour.Items.Add(l.GetLanguage().GetString("valueHour8-10", l.GetPresentLanguage()));
-            comboBoxOneFinishDateHour.Items.Add(l.GetLanguage().GetString("valueHour10-12", l.GetPresentLanguage()));
-            comboBoxOneFinishDateHour.Items.Add(l.GetLanguage().GetString("valueHour12-14", l.GetPresentLanguage()));
+            comboBoxOneFinishDateHour.Items.Add(l.GetResourceManager().GetString("valueHour1-2", l.GetCulture()));
+            comboBoxOneFinishDateHour.Items.Add(l.GetResourceManager().GetString("valueHour2-4", l.GetCulture()));
+            comboBoxOneFinishDateHour.Items.Add(l.GetResourceManager().GetString("valueHour4-6", l.GetCulture()));
+            comboBoxOneFinishDateHour.Items.Add(l.GetResourceManager().GetString("valueHour6-8", l.GetCulture()));
+            comboBoxOneFinishDateHour.Items.Add(l.GetResourceManager().GetString("valueHour8-10", l.GetCulture()));
+            comboBoxOneFinishDateHour.Items.Add(l.GetResourceManager().GetString("valueHour10-12", l.GetCulture()));
+            comboBoxOneFinishDateHour.Items.Add(l.GetResourceManager().GetString("valueHour12-14", l.GetCulture()));
 
             comboBoxOneFinishDateHour.SelectedIndex = 0;
 
             comboBoxOneFinishDateHourOff.Items.Clear();
-            comboBoxOneFinishDateHourOff.Items.Add(l.GetLanguage().GetString("valueHour1-2", l.GetPresentLanguage()));
-            comboBoxOneFinishDateHourOff.Items.Add(l.GetLanguage().GetString("valueHour2-4", l.GetPresentLanguage()));
-            comboBoxOneFinishDateHourOff.Items.Add(l.GetLanguage().GetString("valueHour4-6", l.GetPresentLanguage()));
-            comboBoxOneFinishDateHourOff.Items.Add(l.GetLanguage().GetString("valueHour6-8", l.GetPresentLanguage()));
-            comboBoxOneFinishDateHourOff.Items.Add(l.GetLanguage().GetString("valueHour8-10", l.GetPresentLanguage()));
-            comboBoxOneFinishDateHourOff.Items.Add(l.GetLanguage().GetString("valueHour10-12", l.GetPresentLanguage()));
-            comboBoxOneFinishDateHourOff.Items.Add(l.GetLanguage().GetString("valueHour12-14", l.GetPresentLanguage()));
+            comboBoxOneFinishDateHourOff.Items.Add(l.GetResourceManager().GetString("valueHour1-2", l.GetCulture()));
+            comboBoxOneFinishDateHourOff.Items.Add(l.GetResourceManager().GetString("valueHour2-4", l.GetCulture()));
+            comboBoxOneFinishDateHourOff.Items.Add(l.GetResourceManager().GetString("valueHour4-6", l.GetCulture()));
+            comboBoxOneFinishDateHourOff.Items.Add(l.GetResourceManager().GetString("valueHour6-8", l.GetCulture()));
+            comboBoxOneFinishDateHourOff.Items.Add(l.GetResourceManager().GetString("valueHour8-10", l.GetCulture()));
+            comboBoxOneFinishDateHourOff.Items.Add(l.GetResourceManager().GetString("valueHour10-12", l.GetCulture()));
+            comboBoxOneFinishDateHourOff.Items.Add(l.GetResourceManager().GetString("valueHour12-14", l.GetCulture()));
 
             comboBoxOneFinishDateHourOff.SelectedIndex = 0;
 
-            labelOneFinishDateClock.Text = l.GetLanguage().GetString("titleClock", l.GetPresentLanguage());
+            labelOneFinishDateClock.Text = l.GetResourceManager().GetString("titleClock", l.GetCulture());
 
-            this.Text = l.GetLanguage().GetString("titleFormAstro", l.GetPresentLanguage());
+            this.Text = l.GetResourceManager().GetString("titleFormAstro", l.GetCulture());
 
-            checkBoxFixSun.Text = l.GetLanguage().GetString("titleFixPosition", l.GetPresentLanguage());
+            checkBoxFixSun.Text = l.GetResourceManager().GetString("titleFixPosition", l.GetCulture());
 
-            locationNameLabel.Text = l.GetLanguage().GetString("titleCountry", l.GetPresentLanguage());
+            locationNameLabel.Text = l.GetResourceManager().GetString("titleCountry", l.GetCulture());
 
-            provinceNumberLabel.Text = l.GetLanguage().GetString("titleProvince", l.GetPresentLanguage());
+            provinceNumberLabel.Text = l.GetResourceManager().GetString("titleProvince", l.GetCulture());
 
-            districtNumberLabel.Text = l.GetLanguage().GetString("titleDistrict", l.GetPresentLanguage());
+            districtNumberLabel.Text = l.GetResourceManager().GetString("titleDistrict", l.GetCulture());
 
-            locationNumberLabel.Text = l.GetLanguage().GetString("titleLatitude", l.GetPresentLanguage());
+            locationNumberLabel.Text = l.GetResourceManager().GetString("titleLatitude", l.GetCulture());
 
-            locationNumberLabelMinLat.Text = l.GetLanguage().GetString("titleLongitude", l.GetPresentLanguage());
+            locationNumberLabelMinLat.Text = l.GetResourceManager().GetString("titleLongitude", l.GetCulture());
 
             if (latNS)
             {
-                locationNumberLabelLat.Text = l.GetLanguage().GetString("positiveLat", l.GetPresentLanguage());
+                locationNumberLabelLat.Text = l.GetResourceManager().GetString("positiveLat", l.GetCulture());
             }
             else
             {
-                locationNumberLabelLat.Text = l.GetLanguage().GetString("negativeLat", l.GetPresentLanguage());
+                locationNumberLabelLat.Text = l.GetResourceManager().GetString("negativeLat", l.GetCulture());
             }
 
             if (lonWE)
             {
-                locationNumberLabelLon.Text = l.GetLanguage().GetString("positiveLon", l.GetPresentLanguage());
+                locationNumberLabelLon.Text = l.GetResourceManager().GetString("positiveLon", l.GetCulture());
             }
             else
             {
-                locationNumberLabelLon.Text = l.GetLanguage().GetString("negativeLon", l.GetPresentLanguage());
+                locationNumberLabelLon.Text = l.GetResourceManager().GetString("negativeLon", l.GetCulture());
             }
 
-            tZoneLabel.Text = l.GetLanguage().GetString("titleTimeZone", l.GetPresentLanguage());
+            tZoneLabel.Text = l.GetResourceManager().GetString("titleTimeZone", l.GetCulture());
 
-            buttonApply.Text = l.GetLanguage().GetString("buttonApply", l.GetPresentLanguage());
+            buttonApply.Text = l.GetResourceManager().GetString("buttonApply", l.GetCulture());
 
-            buttonCancel.Text = l.GetLanguage().GetString("buttonCancel", l.GetPresentLanguage());
+            buttonCancel.Text = l.GetResourceManager().GetString("buttonCancel", l.GetCulture());
         }
 
         /// <summary>

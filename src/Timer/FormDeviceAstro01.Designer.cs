@@ -140,17 +140,17 @@ namespace Timer
         private string getDayCode(int nDay)
         {
             string day = "";
-            Language language = Language.getInstance();
+            Language language = Language.Instance();
 
             switch (nDay)
             {
-                case 0: day = language.getResourceManager().GetString("dayMon", language.getCultureInfo()); break;
-                case 1: day = language.getResourceManager().GetString("dayTue", language.getCultureInfo()); break;
-                case 2: day = language.getResourceManager().GetString("dayWed", language.getCultureInfo()); break;
-                case 3: day = language.getResourceManager().GetString("dayThu", language.getCultureInfo()); break;
-                case 4: day = language.getResourceManager().GetString("dayFri", language.getCultureInfo()); break;
-                case 5: day = language.getResourceManager().GetString("daySat", language.getCultureInfo()); break;
-                case 6: day = language.getResourceManager().GetString("daySun", language.getCultureInfo()); break;
+                case 0: day = language.GetResourceManager().GetString("dayMon", language.GetCulture()); break;
+                case 1: day = language.GetResourceManager().GetString("dayTue", language.GetCulture()); break;
+                case 2: day = language.GetResourceManager().GetString("dayWed", language.GetCulture()); break;
+                case 3: day = language.GetResourceManager().GetString("dayThu", language.GetCulture()); break;
+                case 4: day = language.GetResourceManager().GetString("dayFri", language.GetCulture()); break;
+                case 5: day = language.GetResourceManager().GetString("daySat", language.GetCulture()); break;
+                case 6: day = language.GetResourceManager().GetString("daySun", language.GetCulture()); break;
                 default: break;
             }
 
@@ -172,14 +172,14 @@ namespace Timer
 
         private void updateText()
         {
-            Language language = Language.getInstance();
+            Language language = Language.Instance();
             System.Data.DataTable typeTable = new System.Data.DataTable();
 
             typeTable.Columns.Add("ID", typeof(int));
             typeTable.Columns.Add("Name", typeof(string));
             typeTable.Rows.Add(-1, "");
-            typeTable.Rows.Add(0, language.getResourceManager().GetString("on", language.getCultureInfo()));
-            typeTable.Rows.Add(1, language.getResourceManager().GetString("off", language.getCultureInfo()));
+            typeTable.Rows.Add(0, language.GetResourceManager().GetString("on", language.GetCulture()));
+            typeTable.Rows.Add(1, language.GetResourceManager().GetString("off", language.GetCulture()));
 
             this.column_SchStatus1.DisplayMember = "Name";
             this.column_SchStatus1.ValueMember = "ID";
@@ -190,8 +190,8 @@ namespace Timer
             mode.Columns.Add("ID", typeof(int));
             mode.Columns.Add("Name", typeof(string));
             mode.Rows.Add(-1, "");
-            mode.Rows.Add(0, language.getResourceManager().GetString("astroSun", language.getCultureInfo()));
-            mode.Rows.Add(1, language.getResourceManager().GetString("astroMoon", language.getCultureInfo()));
+            mode.Rows.Add(0, language.GetResourceManager().GetString("astroSun", language.GetCulture()));
+            mode.Rows.Add(1, language.GetResourceManager().GetString("astroMoon", language.GetCulture()));
 
             this.column_SchRelay1.DisplayMember = "Name";
             this.column_SchRelay1.ValueMember = "ID";
@@ -210,8 +210,8 @@ namespace Timer
             mode2.Columns.Add("ID", typeof(int));
             mode2.Columns.Add("Name", typeof(string));
             mode2.Rows.Add(-1, "");
-            mode2.Rows.Add(0, language.getResourceManager().GetString("cloudySun", language.getCultureInfo()));
-            mode2.Rows.Add(1, language.getResourceManager().GetString("cloudyMoon", language.getCultureInfo()));
+            mode2.Rows.Add(0, language.GetResourceManager().GetString("cloudySun", language.GetCulture()));
+            mode2.Rows.Add(1, language.GetResourceManager().GetString("cloudyMoon", language.GetCulture()));
 
             this.column_SchAstroMode4.DisplayMember = "Name";
             this.column_SchAstroMode4.ValueMember = "ID";
@@ -230,11 +230,11 @@ namespace Timer
             mode3.Columns.Add("ID", typeof(int));
             mode3.Columns.Add("Name", typeof(string));
             mode3.Rows.Add(-1, "");
-            mode3.Rows.Add(0, language.getResourceManager().GetString("mildestDaySunPlus", language.getCultureInfo()));
-            mode3.Rows.Add(1, language.getResourceManager().GetString("mildestDayMoonPlus", language.getCultureInfo()));
-            mode3.Rows.Add(2, language.getResourceManager().GetString("coolestDaySunPlus", language.getCultureInfo()));
-            mode3.Rows.Add(3, language.getResourceManager().GetString("coolestDayMoonPlus", language.getCultureInfo()));
-            mode3.Rows.Add(4, language.getResourceManager().GetString("cloudyHour", language.getCultureInfo()));
+            mode3.Rows.Add(0, language.GetResourceManager().GetString("mildestDaySunPlus", language.GetCulture()));
+            mode3.Rows.Add(1, language.GetResourceManager().GetString("mildestDayMoonPlus", language.GetCulture()));
+            mode3.Rows.Add(2, language.GetResourceManager().GetString("coolestDaySunPlus", language.GetCulture()));
+            mode3.Rows.Add(3, language.GetResourceManager().GetString("coolestDayMoonPlus", language.GetCulture()));
+            mode3.Rows.Add(4, language.GetResourceManager().GetString("cloudyHour", language.GetCulture()));
 
             this.column_SchTemperatureMode7.DisplayMember = "Name";
             this.column_SchTemperatureMode7.ValueMember = "ID";
@@ -267,7 +267,7 @@ namespace Timer
 
         private bool checkTimeSettingOK(System.Windows.Forms.DataGridViewRow row)
         {
-            Language tmpLanguage = Language.getInstance();
+            Language tmpLanguage = Language.Instance();
 
             int noteCode = 11;
 
@@ -277,7 +277,7 @@ namespace Timer
 
             if (status == -1)
             {
-                row.Cells[noteCode].Value = tmpLanguage.getResourceManager().GetString("pleaseSetupStatus", tmpLanguage.getCultureInfo());
+                row.Cells[noteCode].Value = tmpLanguage.GetResourceManager().GetString("pleaseSetupStatus", tmpLanguage.GetCulture());
                 return false;
             }
 
@@ -285,7 +285,7 @@ namespace Timer
 
             if (hour == -1)
             {
-                row.Cells[noteCode].Value = tmpLanguage.getResourceManager().GetString("pleaseSetupHour", tmpLanguage.getCultureInfo());
+                row.Cells[noteCode].Value = tmpLanguage.GetResourceManager().GetString("pleaseSetupHour", tmpLanguage.GetCulture());
                 return false;
             }
 
@@ -293,7 +293,7 @@ namespace Timer
 
             if (timeText == "")
             {
-                row.Cells[noteCode].Value = tmpLanguage.getResourceManager().GetString("pleaseSetupTime", tmpLanguage.getCultureInfo());
+                row.Cells[noteCode].Value = tmpLanguage.GetResourceManager().GetString("pleaseSetupTime", tmpLanguage.GetCulture());
                 return false;
             }
 
@@ -303,7 +303,7 @@ namespace Timer
 
             if (timeArray.Length != 3)
             {
-                row.Cells[noteCode].Value = tmpLanguage.getResourceManager().GetString("timeTypeError", tmpLanguage.getCultureInfo());
+                row.Cells[noteCode].Value = tmpLanguage.GetResourceManager().GetString("timeTypeError", tmpLanguage.GetCulture());
                 return false;
             }
   
@@ -314,13 +314,13 @@ namespace Timer
                 int secondTmp = int.Parse(timeArray[2]);
                 if (hourTmp > 23 || minuteTmp > 59 || secondTmp > 59 || hourTmp < 0 || minuteTmp < 0 || secondTmp < 0)
                 {
-                    row.Cells[noteCode].Value = tmpLanguage.getResourceManager().GetString("timeTypeError", tmpLanguage.getCultureInfo());
+                    row.Cells[noteCode].Value = tmpLanguage.GetResourceManager().GetString("timeTypeError", tmpLanguage.GetCulture());
                     return false;
                 }
             }
             catch (System.Exception) 
             {
-                row.Cells[noteCode].Value = tmpLanguage.getResourceManager().GetString("timeTypeError", tmpLanguage.getCultureInfo());
+                row.Cells[noteCode].Value = tmpLanguage.GetResourceManager().GetString("timeTypeError", tmpLanguage.GetCulture());
                 return false;
             }
 
@@ -338,7 +338,7 @@ namespace Timer
 
             if (days == 0)
             {
-                row.Cells[noteCode].Value = tmpLanguage.getResourceManager().GetString("pleaseSetupDays", tmpLanguage.getCultureInfo());
+                row.Cells[noteCode].Value = tmpLanguage.GetResourceManager().GetString("pleaseSetupDays", tmpLanguage.GetCulture());
                 return false;
             }
 
@@ -373,7 +373,7 @@ namespace Timer
         {
             if (this.device == null) return false;
 
-            Language tmpLanguage = Language.getInstance();
+            Language tmpLanguage = Language.Instance();
             int noteCode = 12;
 
             row.Cells[noteCode].Value = "";
@@ -382,7 +382,7 @@ namespace Timer
 
             if (status == -1)
             {
-                row.Cells[noteCode].Value = tmpLanguage.getResourceManager().GetString("pleaseSetupStatus", tmpLanguage.getCultureInfo());
+                row.Cells[noteCode].Value = tmpLanguage.GetResourceManager().GetString("pleaseSetupStatus", tmpLanguage.GetCulture());
                 return false;
             }
 
@@ -390,7 +390,7 @@ namespace Timer
 
             if (hour == -1)
             {
-                row.Cells[noteCode].Value = tmpLanguage.getResourceManager().GetString("pleaseSetupHour", tmpLanguage.getCultureInfo());
+                row.Cells[noteCode].Value = tmpLanguage.GetResourceManager().GetString("pleaseSetupHour", tmpLanguage.GetCulture());
                 return false;
             }
 
@@ -398,7 +398,7 @@ namespace Timer
 
             if (val1 == -1)
             {
-                row.Cells[noteCode].Value = tmpLanguage.getResourceManager().GetString("pleaseSetupAstroMode", tmpLanguage.getCultureInfo());
+                row.Cells[noteCode].Value = tmpLanguage.GetResourceManager().GetString("pleaseSetupAstroMode", tmpLanguage.GetCulture());
                 return false;
             }
 
@@ -406,7 +406,7 @@ namespace Timer
 
             if (offSetString == "")
             {
-                row.Cells[noteCode].Value = tmpLanguage.getResourceManager().GetString("pleaseSetupOffsetTime", tmpLanguage.getCultureInfo());
+                row.Cells[noteCode].Value = tmpLanguage.GetResourceManager().GetString("pleaseSetupOffsetTime", tmpLanguage.GetCulture());
                 return false;
             }
 
@@ -437,19 +437,19 @@ namespace Timer
 
                 if (offsetValue >= minOffset)
                 {
-                    row.Cells[noteCode].Value = tmpLanguage.getResourceManager().GetString("timeIsTooLarge", tmpLanguage.getCultureInfo()).Replace("#1", (minOffset - 1).ToString());
+                    row.Cells[noteCode].Value = tmpLanguage.GetResourceManager().GetString("timeIsTooLarge", tmpLanguage.GetCulture()).Replace("#1", (minOffset - 1).ToString());
                     return false;
                 }
 
                 if (offsetValue <= maxOffset)
                 {
-                    row.Cells[noteCode].Value = tmpLanguage.getResourceManager().GetString("timeIsTooSmall", tmpLanguage.getCultureInfo()).Replace("#1", (maxOffset + 1).ToString());
+                    row.Cells[noteCode].Value = tmpLanguage.GetResourceManager().GetString("timeIsTooSmall", tmpLanguage.GetCulture()).Replace("#1", (maxOffset + 1).ToString());
                     return false;
                 }
             }
             catch
             {
-                row.Cells[noteCode].Value = tmpLanguage.getResourceManager().GetString("offsetError", tmpLanguage.getCultureInfo());
+                row.Cells[noteCode].Value = tmpLanguage.GetResourceManager().GetString("offsetError", tmpLanguage.GetCulture());
                 return false;
             }
 
@@ -467,7 +467,7 @@ namespace Timer
 
             if (days == 0)
             {
-                row.Cells[noteCode].Value = tmpLanguage.getResourceManager().GetString("pleaseSetupDays", tmpLanguage.getCultureInfo());
+                row.Cells[noteCode].Value = tmpLanguage.GetResourceManager().GetString("pleaseSetupDays", tmpLanguage.GetCulture());
                 return false;
             }
 
@@ -511,7 +511,7 @@ namespace Timer
 
             if (status == -1)
             {
-                row.Cells[noteCode].Value = Language.getInstance().getString("pleaseSetupStatus");
+                row.Cells[noteCode].Value = Language.Instance().GetText("pleaseSetupStatus");
                 return false;
             }
 
@@ -519,7 +519,7 @@ namespace Timer
 
             if (hour == -1)
             {
-                row.Cells[noteCode].Value = Language.getInstance().getString("pleaseSetupHour");
+                row.Cells[noteCode].Value = Language.Instance().GetText("pleaseSetupHour");
                 return false;
             }
 
@@ -527,7 +527,7 @@ namespace Timer
 
             if (val1 == -1)
             {
-                row.Cells[noteCode].Value = Language.getInstance().getString("pleaseSetupTempMode");
+                row.Cells[noteCode].Value = Language.Instance().GetText("pleaseSetupTempMode");
                 return false;
             }
 
@@ -535,7 +535,7 @@ namespace Timer
 
             if (offSetString == "")
             {
-                row.Cells[noteCode].Value = Language.getInstance().getString("pleaseSetupOffsetTime");
+                row.Cells[noteCode].Value = Language.Instance().GetText("pleaseSetupOffsetTime");
                 return false;
             }
 
@@ -550,19 +550,19 @@ namespace Timer
 
                 if (offsetValue >= minOffset)
                 {
-                    row.Cells[noteCode].Value = Language.getInstance().getString("timeIsTooLarge").Replace("#1", (minOffset - 1).ToString());
+                    row.Cells[noteCode].Value = Language.Instance().GetText("timeIsTooLarge").Replace("#1", (minOffset - 1).ToString());
                     return false;
                 }
 
                 if (offsetValue <= maxOffset)
                 {
-                    row.Cells[noteCode].Value = Language.getInstance().getString("timeIsTooSmall").Replace("#1", (maxOffset + 1).ToString());
+                    row.Cells[noteCode].Value = Language.Instance().GetText("timeIsTooSmall").Replace("#1", (maxOffset + 1).ToString());
                     return false;
                 }
             }
             catch
             {
-                row.Cells[noteCode].Value = Language.getInstance().getString("offsetError");
+                row.Cells[noteCode].Value = Language.Instance().GetText("offsetError");
                 return false;
             }
 
@@ -580,7 +580,7 @@ namespace Timer
 
             if (days == 0)
             {
-                row.Cells[noteCode].Value = Language.getInstance().getString("pleaseSetupDays");
+                row.Cells[noteCode].Value = Language.Instance().GetText("pleaseSetupDays");
                 return false;
             }
 
@@ -643,7 +643,7 @@ namespace Timer
                 int totalRowsCount = timeRowsCount + astroRowsCount + tempRowsCount;
                 if (totalRowsCount >= MDIParent.getMaxProgramRows())
                 {
-                    System.Windows.Forms.MessageBox.Show(Language.getInstance().getResourceManager().GetString("maxProgramCountMessage", Language.getInstance().getCultureInfo()), Language.getInstance().getResourceManager().GetString("tip", Language.getInstance().getCultureInfo()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                    System.Windows.Forms.MessageBox.Show(Language.Instance().GetResourceManager().GetString("maxProgramCountMessage", Language.Instance().GetCulture()), Language.Instance().GetResourceManager().GetString("tip", Language.Instance().GetCulture()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     this.dataGridViewTime.AllowUserToAddRows = false;
                     this.dataGridViewAstro.AllowUserToAddRows = false;
                     this.dataGridViewTemp.AllowUserToAddRows = false;
@@ -663,7 +663,7 @@ namespace Timer
                 int totalRowsCount = timeRowsCount + astroRowsCount + tempRowsCount;
                 if (totalRowsCount >= MDIParent.getMaxProgramRows())
                 {
-                    System.Windows.Forms.MessageBox.Show(Language.getInstance().getResourceManager().GetString("maxProgramCountMessage", Language.getInstance().getCultureInfo()), Language.getInstance().getResourceManager().GetString("tip", Language.getInstance().getCultureInfo()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                    System.Windows.Forms.MessageBox.Show(Language.Instance().GetResourceManager().GetString("maxProgramCountMessage", Language.Instance().GetCulture()), Language.Instance().GetResourceManager().GetString("tip", Language.Instance().GetCulture()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     this.dataGridViewTime.AllowUserToAddRows = false;
                     this.dataGridViewAstro.AllowUserToAddRows = false;
                     this.dataGridViewTemp.AllowUserToAddRows = false;
@@ -683,7 +683,7 @@ namespace Timer
                 int totalRowsCount = timeRowsCount + astroRowsCount + tempRowsCount;
                 if (totalRowsCount >= MDIParent.getMaxProgramRows())
                 {
-                    System.Windows.Forms.MessageBox.Show(Language.getInstance().getResourceManager().GetString("maxProgramCountMessage", Language.getInstance().getCultureInfo()), Language.getInstance().getResourceManager().GetString("tip", Language.getInstance().getCultureInfo()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                    System.Windows.Forms.MessageBox.Show(Language.Instance().GetResourceManager().GetString("maxProgramCountMessage", Language.Instance().GetCulture()), Language.Instance().GetResourceManager().GetString("tip", Language.Instance().GetCulture()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     this.dataGridViewTime.AllowUserToAddRows = false;
                     this.dataGridViewAstro.AllowUserToAddRows = false;
                     this.dataGridViewTemp.AllowUserToAddRows = false;
@@ -843,7 +843,7 @@ namespace Timer
                         }
                         catch
                         {
-                            System.Windows.Forms.MessageBox.Show(Language.getInstance().getResourceManager().GetString("moveProgramError", Language.getInstance().getCultureInfo()) + Language.getInstance().getResourceManager().GetString("deviceAstroReportUs", Language.getInstance().getCultureInfo()), Language.getInstance().getResourceManager().GetString("isError", Language.getInstance().getCultureInfo()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                            System.Windows.Forms.MessageBox.Show(Language.Instance().GetResourceManager().GetString("moveProgramError", Language.Instance().GetCulture()) + Language.Instance().GetResourceManager().GetString("deviceAstroReportUs", Language.Instance().GetCulture()), Language.Instance().GetResourceManager().GetString("isError", Language.Instance().GetCulture()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                             return;
                         }
                     }
@@ -939,13 +939,13 @@ namespace Timer
         {
             if (this.device == null)
             {
-                System.Windows.Forms.MessageBox.Show(Language.getInstance().getResourceManager().GetString("programSetNoConnectionMessage", Language.getInstance().getCultureInfo()), Language.getInstance().getResourceManager().GetString("tip", Language.getInstance().getCultureInfo()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                System.Windows.Forms.MessageBox.Show(Language.Instance().GetResourceManager().GetString("programSetNoConnectionMessage", Language.Instance().GetCulture()), Language.Instance().GetResourceManager().GetString("tip", Language.Instance().GetCulture()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 return;
             }
 
             if (!this.checkBoxSchedulePlan.Checked)
             {
-                System.Windows.Forms.MessageBox.Show(Language.getInstance().getResourceManager().GetString("programSetNoCheckMessage", Language.getInstance().getCultureInfo()), Language.getInstance().getResourceManager().GetString("tip", Language.getInstance().getCultureInfo()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                System.Windows.Forms.MessageBox.Show(Language.Instance().GetResourceManager().GetString("programSetNoCheckMessage", Language.Instance().GetCulture()), Language.Instance().GetResourceManager().GetString("tip", Language.Instance().GetCulture()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 return;
             }
 
@@ -1072,7 +1072,7 @@ namespace Timer
             }
             else
             {
-                System.Windows.Forms.MessageBox.Show(Language.getInstance().getResourceManager().GetString("savePlanaFirstMessage", Language.getInstance().getCultureInfo()), Language.getInstance().getResourceManager().GetString("isError", Language.getInstance().getCultureInfo()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(Language.Instance().GetResourceManager().GetString("savePlanaFirstMessage", Language.Instance().GetCulture()), Language.Instance().GetResourceManager().GetString("isError", Language.Instance().GetCulture()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
 
             progressBar.closeProgressBar(true);
@@ -1275,7 +1275,7 @@ namespace Timer
                 }
                 catch (System.Exception)
                 {
-                    System.Windows.Forms.MessageBox.Show(Language.getInstance().getResourceManager().GetString("ioExportProgramErrorMessage", Language.getInstance().getCultureInfo()), Language.getInstance().getResourceManager().GetString("isError", Language.getInstance().getCultureInfo()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                    System.Windows.Forms.MessageBox.Show(Language.Instance().GetResourceManager().GetString("ioExportProgramErrorMessage", Language.Instance().GetCulture()), Language.Instance().GetResourceManager().GetString("isError", Language.Instance().GetCulture()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 }
                 finally
                 {
@@ -1287,7 +1287,7 @@ namespace Timer
             }
             else
             {
-                System.Windows.Forms.MessageBox.Show(Language.getInstance().getResourceManager().GetString("ioExportProgramErrorMessage", Language.getInstance().getCultureInfo()) + Language.getInstance().getResourceManager().GetString("ioExportProgramExport", Language.getInstance().getCultureInfo()), Language.getInstance().getResourceManager().GetString("isError", Language.getInstance().getCultureInfo()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(Language.Instance().GetResourceManager().GetString("ioExportProgramErrorMessage", Language.Instance().GetCulture()) + Language.Instance().GetResourceManager().GetString("ioExportProgramExport", Language.Instance().GetCulture()), Language.Instance().GetResourceManager().GetString("isError", Language.Instance().GetCulture()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
             return retVal;
         }
@@ -1308,7 +1308,7 @@ namespace Timer
             }
             catch (System.Exception)
             {
-                System.Windows.Forms.MessageBox.Show(Language.getInstance().getResourceManager().GetString("ioImportProgramErrorMessage", Language.getInstance().getCultureInfo()), Language.getInstance().getResourceManager().GetString("isError", Language.getInstance().getCultureInfo()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(Language.Instance().GetResourceManager().GetString("ioImportProgramErrorMessage", Language.Instance().GetCulture()), Language.Instance().GetResourceManager().GetString("isError", Language.Instance().GetCulture()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
             finally
             {
@@ -1323,12 +1323,12 @@ namespace Timer
         {
             if (!this.checkBoxSchedulePlan.Checked)
             {
-                System.Windows.Forms.MessageBox.Show(Language.getInstance().getResourceManager().GetString("commandErrorProgramNotSelected", Language.getInstance().getCultureInfo()), Language.getInstance().getResourceManager().GetString("tip", Language.getInstance().getCultureInfo()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                System.Windows.Forms.MessageBox.Show(Language.Instance().GetResourceManager().GetString("commandErrorProgramNotSelected", Language.Instance().GetCulture()), Language.Instance().GetResourceManager().GetString("tip", Language.Instance().GetCulture()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 return;
             }
             else if (this.lstProgramRows.Count > MDIParent.getProtocolProgramCount())
             {
-                System.Windows.Forms.MessageBox.Show(Language.getInstance().getResourceManager().GetString("maxProgramCountProtocol", Language.getInstance().getCultureInfo()), Language.getInstance().getResourceManager().GetString("tip", Language.getInstance().getCultureInfo()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                System.Windows.Forms.MessageBox.Show(Language.Instance().GetResourceManager().GetString("maxProgramCountProtocol", Language.Instance().GetCulture()), Language.Instance().GetResourceManager().GetString("tip", Language.Instance().GetCulture()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 return;
             }
 
@@ -1368,7 +1368,7 @@ namespace Timer
             }
             else
             {
-                System.Windows.Forms.MessageBox.Show(Language.getInstance().getResourceManager().GetString("ioExportProgramExport", Language.getInstance().getCultureInfo()), Language.getInstance().getResourceManager().GetString("isError", Language.getInstance().getCultureInfo()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(Language.Instance().GetResourceManager().GetString("ioExportProgramExport", Language.Instance().GetCulture()), Language.Instance().GetResourceManager().GetString("isError", Language.Instance().GetCulture()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
 
@@ -1421,90 +1421,90 @@ namespace Timer
 
         public void updateLanguage()
         {
-            Language language = Language.getInstance();
+            Language language = Language.Instance();
 
             this.comboBoxProgram.Items.Clear();
-            this.comboBoxProgram.Items.Add(Language.getInstance().getString("TR_DEVICE_ASTRO_SETUP_TIME"));
-            this.comboBoxProgram.Items.Add(Language.getInstance().getString("TR_DEVICE_ASTRO_SETUP_ASTRO"));
+            this.comboBoxProgram.Items.Add(Language.Instance().GetText("TR_DEVICE_ASTRO_SETUP_TIME"));
+            this.comboBoxProgram.Items.Add(Language.Instance().GetText("TR_DEVICE_ASTRO_SETUP_ASTRO"));
 
             switch (MDIParent.getDeviceCode())
             {
                 case eDeviceCode.DES_ASTRO_CLOCK0: this.Text = "TR_DEVICE_ASTRO_SETUP_ASTRO1"; break;
                 case eDeviceCode.DES_ASTRO_CLOCK1: this.Text = "TR_DEVICE_ASTRO_SETUP_ASTRO2"; break;
-                case eDeviceCode.DES_ASTRO_CLOCK2: this.Text = "TR_DEVICE_ASTRO_SETUP_ASTRO5"; this.comboBoxProgram.Items.Add(Language.getInstance().getString("TR_DEVICE_ASTRO_SETUP_TEMPERATURE")); break;
-                case eDeviceCode.DES_ASTRO_CLOCK4: this.Text = "TR_DEVICE_ASTRO_SETUP_ASTRO5"; this.comboBoxProgram.Items.Add(Language.getInstance().getString("TR_DEVICE_ASTRO_SETUP_TEMPERATURE")); break;
+                case eDeviceCode.DES_ASTRO_CLOCK2: this.Text = "TR_DEVICE_ASTRO_SETUP_ASTRO5"; this.comboBoxProgram.Items.Add(Language.Instance().GetText("TR_DEVICE_ASTRO_SETUP_TEMPERATURE")); break;
+                case eDeviceCode.DES_ASTRO_CLOCK4: this.Text = "TR_DEVICE_ASTRO_SETUP_ASTRO5"; this.comboBoxProgram.Items.Add(Language.Instance().GetText("TR_DEVICE_ASTRO_SETUP_TEMPERATURE")); break;
                 case eDeviceCode.DES_ASTRO_CLOCK3: break;
                 case eDeviceCode.DES_ASTRO_CLOCK5: break;
             }
 
             this.comboBoxProgram.SelectedIndex = 0;
-            this.tabPage1.Text = language.getResourceManager().GetString("RuntimeChart", language.getCultureInfo());
-            this.chart1.Series[0].LegendText = language.getResourceManager().GetString("on", language.getCultureInfo());
-            this.chart1.Series[1].LegendText = language.getResourceManager().GetString("off", language.getCultureInfo());
+            this.tabPage1.Text = language.GetResourceManager().GetString("RuntimeChart", language.GetCulture());
+            this.chart1.Series[0].LegendText = language.GetResourceManager().GetString("on", language.GetCulture());
+            this.chart1.Series[1].LegendText = language.GetResourceManager().GetString("off", language.GetCulture());
             this.chart1.ChartAreas[0].AxisY.CustomLabels.Clear();
-            this.chart1.ChartAreas[0].AxisY.CustomLabels.Add(37, 42, language.getResourceManager().GetString("astroMoon", language.getCultureInfo()));
-            this.chart1.ChartAreas[0].AxisY.CustomLabels.Add(47, 52, language.getResourceManager().GetString("astroSun", language.getCultureInfo()));
-            this.chart1.ChartAreas[0].AxisY.CustomLabels.Add(17, 22, language.getResourceManager().GetString("astroMoon", language.getCultureInfo()));
-            this.chart1.ChartAreas[0].AxisY.CustomLabels.Add(27, 32, language.getResourceManager().GetString("astroSun", language.getCultureInfo()));
-            this.checkBoxSchedulePlan.Text = language.getResourceManager().GetString("programEnable", language.getCultureInfo());
-            this.groupBoxReadSetting.Text = language.getResourceManager().GetString("readAndSettingSetup", language.getCultureInfo());
-            this.column_SchNo1.HeaderText = language.getResourceManager().GetString("status", language.getCultureInfo());
-            this.column_SchStatus1.HeaderText = language.getResourceManager().GetString("timeHour", language.getCultureInfo());
-            this.column_SchRelay1.HeaderText = language.getResourceManager().GetString("timeMinute", language.getCultureInfo());
-            this.column_SchTime1.HeaderText = language.getResourceManager().GetString("second", language.getCultureInfo());
-            this.column_SchDayM1.HeaderText = language.getResourceManager().GetString("dayMon", language.getCultureInfo());
-            this.column_SchDayT1.HeaderText = language.getResourceManager().GetString("dayTue", language.getCultureInfo());
-            this.column_SchDayW1.HeaderText = language.getResourceManager().GetString("dayWed", language.getCultureInfo());
-            this.column_SchDayTh1.HeaderText = language.getResourceManager().GetString("dayThu", language.getCultureInfo());
-            this.column_SchDayF1.HeaderText = language.getResourceManager().GetString("dayFri", language.getCultureInfo());
-            this.column_SchDayST1.HeaderText = language.getResourceManager().GetString("daySat", language.getCultureInfo());
-            this.column_SchDaySN1.HeaderText = language.getResourceManager().GetString("daySun", language.getCultureInfo());
-            this.column_SchNote1.HeaderText = language.getResourceManager().GetString("timeNote", language.getCultureInfo());
-            this.groupBoxAstro.Text = language.getResourceManager().GetString("programAstro2", language.getCultureInfo());
-            this.column_SchNo4.HeaderText = language.getResourceManager().GetString("status", language.getCultureInfo());
-            this.column_SchStatus4.HeaderText = language.getResourceManager().GetString("timeHour", language.getCultureInfo());
-            this.column_SchRelay4.HeaderText = language.getResourceManager().GetString("timeMinute", language.getCultureInfo());
-            this.column_SchAstroMode4.HeaderText = language.getResourceManager().GetString("programAstro3", language.getCultureInfo());
-            this.column_SchAstroOffset4.HeaderText = language.getResourceManager().GetString("programAstro4", language.getCultureInfo());
-            this.column_SchDayM4.HeaderText = language.getResourceManager().GetString("dayMon", language.getCultureInfo());
-            this.column_SchDayT4.HeaderText = language.getResourceManager().GetString("dayTue", language.getCultureInfo());
-            this.column_SchDayW4.HeaderText = language.getResourceManager().GetString("dayWed", language.getCultureInfo());
-            this.column_SchDayTh4.HeaderText = language.getResourceManager().GetString("dayThu", language.getCultureInfo());
-            this.column_SchDayF4.HeaderText = language.getResourceManager().GetString("dayFri", language.getCultureInfo());
-            this.column_SchDayST4.HeaderText = language.getResourceManager().GetString("daySat", language.getCultureInfo());
-            this.column_SchDaySN4.HeaderText = language.getResourceManager().GetString("daySun", language.getCultureInfo());
-            this.column_SchNote4.HeaderText = language.getResourceManager().GetString("timeNote", language.getCultureInfo());
-            this.groupBoxTemperatureBased.Text = language.getResourceManager().GetString("programTemperatureBased", language.getCultureInfo());
-            this.column_SchNo7.HeaderText = language.getResourceManager().GetString("status", language.getCultureInfo());
-            this.column_SchStatus7.HeaderText = language.getResourceManager().GetString("timeHour", language.getCultureInfo());
-            this.column_SchRelay7.HeaderText = language.getResourceManager().GetString("timeMinute", language.getCultureInfo());
-            this.column_SchTemperatureMode7.HeaderText = language.getResourceManager().GetString("programTemperatureBased3", language.getCultureInfo());
-            this.column_SchTemperatureOffset7.HeaderText = language.getResourceManager().GetString("programAstro4", language.getCultureInfo());
-            this.column_SchDayM7.HeaderText = language.getResourceManager().GetString("dayMon", language.getCultureInfo());
-            this.column_SchDayT7.HeaderText = language.getResourceManager().GetString("dayTue", language.getCultureInfo());
-            this.column_SchDayW7.HeaderText = language.getResourceManager().GetString("dayWed", language.getCultureInfo());
-            this.column_SchDayTh7.HeaderText = language.getResourceManager().GetString("dayThu", language.getCultureInfo());
-            this.column_SchDayF7.HeaderText = language.getResourceManager().GetString("dayFri", language.getCultureInfo());
-            this.column_SchDayST7.HeaderText = language.getResourceManager().GetString("daySat", language.getCultureInfo());
-            this.column_SchDaySN7.HeaderText = language.getResourceManager().GetString("daySun", language.getCultureInfo());
-            this.column_SchNote7.HeaderText = language.getResourceManager().GetString("timeNote", language.getCultureInfo());
-            this.TSMIdataGridViewDeleteTime.Text = language.getResourceManager().GetString("delete", language.getCultureInfo());
-            this.TSMIdataGridViewDeleteAstro.Text = language.getResourceManager().GetString("delete", language.getCultureInfo());
-            this.TSMIdataGridViewDeleteTemp.Text = language.getResourceManager().GetString("delete", language.getCultureInfo());
-            this.buttonSet.Text = language.getResourceManager().GetString("programSetThis", language.getCultureInfo());
+            this.chart1.ChartAreas[0].AxisY.CustomLabels.Add(37, 42, language.GetResourceManager().GetString("astroMoon", language.GetCulture()));
+            this.chart1.ChartAreas[0].AxisY.CustomLabels.Add(47, 52, language.GetResourceManager().GetString("astroSun", language.GetCulture()));
+            this.chart1.ChartAreas[0].AxisY.CustomLabels.Add(17, 22, language.GetResourceManager().GetString("astroMoon", language.GetCulture()));
+            this.chart1.ChartAreas[0].AxisY.CustomLabels.Add(27, 32, language.GetResourceManager().GetString("astroSun", language.GetCulture()));
+            this.checkBoxSchedulePlan.Text = language.GetResourceManager().GetString("programEnable", language.GetCulture());
+            this.groupBoxReadSetting.Text = language.GetResourceManager().GetString("readAndSettingSetup", language.GetCulture());
+            this.column_SchNo1.HeaderText = language.GetResourceManager().GetString("status", language.GetCulture());
+            this.column_SchStatus1.HeaderText = language.GetResourceManager().GetString("timeHour", language.GetCulture());
+            this.column_SchRelay1.HeaderText = language.GetResourceManager().GetString("timeMinute", language.GetCulture());
+            this.column_SchTime1.HeaderText = language.GetResourceManager().GetString("second", language.GetCulture());
+            this.column_SchDayM1.HeaderText = language.GetResourceManager().GetString("dayMon", language.GetCulture());
+            this.column_SchDayT1.HeaderText = language.GetResourceManager().GetString("dayTue", language.GetCulture());
+            this.column_SchDayW1.HeaderText = language.GetResourceManager().GetString("dayWed", language.GetCulture());
+            this.column_SchDayTh1.HeaderText = language.GetResourceManager().GetString("dayThu", language.GetCulture());
+            this.column_SchDayF1.HeaderText = language.GetResourceManager().GetString("dayFri", language.GetCulture());
+            this.column_SchDayST1.HeaderText = language.GetResourceManager().GetString("daySat", language.GetCulture());
+            this.column_SchDaySN1.HeaderText = language.GetResourceManager().GetString("daySun", language.GetCulture());
+            this.column_SchNote1.HeaderText = language.GetResourceManager().GetString("timeNote", language.GetCulture());
+            this.groupBoxAstro.Text = language.GetResourceManager().GetString("programAstro2", language.GetCulture());
+            this.column_SchNo4.HeaderText = language.GetResourceManager().GetString("status", language.GetCulture());
+            this.column_SchStatus4.HeaderText = language.GetResourceManager().GetString("timeHour", language.GetCulture());
+            this.column_SchRelay4.HeaderText = language.GetResourceManager().GetString("timeMinute", language.GetCulture());
+            this.column_SchAstroMode4.HeaderText = language.GetResourceManager().GetString("programAstro3", language.GetCulture());
+            this.column_SchAstroOffset4.HeaderText = language.GetResourceManager().GetString("programAstro4", language.GetCulture());
+            this.column_SchDayM4.HeaderText = language.GetResourceManager().GetString("dayMon", language.GetCulture());
+            this.column_SchDayT4.HeaderText = language.GetResourceManager().GetString("dayTue", language.GetCulture());
+            this.column_SchDayW4.HeaderText = language.GetResourceManager().GetString("dayWed", language.GetCulture());
+            this.column_SchDayTh4.HeaderText = language.GetResourceManager().GetString("dayThu", language.GetCulture());
+            this.column_SchDayF4.HeaderText = language.GetResourceManager().GetString("dayFri", language.GetCulture());
+            this.column_SchDayST4.HeaderText = language.GetResourceManager().GetString("daySat", language.GetCulture());
+            this.column_SchDaySN4.HeaderText = language.GetResourceManager().GetString("daySun", language.GetCulture());
+            this.column_SchNote4.HeaderText = language.GetResourceManager().GetString("timeNote", language.GetCulture());
+            this.groupBoxTemperatureBased.Text = language.GetResourceManager().GetString("programTemperatureBased", language.GetCulture());
+            this.column_SchNo7.HeaderText = language.GetResourceManager().GetString("status", language.GetCulture());
+            this.column_SchStatus7.HeaderText = language.GetResourceManager().GetString("timeHour", language.GetCulture());
+            this.column_SchRelay7.HeaderText = language.GetResourceManager().GetString("timeMinute", language.GetCulture());
+            this.column_SchTemperatureMode7.HeaderText = language.GetResourceManager().GetString("programTemperatureBased3", language.GetCulture());
+            this.column_SchTemperatureOffset7.HeaderText = language.GetResourceManager().GetString("programAstro4", language.GetCulture());
+            this.column_SchDayM7.HeaderText = language.GetResourceManager().GetString("dayMon", language.GetCulture());
+            this.column_SchDayT7.HeaderText = language.GetResourceManager().GetString("dayTue", language.GetCulture());
+            this.column_SchDayW7.HeaderText = language.GetResourceManager().GetString("dayWed", language.GetCulture());
+            this.column_SchDayTh7.HeaderText = language.GetResourceManager().GetString("dayThu", language.GetCulture());
+            this.column_SchDayF7.HeaderText = language.GetResourceManager().GetString("dayFri", language.GetCulture());
+            this.column_SchDayST7.HeaderText = language.GetResourceManager().GetString("daySat", language.GetCulture());
+            this.column_SchDaySN7.HeaderText = language.GetResourceManager().GetString("daySun", language.GetCulture());
+            this.column_SchNote7.HeaderText = language.GetResourceManager().GetString("timeNote", language.GetCulture());
+            this.TSMIdataGridViewDeleteTime.Text = language.GetResourceManager().GetString("delete", language.GetCulture());
+            this.TSMIdataGridViewDeleteAstro.Text = language.GetResourceManager().GetString("delete", language.GetCulture());
+            this.TSMIdataGridViewDeleteTemp.Text = language.GetResourceManager().GetString("delete", language.GetCulture());
+            this.buttonSet.Text = language.GetResourceManager().GetString("programSetThis", language.GetCulture());
 
             this.updateText();
         }
 
         public void updateProgramInfo()
         {
-            Language language = Language.getInstance();
+            Language language = Language.Instance();
 
             this.programCountToolStripStatusLabel.Text = "programCount" + this.lstProgramRows.Count + " / " + this.device.getMaxProgramCount();
 
             if (MDIParent.getProtocolMode() == 1)
             {
-                this.programCountToolStripStatusLabel.Text += " " + language.getResourceManager().GetString("or", language.getCultureInfo()) + " " + MDIParent.getProtocolProgramCount() + "); ";
+                this.programCountToolStripStatusLabel.Text += " " + language.GetResourceManager().GetString("or", language.GetCulture()) + " " + MDIParent.getProtocolProgramCount() + "); ";
             }
         }
 

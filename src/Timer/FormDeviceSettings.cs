@@ -476,8 +476,8 @@ namespace Timer
 				if( maskedTextBoxOn.Text != maskedTextBoxOff.Text)
 				{
 					MessageBox.Show(
-						Language.GetActive().GetResourceManager().GetString(Strings.TEXT_NEQ, Language.GetActive().GetCulture()),
-						Language.GetActive().GetResourceManager().GetString(Strings.ERROR, Language.GetActive().GetCulture()),
+						Language.Instance().GetResourceManager().GetString(Strings.TEXT_NEQ, Language.Instance().GetCulture()),
+						Language.Instance().GetResourceManager().GetString(Strings.ERROR, Language.Instance().GetCulture()),
 						MessageBoxButtons.OK,
 						MessageBoxIcon.Error);
 
@@ -486,8 +486,8 @@ namespace Timer
 				else if( maskedTextBoxOn.Text.Replace(" ", "") == "" )
 				{
 					MessageBox.Show(
-						Language.GetActive().GetResourceManager().GetString(Strings.MADNUM_EMPTY, Language.GetActive().GetCulture()),
-						Language.GetActive().GetResourceManager().GetString(Strings.ERROR, Language.GetActive().GetCulture()),
+						Language.Instance().GetResourceManager().GetString(Strings.MADNUM_EMPTY, Language.Instance().GetCulture()),
+						Language.Instance().GetResourceManager().GetString(Strings.ERROR, Language.Instance().GetCulture()),
 						MessageBoxButtons.OK,
 						MessageBoxIcon.Error);
 
@@ -506,10 +506,10 @@ namespace Timer
 					if( DateTime.Compare(dateTimePickerStart.Value, dateTimePickerFinish.Value.AddSeconds(1)) > 0)
 					{
 						MessageBox.Show(
-							Language.GetActive().GetResourceManager().GetString(Strings.BUZZER_TIME, Language.GetActive().GetCulture()) + "  " +
-							Language.GetActive().GetResourceManager().GetString(Strings.GREAT_THAN, Language.GetActive().GetCulture()),
+							Language.Instance().GetResourceManager().GetString(Strings.BUZZER_TIME, Language.Instance().GetCulture()) + "  " +
+							Language.Instance().GetResourceManager().GetString(Strings.GREAT_THAN, Language.Instance().GetCulture()),
 
-							Language.GetActive().GetResourceManager().GetString(Strings.ERROR, Language.GetActive().GetCulture()),
+							Language.Instance().GetResourceManager().GetString(Strings.ERROR, Language.Instance().GetCulture()),
 
 							MessageBoxButtons.OK,
 
@@ -525,10 +525,10 @@ namespace Timer
 					if( DateTime.Compare(dateTimePickerAstroStart.Value, dateTimePickerAstroFinish.Value.AddSeconds(1)) > 0)
 					{
 						MessageBox.Show(
-							Language.GetActive().GetResourceManager().GetString(Strings.ALARM_BUZZER, Language.GetActive().GetCulture()) + "  " +
-							Language.GetActive().GetResourceManager().GetString(Strings.GREAT_THAN, Language.GetActive().GetCulture()),
+							Language.Instance().GetResourceManager().GetString(Strings.ALARM_BUZZER, Language.Instance().GetCulture()) + "  " +
+							Language.Instance().GetResourceManager().GetString(Strings.GREAT_THAN, Language.Instance().GetCulture()),
 
-							Language.GetActive().GetResourceManager().GetString(Strings.ERROR, Language.GetActive().GetCulture()),
+							Language.Instance().GetResourceManager().GetString(Strings.ERROR, Language.Instance().GetCulture()),
 
 							MessageBoxButtons.OK,
 
@@ -799,7 +799,7 @@ namespace Timer
 		/// </summary>
 		private void Localitze()
 		{
-			Language lang = Language.GetActive();
+			Language lang = Language.Instance();
 
 			this.Text =										lang.GetResourceManager().GetString(Strings.AS01CONFIG_TITLE, lang.GetCulture());
 			this.groupBoxRadio.Text =						lang.GetResourceManager().GetString(Strings.RADIO, lang.GetCulture());

@@ -66,12 +66,12 @@ namespace Timer
 		/// </summary>
 		private void Localitze()
 		{
-			Language lang = Language.getInstance();
+			Language lang = Language.Instance();
 
-			this.Text =					lang.getString("pinTitle");
-			this.labelPin.Text =		lang.getString("pinLabel");
-			this.buttonOK.Text =		lang.getString(Strings.OK);
-			this.buttonCancel.Text =	lang.getString(Strings.CANCEL);
+			this.Text =					lang.GetText("pinTitle");
+			this.labelPin.Text =		lang.GetText("pinLabel");
+			this.buttonOK.Text =		lang.GetText(Strings.OK);
+			this.buttonCancel.Text =	lang.GetText(Strings.CANCEL);
 		}
 
 		/// <summary>
@@ -86,8 +86,8 @@ namespace Timer
 			}
 
 			MessageBox.Show(
-				Language.getInstance().getString("pinError"),
-				Language.getInstance().getString("isError"),
+				Language.Instance().GetText("pinError"),
+				Language.Instance().GetText("isError"),
 				MessageBoxButtons.OK,
 				MessageBoxIcon.Error);
 

@@ -43,11 +43,11 @@ namespace Timer
 
     private void DisplayTrans()
     {
-      Language language = Language.abd();
-      this.Text = language.abb().GetString(KoWh1av00sH1tT6WOM.g5MAsX4E16bjtuUKn3.aen(13852), language.abc());
-      this.labelLanguage.Text = language.abb().GetString(KoWh1av00sH1tT6WOM.g5MAsX4E16bjtuUKn3.aen(13898), language.abc());
-      this.buttonOk.Text = language.abb().GetString(KoWh1av00sH1tT6WOM.g5MAsX4E16bjtuUKn3.aen(2728), language.abc());
-      this.buttonCancel.Text = language.abb().GetString(KoWh1av00sH1tT6WOM.g5MAsX4E16bjtuUKn3.aen(428), language.abc());
+      Language language = Language.Instance();
+      this.Text = language.GetResourceManager().GetString(KoWh1av00sH1tT6WOM.g5MAsX4E16bjtuUKn3.aen(13852), language.GetCulture());
+      this.labelLanguage.Text = language.GetResourceManager().GetString(KoWh1av00sH1tT6WOM.g5MAsX4E16bjtuUKn3.aen(13898), language.GetCulture());
+      this.buttonOk.Text = language.GetResourceManager().GetString(KoWh1av00sH1tT6WOM.g5MAsX4E16bjtuUKn3.aen(2728), language.GetCulture());
+      this.buttonCancel.Text = language.GetResourceManager().GetString(KoWh1av00sH1tT6WOM.g5MAsX4E16bjtuUKn3.aen(428), language.GetCulture());
     }
 
     private void OnFormKeyPress(object e, KeyPressEventArgs ea)

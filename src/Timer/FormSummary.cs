@@ -160,10 +160,10 @@ namespace Timer
 
         private void LanguageChanged()
         {
-            Language lg = Language.Default();
-            this.Text = lg.Rm.GetString("sumary_caption", lg.Culture);
-            this.buttonok.Text = lg.Rm.GetString("sumary_accept", lg.Culture);
-            this.BtCancel.Text = lg.Rm.GetString("sumary_cancel", lg.Culture);
+            Language lg = Language.Instance();
+            this.Text = lg.GetResourceManager().GetString("sumary_caption", lg.GetCulture());
+            this.buttonok.Text = lg.GetResourceManager().GetString("sumary_accept", lg.GetCulture());
+            this.BtCancel.Text = lg.GetResourceManager().GetString("sumary_cancel", lg.GetCulture());
         }
 
         /// <summary>
@@ -176,14 +176,14 @@ namespace Timer
             string line2 = "\r\n\r\n";
             string tab = "     ";
             string td = "\t";
-            Language lg = Language.Default();
+            Language lg = Language.Instance();
 
             this.textBoxview.Text = "";
 
             if (this.device != null)
             {
                 //PROGRAMACION---------------------------------------------------------
-                this.textBoxview.Text += lg.Rm.GetString("sm_program", lg.Culture);
+                this.textBoxview.Text += lg.GetResourceManager().GetString("sm_program", lg.GetCulture());
                 this.textBoxview.Text += line;
                 #region prog1-------------------------------------------------------
                 // The low two bits of program[2] select the schedule mode, 0 to 3, so every value
@@ -193,10 +193,10 @@ namespace Timer
                 switch (progarion)
                 {
                     case 0:
-                        this.textBoxview.Text += lg.Rm.GetString("sm_desactive", lg.Culture);
+                        this.textBoxview.Text += lg.GetResourceManager().GetString("sm_desactive", lg.GetCulture());
                         break;
                     case 1:
-                        this.textBoxview.Text += lg.Rm.GetString("sm_constant_time", lg.Culture);
+                        this.textBoxview.Text += lg.GetResourceManager().GetString("sm_constant_time", lg.GetCulture());
                         break;
                     case 2:
                         {
@@ -217,51 +217,51 @@ namespace Timer
                             // data[10] as hour and minute.
                             DateTime MonthsDays = new DateTime(now.Year, now.Month, now.Day, (int)this.device.data[9], (int)this.device.data[10], 0);
 
-                            this.textBoxview.Text += lg.Rm.GetString("sm_recalculate", lg.Culture);
+                            this.textBoxview.Text += lg.GetResourceManager().GetString("sm_recalculate", lg.GetCulture());
                             this.textBoxview.Text += line + tab;
-                            this.textBoxview.Text += lg.Rm.GetString("sm_every", lg.Culture);
+                            this.textBoxview.Text += lg.GetResourceManager().GetString("sm_every", lg.GetCulture());
                             this.textBoxview.Text += line;
-                            this.textBoxview.Text += lg.Rm.GetString("sm_minutes", lg.Culture) + td + PeriodLabel(TimeOn) + td + line2 + td;
+                            this.textBoxview.Text += lg.GetResourceManager().GetString("sm_minutes", lg.GetCulture()) + td + PeriodLabel(TimeOn) + td + line2 + td;
                             // A raw value of 5 is shown as the "24" label instead of the number.
                             // Every other value is printed as stored.
                             if (Recurrencia == 5)
                             {
-                                this.textBoxview.Text += lg.Rm.GetString("sm_hours", lg.Culture) + td + lg.Rm.GetString("sm_24", lg.Culture) + td + line2 + td;
+                                this.textBoxview.Text += lg.GetResourceManager().GetString("sm_hours", lg.GetCulture()) + td + lg.GetResourceManager().GetString("sm_24", lg.GetCulture()) + td + line2 + td;
                             }
                             else
                             {
-                                this.textBoxview.Text += lg.Rm.GetString("sm_hours", lg.Culture) + td + Recurrencia + td + line2 + td;
+                                this.textBoxview.Text += lg.GetResourceManager().GetString("sm_hours", lg.GetCulture()) + td + Recurrencia + td + line2 + td;
                             }
-                            this.textBoxview.Text += lg.Rm.GetString("sm_Days", lg.Culture) + td + DayLabel(DaysOfWeek) + td + line2 + td;
-                            this.textBoxview.Text += lg.Rm.GetString("sm_starting", lg.Culture) + td + OnHour.ToString("HH:mm");
+                            this.textBoxview.Text += lg.GetResourceManager().GetString("sm_Days", lg.GetCulture()) + td + DayLabel(DaysOfWeek) + td + line2 + td;
+                            this.textBoxview.Text += lg.GetResourceManager().GetString("sm_starting", lg.GetCulture()) + td + OnHour.ToString("HH:mm");
                             this.textBoxview.Text += line + tab;
 
-                            this.textBoxview.Text += lg.Rm.GetString("sm_repcad", lg.Culture);
+                            this.textBoxview.Text += lg.GetResourceManager().GetString("sm_repcad", lg.GetCulture());
                             this.textBoxview.Text += line;
-                            this.textBoxview.Text += lg.Rm.GetString("sm_minutes", lg.Culture) + td + PeriodLabel(DayFrequency) + td + line2 + td;
+                            this.textBoxview.Text += lg.GetResourceManager().GetString("sm_minutes", lg.GetCulture()) + td + PeriodLabel(DayFrequency) + td + line2 + td;
                             // Weekfrequency follows the same rule as Recurrencia: 5 means the "24"
                             // label.
                             if (Weekfrequency == 5)
                             {
-                                this.textBoxview.Text += lg.Rm.GetString("sm_hours", lg.Culture) + td + lg.Rm.GetString("sm_24", lg.Culture) + td + line2 + td;
+                                this.textBoxview.Text += lg.GetResourceManager().GetString("sm_hours", lg.GetCulture()) + td + lg.GetResourceManager().GetString("sm_24", lg.GetCulture()) + td + line2 + td;
                             }
                             else
                             {
-                                this.textBoxview.Text += lg.Rm.GetString("sm_hours", lg.Culture) + td + Weekfrequency + td + line2 + td;
+                                this.textBoxview.Text += lg.GetResourceManager().GetString("sm_hours", lg.GetCulture()) + td + Weekfrequency + td + line2 + td;
                             }
-                            this.textBoxview.Text += lg.Rm.GetString("sm_Days", lg.Culture) + td + DayLabel(TypeofDay) + td + line2 + td;
-                            this.textBoxview.Text += lg.Rm.GetString("sm_starting", lg.Culture) + td + MonthsDays.ToString("HH:mm");
+                            this.textBoxview.Text += lg.GetResourceManager().GetString("sm_Days", lg.GetCulture()) + td + DayLabel(TypeofDay) + td + line2 + td;
+                            this.textBoxview.Text += lg.GetResourceManager().GetString("sm_starting", lg.GetCulture()) + td + MonthsDays.ToString("HH:mm");
                         }
                         break;
                     case 3:
-                        this.textBoxview.Text += lg.Rm.GetString("sm_magic", lg.Culture);
+                        this.textBoxview.Text += lg.GetResourceManager().GetString("sm_magic", lg.GetCulture());
                         break;
                 }
                 this.textBoxview.Text += line + line;
                 #endregion
 
                 //TIEMPO CONSTANTE----------------------------------------------------------------------------------
-                this.textBoxview.Text += lg.Rm.GetString("sm_restime", lg.Culture);
+                this.textBoxview.Text += lg.GetResourceManager().GetString("sm_restime", lg.GetCulture());
                 this.textBoxview.Text += line;
                 #region tiempt-------------------------------------------------------
                 // Bit 0x04 of program[2] is masked, so only 0 and 4 can occur.
@@ -269,7 +269,7 @@ namespace Timer
                 switch (flagTime)
                 {
                     case 0:
-                        this.textBoxview.Text += lg.Rm.GetString("sm_desactive", lg.Culture);
+                        this.textBoxview.Text += lg.GetResourceManager().GetString("sm_desactive", lg.GetCulture());
                         break;
                     case 4:
                         // The year byte is an offset from 2000 (0x7d0), so data[13] = 25 gives
@@ -285,7 +285,7 @@ namespace Timer
                 #endregion
 
                 //VENTANA ACTIVA------------------------------------------------------
-                this.textBoxview.Text += lg.Rm.GetString("sm_activewin", lg.Culture);
+                this.textBoxview.Text += lg.GetResourceManager().GetString("sm_activewin", lg.GetCulture());
                 this.textBoxview.Text += line;
                 #region ventana
                 // In program[3], bits 0-1 are the active ID mode and bits 2-3 are the window mode.
@@ -294,22 +294,22 @@ namespace Timer
                 int flagWindow = this.device.program[3] & 0xc;
                 if ((flagIDactivo == 0) && (flagWindow == 0))
                 {
-                    this.textBoxview.Text += lg.Rm.GetString("sm_desactive", lg.Culture);
+                    this.textBoxview.Text += lg.GetResourceManager().GetString("sm_desactive", lg.GetCulture());
                 }
                 else
                 {
                     this.textBoxview.Text += line + tab;
-                    this.textBoxview.Text += lg.Rm.GetString("sm_activeid", lg.Culture);
+                    this.textBoxview.Text += lg.GetResourceManager().GetString("sm_activeid", lg.GetCulture());
                     this.textBoxview.Text += line;
                     #region p1
                     switch (flagIDactivo)
                     {
                         case 0:
-                            this.textBoxview.Text += (lg.Rm.GetString("sm_desactive", lg.Culture));
+                            this.textBoxview.Text += (lg.GetResourceManager().GetString("sm_desactive", lg.GetCulture()));
                             break;
 
                         case 1:
-                            this.textBoxview.Text += lg.Rm.GetString("sm_magic", lg.Culture);
+                            this.textBoxview.Text += lg.GetResourceManager().GetString("sm_magic", lg.GetCulture());
                             break;
 
                         case 3:
@@ -319,14 +319,14 @@ namespace Timer
                             // adds nothing after the heading.
                             DateTime now = new DateTime(this.device.data[0x10] + 0x7d0, this.device.data[0x11], this.device.data[0x12]);
                             DateTime time2 = new DateTime(this.device.data[0x13] + 0x7d0, this.device.data[20], this.device.data[0x15]);
-                            this.textBoxview.Text += lg.Rm.GetString("sm_from", lg.Culture);
+                            this.textBoxview.Text += lg.GetResourceManager().GetString("sm_from", lg.GetCulture());
                             this.textBoxview.Text += " " + now.ToString("dd/MM/yyyy") + " - " + time2.ToString("dd/MM/yyyy") + ".";
                             break;
                     }
                     #endregion
 
                     this.textBoxview.Text += line + tab;
-                    this.textBoxview.Text += lg.Rm.GetString("sm_window", lg.Culture);
+                    this.textBoxview.Text += lg.GetResourceManager().GetString("sm_window", lg.GetCulture());
                     this.textBoxview.Text += line;
                     #region p2
                     // flagWindow keeps bits 2-3, so the possible values are 0, 4, 8 and 12. The
@@ -334,11 +334,11 @@ namespace Timer
                     switch (flagWindow)
                     {
                         case 0:
-                            this.textBoxview.Text += (lg.Rm.GetString("sm_desactive", lg.Culture));
+                            this.textBoxview.Text += (lg.GetResourceManager().GetString("sm_desactive", lg.GetCulture()));
                             break;
 
                         case 4:
-                            this.textBoxview.Text += lg.Rm.GetString("sm_magic", lg.Culture);
+                            this.textBoxview.Text += lg.GetResourceManager().GetString("sm_magic", lg.GetCulture());
                             break;
 
                         case 12:
@@ -348,7 +348,7 @@ namespace Timer
                                 // the active ID range. A zero day or month throws here too.
                                 DateTime time3 = new DateTime(this.device.data[0x16] + 0x7d0, this.device.data[0x17], this.device.data[0x18]);
                                 DateTime time4 = new DateTime(this.device.data[0x19] + 0x7d0, this.device.data[0x1a], this.device.data[0x1b]);
-                                this.textBoxview.Text += lg.Rm.GetString("sm_from", lg.Culture);
+                                this.textBoxview.Text += lg.GetResourceManager().GetString("sm_from", lg.GetCulture());
                                 this.textBoxview.Text += " " + time3.ToString("dd/MM/yyyy") + " - " + time4.ToString("dd/MM/yyyy") + ".";
                                 break;
                             }
@@ -359,25 +359,25 @@ namespace Timer
 
                 this.textBoxview.Text += line + line;
                 //BUZZER----------------------------------------------
-                this.textBoxview.Text += lg.Rm.GetString("sm_buzzer", lg.Culture);
+                this.textBoxview.Text += lg.GetResourceManager().GetString("sm_buzzer", lg.GetCulture());
                 this.textBoxview.Text += line;
                 #region flagbuzzer
                 int flagbuzzer = this.device.program[2] & 0x80;
                 switch (flagbuzzer)
                 {
                     case 0:
-                        this.textBoxview.Text += lg.Rm.GetString("sm_desactive", lg.Culture);
+                        this.textBoxview.Text += lg.GetResourceManager().GetString("sm_desactive", lg.GetCulture());
                         break;
 
                     case 0x80:
-                        this.textBoxview.Text += lg.Rm.GetString("sm_active", lg.Culture);
+                        this.textBoxview.Text += lg.GetResourceManager().GetString("sm_active", lg.GetCulture());
                         break;
                 }
                 #endregion
                 this.textBoxview.Text += line + line;
 
                 //VANANCE----------------------------------------------------------------
-                this.textBoxview.Text += lg.Rm.GetString("sm_advance", lg.Culture);
+                this.textBoxview.Text += lg.GetResourceManager().GetString("sm_advance", lg.GetCulture());
                 this.textBoxview.Text += line;
                 #region flagVanance
                 // Advance (0x20) and delay (0x40) in program[2] are independent. Either or both
@@ -389,51 +389,51 @@ namespace Timer
                     if (flagVanance != 0)
                     {
                         this.textBoxview.Text += line + tab;
-                        this.textBoxview.Text += lg.Rm.GetString("sm_in_advance", lg.Culture);
+                        this.textBoxview.Text += lg.GetResourceManager().GetString("sm_in_advance", lg.GetCulture());
                         this.textBoxview.Text += line;
                         int tmpx = (int)this.device.data[0x25] & 1;
                         if (tmpx != 0)
                         {
-                            this.textBoxview.Text += lg.Rm.GetString("sm_from", lg.Culture);
+                            this.textBoxview.Text += lg.GetResourceManager().GetString("sm_from", lg.GetCulture());
                         }
                         else
                         {
-                            this.textBoxview.Text += lg.Rm.GetString("sm_magic", lg.Culture);
+                            this.textBoxview.Text += lg.GetResourceManager().GetString("sm_magic", lg.GetCulture());
                         }
                     }
                     if (flagLate != 0)
                     {
                         this.textBoxview.Text += line + tab;
-                        this.textBoxview.Text += lg.Rm.GetString("sm_delay", lg.Culture);
+                        this.textBoxview.Text += lg.GetResourceManager().GetString("sm_delay", lg.GetCulture());
                         this.textBoxview.Text += line;
                         int tmpxx = (int)this.device.data[0x25] & 0x10;
                         if (tmpxx != 0)
                         {
-                            this.textBoxview.Text += lg.Rm.GetString("sm_from", lg.Culture);
+                            this.textBoxview.Text += lg.GetResourceManager().GetString("sm_from", lg.GetCulture());
                         }
                         else
                         {
-                            this.textBoxview.Text += lg.Rm.GetString("sm_magic", lg.Culture);
+                            this.textBoxview.Text += lg.GetResourceManager().GetString("sm_magic", lg.GetCulture());
                         }
                     }
 
                 }
                 else
                 {
-                    this.textBoxview.Text += lg.Rm.GetString("sm_desactive", lg.Culture);
+                    this.textBoxview.Text += lg.GetResourceManager().GetString("sm_desactive", lg.GetCulture());
                 }
                 #endregion
                 this.textBoxview.Text += line + line;
 
                 //CLEAR LOG EN RESET ANALOGO----------------------------------------------------
-                this.textBoxview.Text += lg.Rm.GetString("sm_log_clear", lg.Culture);
+                this.textBoxview.Text += lg.GetResourceManager().GetString("sm_log_clear", lg.GetCulture());
                 this.textBoxview.Text += line;
                 #region flagClearLog
                 int flagClearLog = (int)this.device.program[3] & 0x80;
                 switch (flagClearLog)
                 {
                     case 0:
-                        this.textBoxview.Text += lg.Rm.GetString("sm_desactive", lg.Culture);
+                        this.textBoxview.Text += lg.GetResourceManager().GetString("sm_desactive", lg.GetCulture());
                         break;
 
                     case 0x80:
@@ -448,7 +448,7 @@ namespace Timer
                 this.textBoxview.Text += line + line;
                 this.textBoxview.Text += "--------------------";
                 this.textBoxview.Text += line + line;
-                this.textBoxview.Text += lg.Rm.GetString("sm_log_hor", lg.Culture);
+                this.textBoxview.Text += lg.GetResourceManager().GetString("sm_log_hor", lg.GetCulture());
                 this.textBoxview.Text += line;
                 #region flagLogHor
                 // flagLogHor keeps bits 3-4 of program[2]. Only 0 and 8 print anything; 0x10 and
@@ -457,7 +457,7 @@ namespace Timer
                 switch (flagLogHor)
                 {
                     case 0:
-                        this.textBoxview.Text += lg.Rm.GetString("sm_desactive", lg.Culture);
+                        this.textBoxview.Text += lg.GetResourceManager().GetString("sm_desactive", lg.GetCulture());
                         break;
 
                     case 8:
@@ -489,26 +489,26 @@ namespace Timer
                                 MainPower = true;
                             }
 
-                            string paraofftamper = lg.Rm.GetString("sm_false", lg.Culture);
+                            string paraofftamper = lg.GetResourceManager().GetString("sm_false", lg.GetCulture());
                             if (Tamper)
                             {
-                                paraofftamper = lg.Rm.GetString("sm_true", lg.Culture);
+                                paraofftamper = lg.GetResourceManager().GetString("sm_true", lg.GetCulture());
                             }
 
-                            string paraofftimetamper = lg.Rm.GetString("sm_false", lg.Culture);
+                            string paraofftimetamper = lg.GetResourceManager().GetString("sm_false", lg.GetCulture());
                             if (MainPower)
                             {
-                                paraofftimetamper = lg.Rm.GetString("sm_true", lg.Culture);
+                                paraofftimetamper = lg.GetResourceManager().GetString("sm_true", lg.GetCulture());
                             }
 
                             this.textBoxview.Text += line + tab;
-                            this.textBoxview.Text += (lg.Rm.GetString("sm_turnoff", lg.Culture));
+                            this.textBoxview.Text += (lg.GetResourceManager().GetString("sm_turnoff", lg.GetCulture()));
                             this.textBoxview.Text += line;
                             // The hour and minute are concatenated as plain integers with no
                             // padding, so 7 and 5 print as "7:5".
                             this.textBoxview.Text += TurnOffHour + ":" + TurnOffMinute + "  " + paraofftamper;
                             this.textBoxview.Text += line + tab;
-                            this.textBoxview.Text += lg.Rm.GetString("sm_turnon", lg.Culture);
+                            this.textBoxview.Text += lg.GetResourceManager().GetString("sm_turnon", lg.GetCulture());
                             this.textBoxview.Text += line;
                             this.textBoxview.Text += TurnOnHour + ":" + TurnOnMinute + "  " + paraofftimetamper;
                             int flagVan = this.device.program[3] & 64;
@@ -526,7 +526,7 @@ namespace Timer
                                 // degrees.
                                 float ValueOutput = ((float)(ValueDegree * 10) + Distance) / 10f;
                                 this.textBoxview.Text += line + tab;
-                                this.textBoxview.Text += lg.Rm.GetString("sm_change", lg.Culture);
+                                this.textBoxview.Text += lg.GetResourceManager().GetString("sm_change", lg.GetCulture());
                                 this.textBoxview.Text += line;
 
                                 // When there are no tenths, the raw integer degree is printed so
@@ -552,7 +552,7 @@ namespace Timer
                     textBoxview.Text += line + line;
                     textBoxview.Text += "--------------------";
                     textBoxview.Text += line + line;
-                    textBoxview.Text += lg.TranslateEnglishKey("connections");
+                    textBoxview.Text += lg.GetText("connections");
                     textBoxview.Text += line;
 
                     #region ETHERNET
@@ -561,7 +561,7 @@ namespace Timer
                     switch (Ethernet)
                     {
                         case 0:
-                            textBoxview.Text += lg.TranslateEnglishKey("sm_desactive");
+                            textBoxview.Text += lg.GetText("sm_desactive");
                             break;
 
                         case 32:
@@ -569,9 +569,9 @@ namespace Timer
                             int PortodeTiempo = this.device.data[44];
 
                             textBoxview.Text += line;
-                            textBoxview.Text += tab + lg.TranslateEnglishKey("Heartbeat") + " " + lg.TranslateEnglishKey("Heartbeat_units") + ": " + PortoHB;
+                            textBoxview.Text += tab + lg.GetText("Heartbeat") + " " + lg.GetText("Heartbeat_units") + ": " + PortoHB;
                             textBoxview.Text += line;
-                            textBoxview.Text += tab + lg.TranslateEnglishKey("Time_port") + " " + lg.TranslateEnglishKey("Time_port_units") + ": " + PortodeTiempo;
+                            textBoxview.Text += tab + lg.GetText("Time_port") + " " + lg.GetText("Time_port_units") + ": " + PortodeTiempo;
                             break;
                     }
 
@@ -583,7 +583,7 @@ namespace Timer
                     textBoxview.Text += line + line;
                     textBoxview.Text += "--------------------";
                     textBoxview.Text += line + line;
-                    textBoxview.Text += lg.TranslateEnglishKey("connections");
+                    textBoxview.Text += lg.GetText("connections");
                     textBoxview.Text += line;
 
                     #region WeatherCom
@@ -592,13 +592,13 @@ namespace Timer
                     switch (WeatherCom)
                     {
                         case 0:
-                            textBoxview.Text += lg.TranslateEnglishKey("sm_desactive");
+                            textBoxview.Text += lg.GetText("sm_desactive");
                             break;
 
                         case 32:
                             int ResponseTimeout = this.device.data[42];
                             textBoxview.Text += line;
-                            textBoxview.Text += tab + lg.TranslateEnglishKey("Response_timeout");
+                            textBoxview.Text += tab + lg.GetText("Response_timeout");
                             textBoxview.Text += line;
                             // The timeout codes 0 to 5 map to labels in steps of five. Code 6 also
                             // prints the heartbeat and time port from data[43] and data[44]. Any
@@ -606,32 +606,32 @@ namespace Timer
                             switch (ResponseTimeout)
                             {
                                 case 0:
-                                    textBoxview.Text += lg.TranslateEnglishKey("timeout_5");
+                                    textBoxview.Text += lg.GetText("timeout_5");
                                     break;
                                 case 1:
-                                    textBoxview.Text += lg.TranslateEnglishKey("timeout_10");
+                                    textBoxview.Text += lg.GetText("timeout_10");
                                     break;
                                 case 2:
-                                    textBoxview.Text += lg.TranslateEnglishKey("timeout_15");
+                                    textBoxview.Text += lg.GetText("timeout_15");
                                     break;
                                 case 3:
-                                    textBoxview.Text += lg.TranslateEnglishKey("timeout_20");
+                                    textBoxview.Text += lg.GetText("timeout_20");
                                     break;
                                 case 4:
-                                    textBoxview.Text += lg.TranslateEnglishKey("timeout_25");
+                                    textBoxview.Text += lg.GetText("timeout_25");
                                     break;
                                 case 5:
-                                    textBoxview.Text += lg.TranslateEnglishKey("timeout_30");
+                                    textBoxview.Text += lg.GetText("timeout_30");
                                     break;
                                 case 6:
-                                    textBoxview.Text += lg.TranslateEnglishKey("timeout_other");
+                                    textBoxview.Text += lg.GetText("timeout_other");
                                     int PortoHB = this.device.data[43];
                                     int PortodeTiempo = this.device.data[44];
 
                                     textBoxview.Text += line;
-                                    textBoxview.Text += tab + lg.TranslateEnglishKey("Heartbeat") + " " + lg.TranslateEnglishKey("Heartbeat_units") + ": " + PortoHB;
+                                    textBoxview.Text += tab + lg.GetText("Heartbeat") + " " + lg.GetText("Heartbeat_units") + ": " + PortoHB;
                                     textBoxview.Text += line;
-                                    textBoxview.Text += tab + lg.TranslateEnglishKey("Time_port") + " " + lg.TranslateEnglishKey("Time_port_units") + ": " + PortodeTiempo;
+                                    textBoxview.Text += tab + lg.GetText("Time_port") + " " + lg.GetText("Time_port_units") + ": " + PortodeTiempo;
                                     break;
                             }
                             break;
@@ -653,24 +653,24 @@ namespace Timer
                 {
                     if (superior.this_vue_Checked.Checked)
                     {
-                        textBoxview.Text += Language.Default().Rm.GetString("sm_start", Language.Default().Culture);
+                        textBoxview.Text += Language.Instance().GetResourceManager().GetString("sm_start", Language.Instance().GetCulture());
                         textBoxview.Text += line;
                         // This prints the number of devices reported by the owning form.
                         textBoxview.Text += superior.GetDevices().Count;
                         textBoxview.Text += line;
-                        textBoxview.Text += Language.Default().Rm.GetString("sm_stop", Language.Default().Culture);
+                        textBoxview.Text += Language.Instance().GetResourceManager().GetString("sm_stop", Language.Instance().GetCulture());
                         textBoxview.Text += line;
                         textBoxview.Text += MDIParent.GetHour();
                     }
                     else
                     {
-                        textBoxview.Text += Language.Default().Rm.GetString("sm_updated", Language.Default().Culture);
+                        textBoxview.Text += Language.Instance().GetResourceManager().GetString("sm_updated", Language.Instance().GetCulture());
                         textBoxview.Text += line;
-                        textBoxview.Text += Language.Default().Rm.GetString("sm_desactive", Language.Default().Culture);
+                        textBoxview.Text += Language.Instance().GetResourceManager().GetString("sm_desactive", Language.Instance().GetCulture());
                     }
 
                     textBoxview.Text += line;
-                    textBoxview.Text += Language.Default().Rm.GetString("sm_which_date", Language.Default().Culture);
+                    textBoxview.Text += Language.Instance().GetResourceManager().GetString("sm_which_date", Language.Instance().GetCulture());
                     textBoxview.Text += line;
                     textBoxview.Text += MDIParent.GetDate();
                 }
@@ -703,29 +703,29 @@ namespace Timer
         private string DayLabel(int x)
         {
             string lbl = "";
-            Language lg = Language.Default();
+            Language lg = Language.Instance();
             switch (x)
             {
                 case 0:
-                    lbl = lg.Rm.GetString("vert_all", lg.Culture);
+                    lbl = lg.GetResourceManager().GetString("vert_all", lg.GetCulture());
                     break;
                 case 1:
-                    lbl = lg.Rm.GetString("vert_1", lg.Culture);
+                    lbl = lg.GetResourceManager().GetString("vert_1", lg.GetCulture());
                     break;
                 case 2:
-                    lbl = lg.Rm.GetString("vert_2", lg.Culture);
+                    lbl = lg.GetResourceManager().GetString("vert_2", lg.GetCulture());
                     break;
                 case 3:
-                    lbl = lg.Rm.GetString("vert_3", lg.Culture);
+                    lbl = lg.GetResourceManager().GetString("vert_3", lg.GetCulture());
                     break;
                 case 4:
-                    lbl = lg.Rm.GetString("vert_4", lg.Culture);
+                    lbl = lg.GetResourceManager().GetString("vert_4", lg.GetCulture());
                     break;
                 case 5:
-                    lbl = lg.Rm.GetString("vert_5", lg.Culture);
+                    lbl = lg.GetResourceManager().GetString("vert_5", lg.GetCulture());
                     break;
                 case 6:
-                    lbl = lg.Rm.GetString("vert_6", lg.Culture);
+                    lbl = lg.GetResourceManager().GetString("vert_6", lg.GetCulture());
                     break;
             }
             return lbl;
@@ -737,44 +737,44 @@ namespace Timer
         private string PeriodLabel(int x)
         {
             string lbl = "";
-            Language lg = Language.Default();
+            Language lg = Language.Instance();
             switch (x)
             {
                 case 6:
-                    lbl = lg.Rm.GetString("horz_7", lg.Culture);
+                    lbl = lg.GetResourceManager().GetString("horz_7", lg.GetCulture());
                     break;
                 case 7:
-                    lbl = lg.Rm.GetString("horz_6", lg.Culture);
+                    lbl = lg.GetResourceManager().GetString("horz_6", lg.GetCulture());
                     break;
                 case 8:
-                    lbl = lg.Rm.GetString("horz_5", lg.Culture);
+                    lbl = lg.GetResourceManager().GetString("horz_5", lg.GetCulture());
                     break;
                 case 9:
-                    lbl = lg.Rm.GetString("horz_4", lg.Culture);
+                    lbl = lg.GetResourceManager().GetString("horz_4", lg.GetCulture());
                     break;
                 case 10:
-                    lbl = lg.Rm.GetString("horz_3", lg.Culture);
+                    lbl = lg.GetResourceManager().GetString("horz_3", lg.GetCulture());
                     break;
                 case 11:
-                    lbl = lg.Rm.GetString("horz_2", lg.Culture);
+                    lbl = lg.GetResourceManager().GetString("horz_2", lg.GetCulture());
                     break;
                 case 12:
-                    lbl = lg.Rm.GetString("horz_1", lg.Culture);
+                    lbl = lg.GetResourceManager().GetString("horz_1", lg.GetCulture());
                     break;
                 case 1:
-                    lbl = lg.Rm.GetString("horz_8", lg.Culture);
+                    lbl = lg.GetResourceManager().GetString("horz_8", lg.GetCulture());
                     break;
                 case 2:
-                    lbl = lg.Rm.GetString("horz_9", lg.Culture);
+                    lbl = lg.GetResourceManager().GetString("horz_9", lg.GetCulture());
                     break;
                 case 3:
-                    lbl = lg.Rm.GetString("horz_10", lg.Culture);
+                    lbl = lg.GetResourceManager().GetString("horz_10", lg.GetCulture());
                     break;
                 case 4:
-                    lbl = lg.Rm.GetString("horz_11", lg.Culture);
+                    lbl = lg.GetResourceManager().GetString("horz_11", lg.GetCulture());
                     break;
                 case 5:
-                    lbl = lg.Rm.GetString("horz_12", lg.Culture);
+                    lbl = lg.GetResourceManager().GetString("horz_12", lg.GetCulture());
                     break;
             }
             return lbl;

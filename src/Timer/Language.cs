@@ -28,25 +28,6 @@ namespace Timer
 			return _culture;
 		}
 
-		public ResourceManager getResourceManager() { return GetResourceManager(); }
-		public ResourceManager GetLanguage() { return GetResourceManager(); }
-		public ResourceManager abb() { return GetResourceManager(); }
-		public ResourceManager Rm { get { return GetResourceManager(); } }
-
-		public CultureInfo getCultureInfo() { return GetCulture(); }
-		public CultureInfo GetPresentLanguage() { return GetCulture(); }
-		public CultureInfo abc() { return GetCulture(); }
-		public CultureInfo Culture { get { return GetCulture(); } }
-
-		public static Language getInstance() { return Instance(); }
-		public static Language GetInstance() { return Instance(); }
-		public static Language GetActive() { return Instance(); }
-		public static Language Default() { return Instance(); }
-		public static Language abd() { return Instance(); }
-
-		public String getString(String str) { return GetText(str); }
-		public String TranslateEnglishKey(String str) { return GetText(str); }
-
 		/// <summary>
 		/// Lazily creates the one shared instance on first call; every later call returns that same
 		/// object.

@@ -50,18 +50,18 @@ namespace Timer
 
 		private void updateLanguage()
 		{
-			Language language = Language.getInstance();
-			this.menuProgram.Text = language.getString("menuProgram");
-			this.menuDraw.Text = language.getString("menuDraw");
-			this.menuWrite.Text = language.getString("menuWrite");
-			this.menuExport.Text = language.getString("menuExport");
-			this.menuImport.Text = language.getString("menuImport");
-			this.menuSettings.Text = language.getString("menuSettings");
-			this.menuSummary.Text = language.getString("sumary_caption");
-			this.menuDevice.Text = language.getString(Strings.AS01CONFIG_TITLE);
-			this.menuAstro.Text = language.getString("titleFormAstro");
-			this.menuPrayer.Text = language.getString("menuPrayer");
-			this.menuPCSoftware.Text = language.getString("menuPCSoftware");
+			Language language = Language.Instance();
+			this.menuProgram.Text = language.GetText("menuProgram");
+			this.menuDraw.Text = language.GetText("menuDraw");
+			this.menuWrite.Text = language.GetText("menuWrite");
+			this.menuExport.Text = language.GetText("menuExport");
+			this.menuImport.Text = language.GetText("menuImport");
+			this.menuSettings.Text = language.GetText("menuSettings");
+			this.menuSummary.Text = language.GetText("sumary_caption");
+			this.menuDevice.Text = language.GetText(Strings.AS01CONFIG_TITLE);
+			this.menuAstro.Text = language.GetText("titleFormAstro");
+			this.menuPrayer.Text = language.GetText("menuPrayer");
+			this.menuPCSoftware.Text = language.GetText("menuPCSoftware");
 			this.formDevice.updateLanguage();
 		}
 
