@@ -35,8 +35,8 @@ namespace Timer.Tests
 			Ui.Call(form, "applyButtonClick", null, EventArgs.Empty);
 
 			Assert.True(form.IsDisposed);
-			Assert.Equal(0x0A, device.GetSetting()[2] & 0x1B);
-			Assert.Equal(0x40, device.GetSetting()[3] & 0x40);
+			Assert.Equal(0x0A, device.GetFlags()[2] & 0x1B);
+			Assert.Equal(0x40, device.GetFlags()[3] & 0x40);
 			Assert.Equal(new byte[] { 4, 2, 2, 6, 30, 9, 5, 5, 21, 15 }, Bytes(device, 1, 10));
 			// 34°56' S, 138°36' E: magnitudes, sign bits (east only), +9 h 30 min.
 			Assert.Equal(new byte[] { 34, 56, 138, 36, 0, 0x10, 9, 30 }, Bytes(device, 33, 8));
@@ -102,7 +102,7 @@ namespace Timer.Tests
 		public void CancelAndEscapeWriteNothing()
 		{
 			DeviceAstro01 device = new DeviceAstro01();
-			byte[] flags = (byte[])device.GetSetting().Clone(), data = (byte[])device.GetTable().Clone();
+			byte[] flags = (byte[])device.GetFlags().Clone(), data = (byte[])device.GetData().Clone();
 			foreach (Action<FormAstroSettings> close in new Action<FormAstroSettings>[] {
 				f => Ui.Call(f, "cancelButtonClick", null, EventArgs.Empty),
 				f => Ui.Call(f, "FormAstroSettings_KeyPress", null, new KeyPressEventArgs((char)27)) })
@@ -114,8 +114,8 @@ namespace Timer.Tests
 				Ui.Field<ComboBox>(form, "comboBoxOneFinishDate").SelectedIndex = 2;
 				close(form);
 				Assert.True(form.IsDisposed);
-				Assert.Equal(flags, device.GetSetting());
-				Assert.Equal(data, device.GetTable());
+				Assert.Equal(flags, device.GetFlags());
+				Assert.Equal(data, device.GetData());
 			}
 			// Without a device, Apply closes the dialog: there is nothing to store.
 			FormAstroSettings unbound = new FormAstroSettings(null);
@@ -153,7 +153,7 @@ namespace Timer.Tests
 		private static byte[] Bytes(DeviceAstro01 device, int start, int count)
 		{
 			byte[] bytes = new byte[count];
-			Array.Copy(device.GetTable(), start, bytes, 0, count);
+			Array.Copy(device.GetData(), start, bytes, 0, count);
 			return bytes;
 		}
 

@@ -35,7 +35,7 @@ namespace Timer.Tests
 
 			Assert.True(form.IsDisposed);
 			Assert.Equal(new byte[] { 0x02 | 0x04 | 0x20 | 0x40 | 0x80, 0x03 | 0x0C | 0x20 | 0x80 }, device.GetFlags().Skip(2));
-			byte[] data = device.GetDataFix();
+			byte[] data = device.GetData();
 			Assert.Equal(new byte[] { 4, 2, 2, 5, 30, 9, 5, 5, 21, 15, 14, 7, 15, 10, 45, 20, 1, 2, 20, 3, 4, 21, 5, 6, 21, 7, 8 }, data.Skip(1).Take(27));
 			Assert.Equal(new byte[] { 0x01, 0x2C }, data.Skip(30).Take(2)); // 300, high byte first
 			Assert.Equal(0x01, data[37]);
@@ -78,7 +78,7 @@ namespace Timer.Tests
 					Assert.Single(Ui.CloseDialogs(() => Ui.Call(form, "onButtonOK", null, EventArgs.Empty)));
 					Assert.False(form.IsDisposed);
 				}
-				Assert.True(device.GetFlags().Concat(device.GetDataFix()).All(b => b == 0));
+				Assert.True(device.GetFlags().Concat(device.GetData()).All(b => b == 0));
 			}
 		}
 
@@ -87,21 +87,21 @@ namespace Timer.Tests
 		{
 			DeviceAstro01 device = new DeviceAstro01();
 			device.GetFlags()[3] = 0x8F;
-			device.GetParameters()[43] = 15;
-			device.GetParameters()[44] = 16;
+			device.GetData()[43] = 15;
+			device.GetData()[44] = 16;
 
 			FormENNamazSettings form = new FormENNamazSettings(device);
 			Set(form, "checkBoxEnable", true);
 			Set(form, "radioButtonMethod3", true);
 			Ui.Call(form, "buttonOk_Click", null, EventArgs.Empty);
-			Assert.Equal(new byte[] { 0xAF, 3, 15, 16 }, new[] { device.GetFlags()[3] }.Concat(device.GetParameters().Skip(42).Take(3)));
+			Assert.Equal(new byte[] { 0xAF, 3, 15, 16 }, new[] { device.GetFlags()[3] }.Concat(device.GetData().Skip(42).Take(3)));
 
 			form = new FormENNamazSettings(device);
 			Set(form, "radioButtonCustom", true);
 			Ui.Field<NumericUpDown>(form, "numericFajr").Value = 19;
 			Ui.Field<NumericUpDown>(form, "numericIsha").Value = 14;
 			Ui.Call(form, "buttonOk_Click", null, EventArgs.Empty);
-			Assert.Equal(new byte[] { 0xAF, 6, 19, 14 }, new[] { device.GetFlags()[3] }.Concat(device.GetParameters().Skip(42).Take(3)));
+			Assert.Equal(new byte[] { 0xAF, 6, 19, 14 }, new[] { device.GetFlags()[3] }.Concat(device.GetData().Skip(42).Take(3)));
 
 			// Reopened, the dialog shows the custom angles; OK unchanged keeps them, unticked it
 			// clears only bit 0x20.
@@ -109,11 +109,11 @@ namespace Timer.Tests
 			Assert.True(Ui.Field<RadioButton>(form, "radioButtonCustom").Checked);
 			Assert.Equal(19, Ui.Field<NumericUpDown>(form, "numericFajr").Value);
 			Ui.Call(form, "buttonOk_Click", null, EventArgs.Empty);
-			Assert.Equal(new byte[] { 0xAF, 6, 19, 14 }, new[] { device.GetFlags()[3] }.Concat(device.GetParameters().Skip(42).Take(3)));
+			Assert.Equal(new byte[] { 0xAF, 6, 19, 14 }, new[] { device.GetFlags()[3] }.Concat(device.GetData().Skip(42).Take(3)));
 			form = new FormENNamazSettings(device);
 			Set(form, "checkBoxEnable", false);
 			Ui.Call(form, "buttonOk_Click", null, EventArgs.Empty);
-			Assert.Equal(new byte[] { 0x8F, 6, 19, 14 }, new[] { device.GetFlags()[3] }.Concat(device.GetParameters().Skip(42).Take(3)));
+			Assert.Equal(new byte[] { 0x8F, 6, 19, 14 }, new[] { device.GetFlags()[3] }.Concat(device.GetData().Skip(42).Take(3)));
 		}
 
 		[Fact]
@@ -140,7 +140,7 @@ namespace Timer.Tests
 					Ui.Call(prayer, "buttonCancel_Click", null, EventArgs.Empty);
 				}
 				Assert.True(settings.IsDisposed && prayer.IsDisposed);
-				Assert.True(device.GetFlags().Concat(device.GetDataFix()).All(b => b == 0));
+				Assert.True(device.GetFlags().Concat(device.GetData()).All(b => b == 0));
 			}
 		}
 

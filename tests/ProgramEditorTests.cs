@@ -158,7 +158,7 @@ namespace Timer.Tests
 		public void DrawStepsAtTheEnteredTimesAndAtSunriseAndSunsetPlusOffset()
 		{
 			// Paris, 48°51' N 2°21' E, UTC+1, as Astro settings stores it.
-			byte[] data = this.device.GetDataFix();
+			byte[] data = this.device.GetData();
 			data[33] = 48; data[34] = 51; data[35] = 2; data[36] = 21; data[38] = 0x11; data[39] = 1;
 			Ui.Field<DateTimePicker>(this.editor, "dateTimePicker1").Value = new DateTime(2027, 6, 21);
 			// A choice made in a drop-down cell under Mono is kept as its shown name.
@@ -188,7 +188,7 @@ namespace Timer.Tests
 		public void SunTimesFollowThePlaceSignsAndTimeZone()
 		{
 			// Greenwich, 51°28' N 0°0', UTC: about 03:43 and 20:21 at midsummer.
-			byte[] data = this.device.GetDataFix();
+			byte[] data = this.device.GetData();
 			data[33] = 51; data[34] = 28; data[38] = 0x11;
 			this.device.calculateAstroTimes(new DateTime(2027, 6, 23));
 			Assert.InRange(this.device.getSunHours()[0] * 60 + this.device.getSunMinutes()[0], 3 * 60 + 40, 3 * 60 + 46);
@@ -236,8 +236,8 @@ namespace Timer.Tests
 			Environment.SetEnvironmentVariable("TIMER_DEVICE_FILE", file);
 			// Device code 1234, as Device settings writes it.
 			this.device.GetFlags()[2] |= 0x80;
-			this.device.GetDataFix()[30] = 0x04;
-			this.device.GetDataFix()[31] = 0xD2;
+			this.device.GetData()[30] = 0x04;
+			this.device.GetData()[31] = 0xD2;
 			this.Enter("dataGridViewTime", 0, 0, "06:30:00", null, 0, 4);
 			try
 			{

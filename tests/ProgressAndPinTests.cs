@@ -14,8 +14,8 @@ namespace Timer.Tests
 
 			// 300 is 0x012C: high byte 30, low byte 31.
 			device.GetFlags()[2] |= 0x80;
-			device.GetDataFix()[30] = 0x01;
-			device.GetDataFix()[31] = 0x2C;
+			device.GetData()[30] = 0x01;
+			device.GetData()[31] = 0x2C;
 			using (FormPin pin = new FormPin(device))
 			{
 				Assert.True(pin.IsCodeAccepted("300"));

@@ -22,7 +22,7 @@ namespace Timer.Tests
 				{
 					FormDeviceAstro01 editor = (FormDeviceAstro01)main.MdiChildren.Single();
 					DeviceAstro01 device = editor.GetDevices().Single();
-					byte[] flags = device.GetFlags(), data = device.GetDataFix();
+					byte[] flags = device.GetFlags(), data = device.GetData();
 					// Device settings: date and time 24/12/2025 18:45; hourly beep 01/06/2025 to 30/06/2025.
 					flags[2] |= 0x04;
 					new byte[] { 24, 12, 25, 18, 45 }.CopyTo(data, 11);

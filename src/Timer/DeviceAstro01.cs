@@ -14,7 +14,7 @@ namespace Timer
 		/// <summary>
 		/// Flag bytes; byte 2 and 3 hold the enable bits of the settings groups.
 		/// </summary>
-		public byte[] program = new byte[4];
+		private byte[] flags = new byte[4];
 
 		/// <summary>
 		/// Data bytes: 1 to 10 the yearly rule, 11 to 15 date and time, 30 and 31 the device code,
@@ -22,7 +22,7 @@ namespace Timer
 		/// bit 4 east), 39 and 40 the time zone (signed hours, signed minutes), 41 the contrast,
 		/// 42 to 44 the prayer-time method and angles.
 		/// </summary>
-		public byte[] data = new byte[48];
+		private byte[] data = new byte[48];
 
 		public class TemperatureDay
 		{
@@ -38,13 +38,8 @@ namespace Timer
 			this.SetDT(DateTime.Now);
 		}
 
-		public byte[] GetSetting() { return this.program; }
-		public byte[] GetFlags() { return this.program; }
-		public byte[] getSettings() { return this.program; }
-
-		public byte[] GetTable() { return this.data; }
-		public byte[] GetDataFix() { return this.data; }
-		public byte[] GetParameters() { return this.data; }
+		public byte[] GetFlags() { return this.flags; }
+		public byte[] GetData() { return this.data; }
 
 		public int[] getSunHours() { return this.sunHours; }
 		public int[] getSunMinutes() { return this.sunMinutes; }

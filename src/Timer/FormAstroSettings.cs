@@ -127,7 +127,7 @@ namespace Timer
             if( dev != null )
             {
                 //////////////////////////////////////////////////////////////////////////////////////////////////////
-                int settingOneFinishDate = dev.GetSetting()[2] & 0x3;
+                int settingOneFinishDate = dev.GetFlags()[2] & 0x3;
                 if (settingOneFinishDate != 0)
                 {
                     checkBoxOneFinishDate.Checked = true;
@@ -139,18 +139,18 @@ namespace Timer
                         DateTime currentDate = DateTime.Now;
 
                         // Assign on
-                        comboBoxOneFinishDateMonth.SelectedIndex = dev.GetTable()[1] - 1;
-                        comboBoxOneFinishDateDay.SelectedIndex = dev.GetTable()[2] - 1;
-                        comboBoxOneFinishDateHour.SelectedIndex = dev.GetTable()[3];
+                        comboBoxOneFinishDateMonth.SelectedIndex = dev.GetData()[1] - 1;
+                        comboBoxOneFinishDateDay.SelectedIndex = dev.GetData()[2] - 1;
+                        comboBoxOneFinishDateHour.SelectedIndex = dev.GetData()[3];
                         // Only the hour and minute of the picker matter. Today's date just gives a
                         // valid DateTime; with the values 6 and 30 the picker shows 06:30.
-                        dateTimePickerOn.Value = new DateTime(currentDate.Year, currentDate.Month, currentDate.Day, dev.GetTable()[4], dev.GetTable()[5], 0);
+                        dateTimePickerOn.Value = new DateTime(currentDate.Year, currentDate.Month, currentDate.Day, dev.GetData()[4], dev.GetData()[5], 0);
 
                         // Assign off
-                        comboBoxOneFinishDateMonthOff.SelectedIndex = dev.GetTable()[6] - 1;
-                        comboBoxOneFinishDateDayOff.SelectedIndex = dev.GetTable()[7] - 1;
-                        comboBoxOneFinishDateHourOff.SelectedIndex = dev.GetTable()[8];
-                        dateTimePickerOff.Value = new DateTime(currentDate.Year, currentDate.Month, currentDate.Day, dev.GetTable()[9], dev.GetTable()[10], 0);
+                        comboBoxOneFinishDateMonthOff.SelectedIndex = dev.GetData()[6] - 1;
+                        comboBoxOneFinishDateDayOff.SelectedIndex = dev.GetData()[7] - 1;
+                        comboBoxOneFinishDateHourOff.SelectedIndex = dev.GetData()[8];
+                        dateTimePickerOff.Value = new DateTime(currentDate.Year, currentDate.Month, currentDate.Day, dev.GetData()[9], dev.GetData()[10], 0);
                     }
                     else
                     {
@@ -186,7 +186,7 @@ namespace Timer
                 }
 
                 //////////////////////////////////////////////////////////////////////////////////////////////////////
-                int settingFixedSun = dev.GetSetting()[2] & 24;
+                int settingFixedSun = dev.GetFlags()[2] & 24;
                 if (settingFixedSun != 0)
                 {
                     // Assign checkbox.
@@ -216,8 +216,8 @@ namespace Timer
                             // Table byte 38: bit 0 set means north (positive) latitude, bit 4 set
                             // means east (positive) longitude. The degree bytes 33 and 35 hold
                             // magnitudes only.
-                            latNS = (dev.GetTable()[38] & (1 << 0)) != 0 ? true : false;
-                            lonWE = (dev.GetTable()[38] & (1 << 4)) != 0 ? true : false;
+                            latNS = (dev.GetData()[38] & (1 << 0)) != 0 ? true : false;
+                            lonWE = (dev.GetData()[38] & (1 << 4)) != 0 ? true : false;
 
                             if (latNS)
                             {
@@ -241,13 +241,13 @@ namespace Timer
                         {
                             // No matching district, so the stored magnitudes go straight into the
                             // numeric boxes. The sign is then applied from byte 38 below.
-                            latitude.Value = dev.GetTable()[33];
-                            latitudeMinutes.Value = dev.GetTable()[34];
-                            longitude.Value = dev.GetTable()[35];
-                            longitudeMinutes.Value = dev.GetTable()[36];
+                            latitude.Value = dev.GetData()[33];
+                            latitudeMinutes.Value = dev.GetData()[34];
+                            longitude.Value = dev.GetData()[35];
+                            longitudeMinutes.Value = dev.GetData()[36];
 
-                            latNS = (dev.GetTable()[38] & (1 << 0)) != 0 ? true : false;
-                            lonWE = (dev.GetTable()[38] & (1 << 4)) != 0 ? true : false;
+                            latNS = (dev.GetData()[38] & (1 << 0)) != 0 ? true : false;
+                            lonWE = (dev.GetData()[38] & (1 << 4)) != 0 ? true : false;
 
                             if( latNS )
                             {
@@ -273,14 +273,14 @@ namespace Timer
                         }
 
                         // TimeZone.
-                        int settingLatLonTimeZone = dev.GetSetting()[3] & 0x40;
+                        int settingLatLonTimeZone = dev.GetFlags()[3] & 0x40;
                         if( settingLatLonTimeZone != 0 )
                         {
                             // Byte 39 is the signed whole hours. Byte 40 is the signed minutes:
                             // -30 is stored as 226 and cast back to -30 here. Dividing by 6 turns
                             // minutes into tenths of an hour: 30 becomes 5.
-                            sbyte whole = (sbyte)dev.GetTable()[39];
-                            sbyte remain = (sbyte)((sbyte)dev.GetTable()[40] / 6);
+                            sbyte whole = (sbyte)dev.GetData()[39];
+                            sbyte remain = (sbyte)((sbyte)dev.GetData()[40] / 6);
                             // Example: whole -3 and remain -5 give (-30 - 5) / 10 = -3.5. Whole 5
                             // and remain 5 give 5.5.
                             float tzone = (whole * 10f + remain) / 10f;
@@ -656,8 +656,8 @@ namespace Timer
             {
                 // Both bit fields are cleared first, so an unchecked box leaves its mode at 0 and
                 // a new mode is not ORed onto an old one.
-                dev.GetSetting()[2] = (byte)(dev.GetSetting()[2] & (~0x18));
-                dev.GetSetting()[2] = (byte)(dev.GetSetting()[2] & (~0x3));
+                dev.GetFlags()[2] = (byte)(dev.GetFlags()[2] & (~0x18));
+                dev.GetFlags()[2] = (byte)(dev.GetFlags()[2] & (~0x3));
             }
 
             // One finish date
@@ -667,30 +667,30 @@ namespace Timer
                 {
                     case 0:
                         // "No finish" is stored as mode 1 and has no schedule bytes.
-                        dev.GetSetting()[2] = (byte)(dev.GetSetting()[2] | 0x1);
+                        dev.GetFlags()[2] = (byte)(dev.GetFlags()[2] | 0x1);
                         break;
                     case 1:
-                        dev.GetSetting()[2] = (byte)(dev.GetSetting()[2] | 0x2);
+                        dev.GetFlags()[2] = (byte)(dev.GetFlags()[2] | 0x2);
 
                         // Schedule layout: table bytes 1 to 5 are the on month, day, hour band,
                         // hour and minute. Bytes 6 to 10 are the same fields for off.
-                        dev.GetTable()[1] = (byte)(comboBoxOneFinishDateMonth.SelectedIndex + 1);
-                        dev.GetTable()[2] = (byte)(comboBoxOneFinishDateDay.SelectedIndex + 1);
-                        dev.GetTable()[3] = (byte)(comboBoxOneFinishDateHour.SelectedIndex);
-                        dev.GetTable()[4] = (byte)dateTimePickerOn.Value.Hour;
-                        dev.GetTable()[5] = (byte)dateTimePickerOn.Value.Minute;
+                        dev.GetData()[1] = (byte)(comboBoxOneFinishDateMonth.SelectedIndex + 1);
+                        dev.GetData()[2] = (byte)(comboBoxOneFinishDateDay.SelectedIndex + 1);
+                        dev.GetData()[3] = (byte)(comboBoxOneFinishDateHour.SelectedIndex);
+                        dev.GetData()[4] = (byte)dateTimePickerOn.Value.Hour;
+                        dev.GetData()[5] = (byte)dateTimePickerOn.Value.Minute;
 
                         // On pulse stop.
-                        dev.GetTable()[6] = (byte)(comboBoxOneFinishDateMonthOff.SelectedIndex + 1);
-                        dev.GetTable()[7] = (byte)(comboBoxOneFinishDateDayOff.SelectedIndex + 1);
-                        dev.GetTable()[8] = (byte)(comboBoxOneFinishDateHourOff.SelectedIndex);
-                        dev.GetTable()[9] = (byte)dateTimePickerOff.Value.Hour;
-                        dev.GetTable()[10] = (byte)dateTimePickerOff.Value.Minute;
+                        dev.GetData()[6] = (byte)(comboBoxOneFinishDateMonthOff.SelectedIndex + 1);
+                        dev.GetData()[7] = (byte)(comboBoxOneFinishDateDayOff.SelectedIndex + 1);
+                        dev.GetData()[8] = (byte)(comboBoxOneFinishDateHourOff.SelectedIndex);
+                        dev.GetData()[9] = (byte)dateTimePickerOff.Value.Hour;
+                        dev.GetData()[10] = (byte)dateTimePickerOff.Value.Minute;
 
                         break;
                     case 2:
                         // Yearly is stored as mode 3, with no schedule bytes written here.
-                        dev.GetSetting()[2] = (byte)(dev.GetSetting()[2] | 0x3);
+                        dev.GetFlags()[2] = (byte)(dev.GetFlags()[2] | 0x3);
                         break;
                 }
             }
@@ -698,21 +698,21 @@ namespace Timer
             // Save the values to memroy.
             if( checkBoxFixSun.Checked )
             {
-                dev.GetSetting()[2] = (byte)(dev.GetSetting()[2] | 0x8);
+                dev.GetFlags()[2] = (byte)(dev.GetFlags()[2] | 0x8);
                 // Only magnitudes are stored. The sign goes into byte 38 below, which
                 // LoadDevSettings and MatchLocationNameByDeviceInfo both read back.
-                dev.GetTable()[33] = (byte)((latitude.Value > 0) ? latitude.Value : latitude.Value * (-1));
-                dev.GetTable()[34] = (byte)latitudeMinutes.Value;
-                dev.GetTable()[35] = (byte)((longitude.Value > 0) ? longitude.Value : longitude.Value * (-1));
-                dev.GetTable()[36] = (byte)longitudeMinutes.Value;
+                dev.GetData()[33] = (byte)((latitude.Value > 0) ? latitude.Value : latitude.Value * (-1));
+                dev.GetData()[34] = (byte)latitudeMinutes.Value;
+                dev.GetData()[35] = (byte)((longitude.Value > 0) ? longitude.Value : longitude.Value * (-1));
+                dev.GetData()[36] = (byte)longitudeMinutes.Value;
                 // Reset before setting the sign bits, so a cleared hemisphere flag is stored as 0.
-                dev.GetTable()[38] = 0x0;
+                dev.GetData()[38] = 0x0;
                 if (latNS)
-                    dev.GetTable()[38] = (byte)(dev.GetTable()[38] | (1 << 0));
+                    dev.GetData()[38] = (byte)(dev.GetData()[38] | (1 << 0));
                 if (lonWE)
-                    dev.GetTable()[38] = (byte)(dev.GetTable()[38] | (1 << 4));
+                    dev.GetData()[38] = (byte)(dev.GetData()[38] | (1 << 4));
 
-                dev.GetSetting()[3] = (byte)(dev.GetSetting()[3] | 0x40);
+                dev.GetFlags()[3] = (byte)(dev.GetFlags()[3] | 0x40);
 
                 {
                     // Splits the offset into whole hours and minutes. Example: 5.5 gives 55,
@@ -724,8 +724,8 @@ namespace Timer
                     int remainder = offsetTimeZone % 10;
                     int wholenum = (offsetTimeZone - remainder) / 10;
 
-                    dev.GetTable()[39] = (byte)wholenum;
-                    dev.GetTable()[40] = (byte)(remainder * 6);
+                    dev.GetData()[39] = (byte)wholenum;
+                    dev.GetData()[40] = (byte)(remainder * 6);
                 }
 
                 dev.SetDT(DateTime.Now);
@@ -947,12 +947,12 @@ namespace Timer
             // Get Data.
             List<Country2> countriesList = (new DocumentLocation()).LoadCountries();
 
-            int Latitude_ = device.GetTable()[33];
-            int LatitudeMin = device.GetTable()[34];
-            int Longitude_ = device.GetTable()[35];
-            int LongitudeMin = device.GetTable()[36];
-            isLatTimesLargerThanZero = ((device.GetTable()[38] & (1 << 0)) == 0x0) ? false : true;
-            isLonTimesLargerThanZero = ((device.GetTable()[38] & (1 << 4)) == 0x0) ? false : true;
+            int Latitude_ = device.GetData()[33];
+            int LatitudeMin = device.GetData()[34];
+            int Longitude_ = device.GetData()[35];
+            int LongitudeMin = device.GetData()[36];
+            isLatTimesLargerThanZero = ((device.GetData()[38] & (1 << 0)) == 0x0) ? false : true;
+            isLonTimesLargerThanZero = ((device.GetData()[38] & (1 << 4)) == 0x0) ? false : true;
 
             // Degree bytes are unsigned magnitudes. A clear sign bit means south or west, so
             // negate them to compare with the signed district values.

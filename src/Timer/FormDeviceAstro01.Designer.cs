@@ -1356,11 +1356,11 @@ namespace Timer
 
                     if (this.checkBoxSchedulePlan.Checked)
                     {
-                        this.device.getSettings()[3] |= (byte)0x10;
+                        this.device.GetFlags()[3] |= (byte)0x10;
                     }
                     else
                     {
-                        this.device.getSettings()[3] &= unchecked((byte)~0x10);
+                        this.device.GetFlags()[3] &= unchecked((byte)~0x10);
                     }
 
                     MDIParent.sendCommand(0x01);

@@ -144,15 +144,15 @@ namespace Timer
 					// subtracted for the combo index. Bytes 3 and 8 are stored 0-based and used as
 					// is. Bytes 4, 5, 9 and 10 are hour and minute; today's date only fills the
 					// picker value.
-					comboBoxOnMonth.SelectedIndex = (int)device.GetDataFix()[1] - 1;
-					comboBoxOnWeek.SelectedIndex = (int)device.GetDataFix()[2] - 1;
-					comboDateTimeOn.SelectedIndex = (int)device.GetDataFix()[3];
-					dateTimePickerOnTime.Value = new DateTime(dt.Year,dt.Month,dt.Day, (int)device.GetDataFix()[4],(int)device.GetDataFix()[5],0);
+					comboBoxOnMonth.SelectedIndex = (int)device.GetData()[1] - 1;
+					comboBoxOnWeek.SelectedIndex = (int)device.GetData()[2] - 1;
+					comboDateTimeOn.SelectedIndex = (int)device.GetData()[3];
+					dateTimePickerOnTime.Value = new DateTime(dt.Year,dt.Month,dt.Day, (int)device.GetData()[4],(int)device.GetData()[5],0);
 					
-					comboBoxOffMonth.SelectedIndex = (int)device.GetDataFix()[6] - 1;
-					comboBoxOffWeek.SelectedIndex = (int)device.GetDataFix()[7] - 1;
-					comboDateTimeOff.SelectedIndex = (int)device.GetDataFix()[8];
-					dateTimePickerOffTime.Value = new DateTime(dt.Year,dt.Month,dt.Day, (int)device.GetDataFix()[9],(int)device.GetDataFix()[10],0);
+					comboBoxOffMonth.SelectedIndex = (int)device.GetData()[6] - 1;
+					comboBoxOffWeek.SelectedIndex = (int)device.GetData()[7] - 1;
+					comboDateTimeOff.SelectedIndex = (int)device.GetData()[8];
+					dateTimePickerOffTime.Value = new DateTime(dt.Year,dt.Month,dt.Day, (int)device.GetData()[9],(int)device.GetData()[10],0);
 				}
 				else
 				{
@@ -197,11 +197,11 @@ namespace Timer
 
 				// The year byte is an offset from 2000, so 15 becomes 2015. Day, month and year
 				// come from bytes 11, 12 and 13, and hour and minute from bytes 14 and 15.
-				dateTimePickerAstroDate.Value = new DateTime( device.GetDataFix()[13]+2000, 
-															   (int)device.GetDataFix()[12], 
-															   (int)device.GetDataFix()[11], 
-															   (int)device.GetDataFix()[14],
-															   (int)device.GetDataFix()[15],
+				dateTimePickerAstroDate.Value = new DateTime( device.GetData()[13]+2000, 
+															   (int)device.GetData()[12], 
+															   (int)device.GetData()[11], 
+															   (int)device.GetData()[14],
+															   (int)device.GetData()[15],
 															   0);
 			}
 			
@@ -224,12 +224,12 @@ namespace Timer
 				else if( nBeepMask == 0x3 ) 
 				{
 					BeepHour.Checked = true;
-					dateTimePickerStart.Value = new DateTime( device.GetDataFix()[16]+2000, 
-																(int)device.GetDataFix()[17], 
-																(int)device.GetDataFix()[18]);
-					dateTimePickerFinish.Value = new DateTime( device.GetDataFix()[19]+2000, 
-																(int)device.GetDataFix()[20], 
-																(int)device.GetDataFix()[21]);
+					dateTimePickerStart.Value = new DateTime( device.GetData()[16]+2000, 
+																(int)device.GetData()[17], 
+																(int)device.GetData()[18]);
+					dateTimePickerFinish.Value = new DateTime( device.GetData()[19]+2000, 
+																(int)device.GetData()[20], 
+																(int)device.GetData()[21]);
 
 				}
 
@@ -246,13 +246,13 @@ namespace Timer
 				else if( nlightMask == 0xC ) 
 				{
 					BeepAlarm.Checked = true;
-					dateTimePickerAstroStart.Value = new DateTime( device.GetDataFix()[22]+2000, 
-																(int)device.GetDataFix()[23], 
-																(int)device.GetDataFix()[24]);
+					dateTimePickerAstroStart.Value = new DateTime( device.GetData()[22]+2000, 
+																(int)device.GetData()[23], 
+																(int)device.GetData()[24]);
 
-					dateTimePickerAstroFinish.Value = new DateTime( device.GetDataFix()[25]+2000, 
-																(int)device.GetDataFix()[26], 
-																(int)device.GetDataFix()[27]);
+					dateTimePickerAstroFinish.Value = new DateTime( device.GetData()[25]+2000, 
+																(int)device.GetData()[26], 
+																(int)device.GetData()[27]);
 
 				}
 
@@ -267,7 +267,7 @@ namespace Timer
 
 				// The access code is a big-endian ushort in bytes 30 and 31. For example, 0x01 and
 				// 0x2C give 300.
-				ushort n = (ushort)(((ushort)device.GetDataFix()[30] << 8)+(ushort)device.GetDataFix()[31]);
+				ushort n = (ushort)(((ushort)device.GetData()[30] << 8)+(ushort)device.GetData()[31]);
 
 				// The same value fills both boxes, so the match check in onButtonOK passes when
 				// the dialog is reopened unchanged.
@@ -286,7 +286,7 @@ namespace Timer
 			{
 				SetFlash.Checked = true;
 
-				int nbitFlashOn = device.GetDataFix()[37] & 0x01;
+				int nbitFlashOn = device.GetData()[37] & 0x01;
 
 				if( nbitFlashOn != 0 )
 				{
@@ -299,7 +299,7 @@ namespace Timer
 			{
 				SetFlash.Checked = true;
 
-				int nbitFlashOff = device.GetDataFix()[37] & 0x10;
+				int nbitFlashOff = device.GetData()[37] & 0x10;
 
 				if( nbitFlashOff != 0 )
 				{
@@ -315,7 +315,7 @@ namespace Timer
 			{
 				SetLCD.Checked = true;
 
-				int contrastValue =(int)device.GetDataFix()[41];
+				int contrastValue =(int)device.GetData()[41];
 
 				trackBarContrast.Value = contrastValue;
 
@@ -560,19 +560,19 @@ namespace Timer
 
 						// Combo indices are stored 1-based for month and week, mirroring the read
 						// in FillFormData.
-						device.GetDataFix()[1] = (byte)(comboBoxOnMonth.SelectedIndex+1);
-						device.GetDataFix()[2] = (byte)(comboBoxOnWeek.SelectedIndex+1);
-						device.GetDataFix()[3] = (byte)(comboDateTimeOn.SelectedIndex);
+						device.GetData()[1] = (byte)(comboBoxOnMonth.SelectedIndex+1);
+						device.GetData()[2] = (byte)(comboBoxOnWeek.SelectedIndex+1);
+						device.GetData()[3] = (byte)(comboDateTimeOn.SelectedIndex);
 				
-						device.GetDataFix()[4] = (byte)(dateTimePickerOnTime.Value.Hour);
-						device.GetDataFix()[5] = (byte)(dateTimePickerOnTime.Value.Minute);
+						device.GetData()[4] = (byte)(dateTimePickerOnTime.Value.Hour);
+						device.GetData()[5] = (byte)(dateTimePickerOnTime.Value.Minute);
 				
-						device.GetDataFix()[6] = (byte)(comboBoxOffMonth.SelectedIndex+1);
-						device.GetDataFix()[7] = (byte)(comboBoxOffWeek.SelectedIndex+1);
-						device.GetDataFix()[8] = (byte)(comboDateTimeOff.SelectedIndex);
+						device.GetData()[6] = (byte)(comboBoxOffMonth.SelectedIndex+1);
+						device.GetData()[7] = (byte)(comboBoxOffWeek.SelectedIndex+1);
+						device.GetData()[8] = (byte)(comboDateTimeOff.SelectedIndex);
 				
-						device.GetDataFix()[9] = (byte)(dateTimePickerOffTime.Value.Hour);
-						device.GetDataFix()[10] = (byte)(dateTimePickerOffTime.Value.Minute);
+						device.GetData()[9] = (byte)(dateTimePickerOffTime.Value.Hour);
+						device.GetData()[10] = (byte)(dateTimePickerOffTime.Value.Minute);
 				
 						break;
 
@@ -588,17 +588,17 @@ namespace Timer
 			{
 				device.GetFlags()[2] |= 0x04;
 
-				device.GetDataFix()[11] = (byte)(dateTimePickerAstroDate.Value.Day);
+				device.GetData()[11] = (byte)(dateTimePickerAstroDate.Value.Day);
 
-				device.GetDataFix()[12] = (byte)(dateTimePickerAstroDate.Value.Month);
+				device.GetData()[12] = (byte)(dateTimePickerAstroDate.Value.Month);
 
 				// The year is stored as a two-digit offset from 2000. For example, 2015 is stored
 				// as 15. The pickers' minimum date is 2000, so year 2000 also gives 0.
-				device.GetDataFix()[13] = (byte)(dateTimePickerAstroDate.Value.Year>2000 ? dateTimePickerAstroDate.Value.Year % 100 : 0);
+				device.GetData()[13] = (byte)(dateTimePickerAstroDate.Value.Year>2000 ? dateTimePickerAstroDate.Value.Year % 100 : 0);
 
-				device.GetDataFix()[14] = (byte)dateTimePickerAstroDate.Value.Hour;
+				device.GetData()[14] = (byte)dateTimePickerAstroDate.Value.Hour;
 
-				device.GetDataFix()[15] = (byte)dateTimePickerAstroDate.Value.Minute;	
+				device.GetData()[15] = (byte)dateTimePickerAstroDate.Value.Minute;	
 			}
 			else 
 			{
@@ -617,17 +617,17 @@ namespace Timer
 				{
 					device.GetFlags()[3]|= 0x03;
 
-					device.GetDataFix()[16] = (byte)(dateTimePickerStart.Value.Year>2000 ? dateTimePickerStart.Value.Year % 100 : 0);
+					device.GetData()[16] = (byte)(dateTimePickerStart.Value.Year>2000 ? dateTimePickerStart.Value.Year % 100 : 0);
 				
-					device.GetDataFix()[17] = (byte)(dateTimePickerStart.Value.Month);
+					device.GetData()[17] = (byte)(dateTimePickerStart.Value.Month);
 
-					device.GetDataFix()[18] = (byte)dateTimePickerStart.Value.Day;
+					device.GetData()[18] = (byte)dateTimePickerStart.Value.Day;
 
-					device.GetDataFix()[19] = (byte)(dateTimePickerFinish.Value.Year>2000 ? dateTimePickerFinish.Value.Year % 100 : 0);
+					device.GetData()[19] = (byte)(dateTimePickerFinish.Value.Year>2000 ? dateTimePickerFinish.Value.Year % 100 : 0);
 				
-					device.GetDataFix()[20] = (byte)(dateTimePickerFinish.Value.Month);
+					device.GetData()[20] = (byte)(dateTimePickerFinish.Value.Month);
 
-					device.GetDataFix()[21] = (byte)dateTimePickerFinish.Value.Day;
+					device.GetData()[21] = (byte)dateTimePickerFinish.Value.Day;
 				}
 				else
 				{
@@ -640,17 +640,17 @@ namespace Timer
 				{
 					device.GetFlags()[3] |= 0x0C;
 
-					device.GetDataFix()[22] = (byte)(dateTimePickerAstroStart.Value.Year>2000 ? dateTimePickerAstroStart.Value.Year % 100 : 0);
+					device.GetData()[22] = (byte)(dateTimePickerAstroStart.Value.Year>2000 ? dateTimePickerAstroStart.Value.Year % 100 : 0);
 				
-					device.GetDataFix()[23] = (byte)(dateTimePickerAstroStart.Value.Month);
+					device.GetData()[23] = (byte)(dateTimePickerAstroStart.Value.Month);
 
-					device.GetDataFix()[24] = (byte)dateTimePickerAstroStart.Value.Day;
+					device.GetData()[24] = (byte)dateTimePickerAstroStart.Value.Day;
 
-					device.GetDataFix()[25] = (byte)(dateTimePickerAstroFinish.Value.Year>2000 ? dateTimePickerAstroFinish.Value.Year % 100 : 0);
+					device.GetData()[25] = (byte)(dateTimePickerAstroFinish.Value.Year>2000 ? dateTimePickerAstroFinish.Value.Year % 100 : 0);
 				
-					device.GetDataFix()[26] = (byte)(dateTimePickerAstroFinish.Value.Month);
+					device.GetData()[26] = (byte)(dateTimePickerAstroFinish.Value.Month);
 
-					device.GetDataFix()[27] = (byte)dateTimePickerAstroFinish.Value.Day;
+					device.GetData()[27] = (byte)dateTimePickerAstroFinish.Value.Day;
 
 
 				}
@@ -678,9 +678,9 @@ namespace Timer
 
 				// The code is split high byte first. For example, 300 gives 0x01 in byte 30 and
 				// 0x2C in byte 31.
-				device.GetDataFix()[30] = (byte)(nOnValue>>8);
+				device.GetData()[30] = (byte)(nOnValue>>8);
 
-				device.GetDataFix()[31] = (byte)(nOnValue & 0xFF);
+				device.GetData()[31] = (byte)(nOnValue & 0xFF);
 			}
 			else
 			{
@@ -692,7 +692,7 @@ namespace Timer
 			// checked now survive.
 			device.GetFlags()[2] &= 0x9F;
 
-			device.GetDataFix()[37] = 0;
+			device.GetData()[37] = 0;
 
 			if( SetFlash.Checked ) 
 			{
@@ -704,19 +704,19 @@ namespace Timer
 
 				if( checkBoxFlashOn.Checked == true )
 				{
-					device.GetDataFix()[37] |=0x01;
+					device.GetData()[37] |=0x01;
 				}
 
 				if( checkBoxFlashOff.Checked == true )
 				{
-					device.GetDataFix()[37] |=0x10;
+					device.GetData()[37] |=0x10;
 				}
 			}
 			else
 			{
 				device.GetFlags()[2] &= 0x9F;
 
-				device.GetDataFix()[37] = 0;
+				device.GetData()[37] = 0;
 			}
 
 
@@ -725,7 +725,7 @@ namespace Timer
 				device.GetFlags()[3] |= 0x80;
 
 				// The track bar range is 0 to 7, so the cast to byte never truncates.
-				device.GetDataFix()[41] = (byte)trackBarContrast.Value;
+				device.GetData()[41] = (byte)trackBarContrast.Value;
 			}
 			else
 			{

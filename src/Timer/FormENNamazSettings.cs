@@ -56,15 +56,15 @@ namespace Timer
 			// Shows the device's state, so that OK keeps what the user does not change.
 			checkBoxEnable.Checked = (_device.GetFlags()[3] & 0x20) != 0;
 			RadioButton[] methods = { radioButtonMethod0, radioButtonMethod1, radioButtonMethod2, radioButtonMethod3, radioButtonMethod4, radioButtonMethod5, radioButtonCustom };
-			byte method = _device.GetParameters()[42];
+			byte method = _device.GetData()[42];
 			if (method < methods.Length)
 			{
 				methods[method].Checked = true;
 			}
 			if (radioButtonCustom.Checked)
 			{
-				numericFajr.Value = _device.GetParameters()[43];
-				numericIsha.Value = _device.GetParameters()[44];
+				numericFajr.Value = _device.GetData()[43];
+				numericIsha.Value = _device.GetData()[44];
 			}
 		}
 
@@ -500,10 +500,10 @@ namespace Timer
 					// Angles are written only for the custom method; otherwise bytes 43 and 44
 					// keep their earlier values. The spinners are limited to 14 to 20, so the
 					// values fit in a byte.
-					_device.GetParameters()[43] = (byte)numericFajr.Value;
-					_device.GetParameters()[44] = (byte)numericIsha.Value;
+					_device.GetData()[43] = (byte)numericFajr.Value;
+					_device.GetData()[44] = (byte)numericIsha.Value;
 				}
-				_device.GetParameters()[42] = method;
+				_device.GetData()[42] = method;
 			}
 			else
 			{

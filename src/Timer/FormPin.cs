@@ -54,7 +54,7 @@ namespace Timer
 		/// </summary>
 		internal bool IsCodeAccepted( string typed )
 		{
-			ushort code = (ushort)(((ushort)device.GetDataFix()[30] << 8)+(ushort)device.GetDataFix()[31]);
+			ushort code = (ushort)(((ushort)device.GetData()[30] << 8)+(ushort)device.GetData()[31]);
 
 			ushort n;
 

@@ -189,7 +189,7 @@ namespace Timer
                 // The low two bits of program[2] select the schedule mode, 0 to 3, so every value
                 // has a case. Bits 0x04, 0x08/0x10, 0x20, 0x40 and 0x80 of the same byte are
                 // decoded separately further down.
-                int progarion = this.device.program[2] & 3;
+                int progarion = this.device.GetFlags()[2] & 3;
                 switch (progarion)
                 {
                     case 0:
@@ -201,21 +201,21 @@ namespace Timer
                     case 2:
                         {
                             DateTime now = DateTime.Now;
-                            int TimeOn = this.device.data[1];
-                            int Recurrencia = this.device.data[2];
-                            int DaysOfWeek = this.device.data[3];
+                            int TimeOn = this.device.GetData()[1];
+                            int Recurrencia = this.device.GetData()[2];
+                            int DaysOfWeek = this.device.GetData()[3];
 
                             // Only the hour and minute (data[4], data[5]) matter, since today's
                             // date just carries them for "HH:mm" formatting. An hour of 24 or
                             // more, or a minute of 60 or more, throws.
-                            DateTime OnHour = new DateTime(now.Year, now.Month, now.Day, (int)this.device.data[4], (int)this.device.data[5], 0);
+                            DateTime OnHour = new DateTime(now.Year, now.Month, now.Day, (int)this.device.GetData()[4], (int)this.device.GetData()[5], 0);
 
-                            int DayFrequency = this.device.data[6];
-                            int Weekfrequency = this.device.data[7];
-                            int TypeofDay = this.device.data[8];
+                            int DayFrequency = this.device.GetData()[6];
+                            int Weekfrequency = this.device.GetData()[7];
+                            int TypeofDay = this.device.GetData()[8];
                             // This is the same trick for the second block, using data[9] and
                             // data[10] as hour and minute.
-                            DateTime MonthsDays = new DateTime(now.Year, now.Month, now.Day, (int)this.device.data[9], (int)this.device.data[10], 0);
+                            DateTime MonthsDays = new DateTime(now.Year, now.Month, now.Day, (int)this.device.GetData()[9], (int)this.device.GetData()[10], 0);
 
                             this.textBoxview.Text += lg.GetResourceManager().GetString("sm_recalculate", lg.GetCulture());
                             this.textBoxview.Text += line + tab;
@@ -265,7 +265,7 @@ namespace Timer
                 this.textBoxview.Text += line;
                 #region tiempt-------------------------------------------------------
                 // Bit 0x04 of program[2] is masked, so only 0 and 4 can occur.
-                int flagTime = this.device.program[2] & 4;
+                int flagTime = this.device.GetFlags()[2] & 4;
                 switch (flagTime)
                 {
                     case 0:
@@ -277,7 +277,7 @@ namespace Timer
                         // data[11], which is the reverse of the byte order. A month or day of 0,
                         // or a value out of range, makes the DateTime constructor throw and the
                         // whole summary fails.
-                        DateTime ctime = new DateTime(this.device.data[13] + 0x7d0, this.device.data[12], this.device.data[11], (int)this.device.data[14], this.device.data[15], 0);
+                        DateTime ctime = new DateTime(this.device.GetData()[13] + 0x7d0, this.device.GetData()[12], this.device.GetData()[11], (int)this.device.GetData()[14], this.device.GetData()[15], 0);
                         this.textBoxview.Text += (ctime.ToString("dd/MM/yyyy HH:mm"));
                         break;
                 }
@@ -290,8 +290,8 @@ namespace Timer
                 #region ventana
                 // In program[3], bits 0-1 are the active ID mode and bits 2-3 are the window mode.
                 // The section is marked deactivated only when both are zero.
-                int flagIDactivo = this.device.program[3] & 3;
-                int flagWindow = this.device.program[3] & 0xc;
+                int flagIDactivo = this.device.GetFlags()[3] & 3;
+                int flagWindow = this.device.GetFlags()[3] & 0xc;
                 if ((flagIDactivo == 0) && (flagWindow == 0))
                 {
                     this.textBoxview.Text += lg.GetResourceManager().GetString("sm_desactive", lg.GetCulture());
@@ -317,8 +317,8 @@ namespace Timer
                             // data[0x10..0x12] for the start and data[0x13..0x15] for the end,
                             // each year plus 2000. Value 2 of the two low bits has no case and
                             // adds nothing after the heading.
-                            DateTime now = new DateTime(this.device.data[0x10] + 0x7d0, this.device.data[0x11], this.device.data[0x12]);
-                            DateTime time2 = new DateTime(this.device.data[0x13] + 0x7d0, this.device.data[20], this.device.data[0x15]);
+                            DateTime now = new DateTime(this.device.GetData()[0x10] + 0x7d0, this.device.GetData()[0x11], this.device.GetData()[0x12]);
+                            DateTime time2 = new DateTime(this.device.GetData()[0x13] + 0x7d0, this.device.GetData()[20], this.device.GetData()[0x15]);
                             this.textBoxview.Text += lg.GetResourceManager().GetString("sm_from", lg.GetCulture());
                             this.textBoxview.Text += " " + now.ToString("dd/MM/yyyy") + " - " + time2.ToString("dd/MM/yyyy") + ".";
                             break;
@@ -346,8 +346,8 @@ namespace Timer
                                 // The window range is stored at data[0x16..0x18] and
                                 // data[0x19..0x1b] in the same year offset, month, day layout as
                                 // the active ID range. A zero day or month throws here too.
-                                DateTime time3 = new DateTime(this.device.data[0x16] + 0x7d0, this.device.data[0x17], this.device.data[0x18]);
-                                DateTime time4 = new DateTime(this.device.data[0x19] + 0x7d0, this.device.data[0x1a], this.device.data[0x1b]);
+                                DateTime time3 = new DateTime(this.device.GetData()[0x16] + 0x7d0, this.device.GetData()[0x17], this.device.GetData()[0x18]);
+                                DateTime time4 = new DateTime(this.device.GetData()[0x19] + 0x7d0, this.device.GetData()[0x1a], this.device.GetData()[0x1b]);
                                 this.textBoxview.Text += lg.GetResourceManager().GetString("sm_from", lg.GetCulture());
                                 this.textBoxview.Text += " " + time3.ToString("dd/MM/yyyy") + " - " + time4.ToString("dd/MM/yyyy") + ".";
                                 break;
@@ -362,7 +362,7 @@ namespace Timer
                 this.textBoxview.Text += lg.GetResourceManager().GetString("sm_buzzer", lg.GetCulture());
                 this.textBoxview.Text += line;
                 #region flagbuzzer
-                int flagbuzzer = this.device.program[2] & 0x80;
+                int flagbuzzer = this.device.GetFlags()[2] & 0x80;
                 switch (flagbuzzer)
                 {
                     case 0:
@@ -382,8 +382,8 @@ namespace Timer
                 #region flagVanance
                 // Advance (0x20) and delay (0x40) in program[2] are independent. Either or both
                 // can print, and bit 0 and bit 4 of data[0x25] choose which label each one gets.
-                int flagVanance = this.device.program[2] & 0x20;
-                int flagLate = this.device.program[2] & 0x40;
+                int flagVanance = this.device.GetFlags()[2] & 0x20;
+                int flagLate = this.device.GetFlags()[2] & 0x40;
                 if ((flagVanance != 0) || (flagLate != 0))
                 {
                     if (flagVanance != 0)
@@ -391,7 +391,7 @@ namespace Timer
                         this.textBoxview.Text += line + tab;
                         this.textBoxview.Text += lg.GetResourceManager().GetString("sm_in_advance", lg.GetCulture());
                         this.textBoxview.Text += line;
-                        int tmpx = (int)this.device.data[0x25] & 1;
+                        int tmpx = (int)this.device.GetData()[0x25] & 1;
                         if (tmpx != 0)
                         {
                             this.textBoxview.Text += lg.GetResourceManager().GetString("sm_from", lg.GetCulture());
@@ -406,7 +406,7 @@ namespace Timer
                         this.textBoxview.Text += line + tab;
                         this.textBoxview.Text += lg.GetResourceManager().GetString("sm_delay", lg.GetCulture());
                         this.textBoxview.Text += line;
-                        int tmpxx = (int)this.device.data[0x25] & 0x10;
+                        int tmpxx = (int)this.device.GetData()[0x25] & 0x10;
                         if (tmpxx != 0)
                         {
                             this.textBoxview.Text += lg.GetResourceManager().GetString("sm_from", lg.GetCulture());
@@ -429,7 +429,7 @@ namespace Timer
                 this.textBoxview.Text += lg.GetResourceManager().GetString("sm_log_clear", lg.GetCulture());
                 this.textBoxview.Text += line;
                 #region flagClearLog
-                int flagClearLog = (int)this.device.program[3] & 0x80;
+                int flagClearLog = (int)this.device.GetFlags()[3] & 0x80;
                 switch (flagClearLog)
                 {
                     case 0:
@@ -438,7 +438,7 @@ namespace Timer
 
                     case 0x80:
                         // The clear-log value is printed as the raw byte from data[41].
-                        int tmply = this.device.data[41];
+                        int tmply = this.device.GetData()[41];
                         this.textBoxview.Text += tmply.ToString();
                         break;
                 }
@@ -453,7 +453,7 @@ namespace Timer
                 #region flagLogHor
                 // flagLogHor keeps bits 3-4 of program[2]. Only 0 and 8 print anything; 0x10 and
                 // 0x18 leave the heading empty.
-                int flagLogHor = (int)this.device.program[2] & 0x18;
+                int flagLogHor = (int)this.device.GetFlags()[2] & 0x18;
                 switch (flagLogHor)
                 {
                     case 0:
@@ -462,15 +462,15 @@ namespace Timer
 
                     case 8:
                         {
-                            int TurnOffHour = this.device.data[33];
-                            int TurnOffMinute = this.device.data[34];
-                            int TurnOnHour = this.device.data[35];
-                            int TurnOnMinute = this.device.data[36];
+                            int TurnOffHour = this.device.GetData()[33];
+                            int TurnOffMinute = this.device.GetData()[34];
+                            int TurnOnHour = this.device.GetData()[35];
+                            int TurnOnMinute = this.device.GetData()[36];
 
                             bool Tamper;
                             // Bit 0 of data[38] applies to the switch-off line and bit 4 to the
                             // switch-on line.
-                            if ((this.device.data[38] & 1) == 0)
+                            if ((this.device.GetData()[38] & 1) == 0)
                             {
                                 Tamper = false;
                             }
@@ -480,7 +480,7 @@ namespace Timer
                             }
 
                             bool MainPower;
-                            if ((this.device.data[38] & 0x10) == 0)
+                            if ((this.device.GetData()[38] & 0x10) == 0)
                             {
                                 MainPower = false;
                             }
@@ -511,14 +511,14 @@ namespace Timer
                             this.textBoxview.Text += lg.GetResourceManager().GetString("sm_turnon", lg.GetCulture());
                             this.textBoxview.Text += line;
                             this.textBoxview.Text += TurnOnHour + ":" + TurnOnMinute + "  " + paraofftimetamper;
-                            int flagVan = this.device.program[3] & 64;
+                            int flagVan = this.device.GetFlags()[3] & 64;
                             if (flagVan != 0)
                             {
-                                sbyte ValueDegree = (sbyte)this.device.data[39];
+                                sbyte ValueDegree = (sbyte)this.device.GetData()[39];
                                 // data[40] is read as signed and divided by 6 with integer
                                 // division, which truncates toward zero. For example, 30 gives 5
                                 // and -8 gives -1.
-                                sbyte Distance = (sbyte)((sbyte)this.device.data[40] / 6);
+                                sbyte Distance = (sbyte)((sbyte)this.device.GetData()[40] / 6);
                                 // This combines whole degrees and tenths. With ValueDegree 2 and
                                 // data[40] 30, Distance is 5 and the result is (20 + 5) / 10 =
                                 // 2.5. With ValueDegree -1 and Distance 3, the result is -0.7,
@@ -557,7 +557,7 @@ namespace Timer
 
                     #region ETHERNET
 
-                    int Ethernet = this.device.program[3] & 0x20;
+                    int Ethernet = this.device.GetFlags()[3] & 0x20;
                     switch (Ethernet)
                     {
                         case 0:
@@ -565,8 +565,8 @@ namespace Timer
                             break;
 
                         case 32:
-                            int PortoHB = this.device.data[43];
-                            int PortodeTiempo = this.device.data[44];
+                            int PortoHB = this.device.GetData()[43];
+                            int PortodeTiempo = this.device.GetData()[44];
 
                             textBoxview.Text += line;
                             textBoxview.Text += tab + lg.GetText("Heartbeat") + " " + lg.GetText("Heartbeat_units") + ": " + PortoHB;
@@ -588,7 +588,7 @@ namespace Timer
 
                     #region WeatherCom
 
-                    int WeatherCom = this.device.program[3] & 0x20;
+                    int WeatherCom = this.device.GetFlags()[3] & 0x20;
                     switch (WeatherCom)
                     {
                         case 0:
@@ -596,7 +596,7 @@ namespace Timer
                             break;
 
                         case 32:
-                            int ResponseTimeout = this.device.data[42];
+                            int ResponseTimeout = this.device.GetData()[42];
                             textBoxview.Text += line;
                             textBoxview.Text += tab + lg.GetText("Response_timeout");
                             textBoxview.Text += line;
@@ -625,8 +625,8 @@ namespace Timer
                                     break;
                                 case 6:
                                     textBoxview.Text += lg.GetText("timeout_other");
-                                    int PortoHB = this.device.data[43];
-                                    int PortodeTiempo = this.device.data[44];
+                                    int PortoHB = this.device.GetData()[43];
+                                    int PortodeTiempo = this.device.GetData()[44];
 
                                     textBoxview.Text += line;
                                     textBoxview.Text += tab + lg.GetText("Heartbeat") + " " + lg.GetText("Heartbeat_units") + ": " + PortoHB;

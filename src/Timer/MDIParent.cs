@@ -45,7 +45,7 @@ namespace Timer
 		/// </summary>
 		public static void sendCommand(int command)
 		{
-			TimerHardware.Receive(command, device.getSettings(), device.GetDataFix(), device.getPrograms());
+			TimerHardware.Receive(command, device.GetFlags(), device.GetData(), device.getPrograms());
 		}
 
 		private void updateLanguage()
