@@ -23,7 +23,7 @@ namespace Timer.Tests
 		{
 			this.editor = (FormDeviceAstro01)this.main.MdiChildren.Single();
 			this.device = this.editor.GetDevices().Single();
-			this.editor.this_vue_Checked.Checked = true;
+			this.editor.checkBoxSchedulePlan.Checked = true;
 			this.main.Show();
 		}
 
@@ -242,10 +242,10 @@ namespace Timer.Tests
 			try
 			{
 				// With the program not enabled, Write warns and sends nothing.
-				this.editor.this_vue_Checked.Checked = false;
+				this.editor.checkBoxSchedulePlan.Checked = false;
 				Assert.Equal(Text("tip"), Ui.CloseDialogs(this.editor.writeProgram).Single().Text);
 				Assert.False(File.Exists(file));
-				this.editor.this_vue_Checked.Checked = true;
+				this.editor.checkBoxSchedulePlan.Checked = true;
 				foreach (string code in new[] { "4321", "1234" })
 				{
 					Ui.Answer(this.editor.writeProgram, form =>

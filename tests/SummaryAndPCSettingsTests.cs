@@ -37,7 +37,7 @@ namespace Timer.Tests
 					flags[3] |= 0x20;
 					data[43] = 18;
 					data[44] = 17;
-					editor.this_vue_Checked.Checked = true;
+					editor.checkBoxSchedulePlan.Checked = true;
 					Series on = Ui.Field<Chart>(editor, "chart1").Series[0];
 					string firstLabel = on.Points[0].AxisLabel;
 

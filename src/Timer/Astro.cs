@@ -19,16 +19,6 @@ namespace Timer
 			return LastSunday(year, 10).AddHours(3);
 		}
 
-		public static DateTime GetAltSunRiseTime(int year)
-		{
-			return GetTimeOnDefault(year);
-		}
-
-		public static DateTime GetLightOffTime(int year)
-		{
-			return GetTimeOffDefault(year);
-		}
-
 		private static DateTime LastSunday(int year, int month)
 		{
 			DateTime day = new DateTime(year, month, DateTime.DaysInMonth(year, month));

@@ -160,27 +160,11 @@ public partial class FormDeviceAstro01 : Form
     }
 
     /// <summary>
-    /// The program-enable check box.
-    /// </summary>
-    public CheckBox this_vue_Checked
-    {
-        get { return this.checkBoxSchedulePlan; }
-    }
-
-    /// <summary>
     /// The devices this form edits.
     /// </summary>
     public List<DeviceAstro01> GetDevices()
     {
         return new List<DeviceAstro01> { this.device };
-    }
-
-    /// <summary>
-    /// Redraws the run-time chart.
-    /// </summary>
-    public void patternScreen()
-    {
-        this.setProgram();
     }
 
     /// <summary>

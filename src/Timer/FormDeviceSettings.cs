@@ -164,13 +164,13 @@ namespace Timer
 					comboBoxOnMonth.SelectedIndex = 2;
 					comboBoxOnWeek.SelectedIndex = 4;
 					comboDateTimeOn.SelectedIndex = 6;
-					dateTimePickerOnTime.Value = Astro.GetAltSunRiseTime(nYear);
+					dateTimePickerOnTime.Value = Astro.GetTimeOnDefault(nYear);
 
 					comboBoxOffMonth.SelectedIndex = 9;
 					comboBoxOffWeek.SelectedIndex = 4;
 					comboDateTimeOff.SelectedIndex = 6;
 
-					dateTimePickerOffTime.Value = Astro.GetLightOffTime(nYear);
+					dateTimePickerOffTime.Value = Astro.GetTimeOffDefault(nYear);
 				}
 			}
 			else
@@ -180,13 +180,13 @@ namespace Timer
 				comboBoxOnMonth.SelectedIndex = 2;
 				comboBoxOnWeek.SelectedIndex = 4;
 				comboDateTimeOn.SelectedIndex = 6;
-				dateTimePickerOnTime.Value = Astro.GetAltSunRiseTime(nYear);
+				dateTimePickerOnTime.Value = Astro.GetTimeOnDefault(nYear);
 
 				comboBoxOffMonth.SelectedIndex = 9;
 				comboBoxOffWeek.SelectedIndex = 4;
 				comboDateTimeOff.SelectedIndex = 6;
 
-				dateTimePickerOffTime.Value = Astro.GetLightOffTime(nYear);
+				dateTimePickerOffTime.Value = Astro.GetTimeOffDefault(nYear);
 			}
 
 			int astrodateset = device.GetFlags()[2] & 0x04;

@@ -546,7 +546,7 @@ namespace Timer
                 }
                 #endregion
 
-                if (MDIParent.GetCurrentDevice() == eDeviceCode.TimerIP)
+                if (MDIParent.getDeviceCode() == eDeviceCode.TimerIP)
                 {
 
                     textBoxview.Text += line + line;
@@ -578,7 +578,7 @@ namespace Timer
                     #endregion
 
                 }
-                if (MDIParent.GetCurrentDevice() == eDeviceCode.DeviceGSM)
+                if (MDIParent.getDeviceCode() == eDeviceCode.DeviceGSM)
                 {
                     textBoxview.Text += line + line;
                     textBoxview.Text += "--------------------";
@@ -651,7 +651,7 @@ namespace Timer
                 // is built without one.
                 if (superior != null)
                 {
-                    if (superior.this_vue_Checked.Checked)
+                    if (superior.checkBoxSchedulePlan.Checked)
                     {
                         textBoxview.Text += Language.Instance().GetResourceManager().GetString("sm_start", Language.Instance().GetCulture());
                         textBoxview.Text += line;
@@ -684,7 +684,7 @@ namespace Timer
         }
 
         /// <summary>
-        /// Hides the form first so it is not on screen while the owner runs patternScreen. The form
+        /// Hides the form first so it is not on screen while the owner runs setProgram. The form
         /// is disposed whether or not it has an owner.
         /// </summary>
         private void Accept_Click(object sender, EventArgs e)
@@ -692,7 +692,7 @@ namespace Timer
             if (superior != null)
             {
                 this.Visible = false;
-                superior.patternScreen();
+                superior.setProgram();
             }
             base.Dispose();
         }

@@ -35,7 +35,6 @@ namespace Timer
 		public static int getProtocolMode() { return 0; }
 
 		public static eDeviceCode getDeviceCode() { return TimerHardware.GetModel(); }
-		public static eDeviceCode GetCurrentDevice() { return getDeviceCode(); }
 
 		public static string GetHour() { return DateTime.Now.ToString("HH:mm:ss"); }
 		public static string GetDate() { return DateTime.Now.ToShortDateString(); }
