@@ -105,7 +105,7 @@ namespace Timer.Tests
 				// A restart starts from the defaults and loads the file.
 				Settings.Language = 1 - other;
 				Language.Instance().SetCulture(1 - other);
-				SettingFile.nn();
+				SettingFile.Load();
 				Settings.ApplyLanguage();
 				Assert.Equal(otherCulture, Language.Instance().GetCulture().Name);
 

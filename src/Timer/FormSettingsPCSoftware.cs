@@ -18,7 +18,7 @@ namespace Timer
       z8eIqhwlhGd8T1kqvt.YyfcvaLl3CtsLZruqw.SLV0fFIsptsZtjvFft17();
       InitializeComponent();
       // Settings must be loaded before the combo reads Settings.Language.
-      SettingFile.nn();
+      SettingFile.Load();
       // Assumes Settings.Language is 0 or 1, matching the two list items; any other value makes
       // SelectedIndex throw ArgumentOutOfRangeException.
       this.comboLanguage.SelectedIndex = Settings.Language;
@@ -35,9 +35,9 @@ namespace Timer
 
     private void OnOkClick(object e, EventArgs ea)
     {
-      // Stored before SettingFile.nm() so the saved file holds the new choice.
+      // Stored before SettingFile.Save() so the saved file holds the new choice.
       Settings.Language = this.comboLanguage.SelectedIndex;
-      SettingFile.nm();
+      SettingFile.Save();
       this.Dispose();
     }
 

@@ -10,7 +10,7 @@ namespace Timer
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
-			SettingFile.nn();
+			SettingFile.Load();
 			Settings.ApplyLanguage();
 			Application.Run(new MDIParent());
 		}

@@ -17,7 +17,7 @@ namespace Timer
 		/// <summary>
 		/// Loads the settings; a missing file leaves the defaults.
 		/// </summary>
-		public static void nn()
+		public static void Load()
 		{
 			if (!File.Exists(FilePath))
 				return;
@@ -33,7 +33,7 @@ namespace Timer
 		/// <summary>
 		/// Saves the settings.
 		/// </summary>
-		public static void nm()
+		public static void Save()
 		{
 			File.WriteAllText(FilePath, "Language=" + Settings.Language + Environment.NewLine);
 		}
