@@ -32,7 +32,7 @@ namespace Timer.Tests
 		public void ProgressBarEndsWhenClosedBeforeOrAfterItShows(int delay)
 		{
 			FormProgressBar bar = new FormProgressBar();
-			Thread thread = new Thread(bar.hideProgressBar);
+			Thread thread = new Thread(bar.showProgressBar);
 			thread.Start();
 			Thread.Sleep(delay);
 			bar.closeProgressBar(true);

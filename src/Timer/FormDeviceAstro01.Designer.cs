@@ -950,7 +950,7 @@ namespace Timer
             }
 
             FormProgressBar progressBar = new FormProgressBar();
-            System.Threading.Thread progressThread = new System.Threading.Thread(new System.Threading.ThreadStart(progressBar.hideProgressBar));
+            System.Threading.Thread progressThread = new System.Threading.Thread(new System.Threading.ThreadStart(progressBar.showProgressBar));
             progressThread.Start();
 
             if (this.checkNewProgramYN())
@@ -1336,7 +1336,7 @@ namespace Timer
             try
             {
                 FormProgressBar progressBar = new FormProgressBar();
-                System.Threading.Thread progressThread = new System.Threading.Thread(new System.Threading.ThreadStart(progressBar.hideProgressBar));
+                System.Threading.Thread progressThread = new System.Threading.Thread(new System.Threading.ThreadStart(progressBar.showProgressBar));
                 progressThread.Start();
                 isOK = this.checkNewProgramYN();
                 progressBar.closeProgressBar(true);

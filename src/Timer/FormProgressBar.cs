@@ -23,7 +23,7 @@ namespace Timer
 		/// The entry of the thread that shows the bar. It pumps this thread's own messages until
 		/// closeProgressBar is called, so the bar keeps moving while the UI thread is busy.
 		/// </summary>
-		public void hideProgressBar()
+		public void showProgressBar()
 		{
 			// The thread must never keep the program alive, even if nobody closes the bar.
 			System.Threading.Thread.CurrentThread.IsBackground = true;
