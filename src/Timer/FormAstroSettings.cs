@@ -23,9 +23,9 @@ namespace Timer
 
         // Device Data.
         private DeviceAstro01 dev;
-        private string prevString_;
-        private int provinceOldIndex;
-        private bool prevCheckBox;
+        private string prevCountryName;
+        private int savedFinishDateIndex;
+        private bool savedFinishDateChecked;
 
         // Windows Form Controls.
         private System.ComponentModel.IContainer components;
@@ -154,8 +154,7 @@ namespace Timer
                     }
                     else
                     {
-                        DateTime currentDate = DateTime.Now;
-                        int currentYear = currentDate.Year;
+                        int currentYear = DateTime.Now.Year;
 
                         // Assign on
                         comboBoxOneFinishDateMonth.SelectedIndex = 2;
@@ -186,7 +185,7 @@ namespace Timer
                 }
 
                 //////////////////////////////////////////////////////////////////////////////////////////////////////
-                int settingFixedSun = dev.GetFlags()[2] & 24;
+                int settingFixedSun = dev.GetFlags()[2] & 0x18;
                 if (settingFixedSun != 0)
                 {
                     // Assign checkbox.
@@ -197,21 +196,21 @@ namespace Timer
                         // Looks for a list district whose signed degrees and minutes exactly equal
                         // the stored ones. If one is found, the combo boxes are selected and the
                         // selection cascade fills in the coordinates.
-                        int[] findedNearestLocation = MatchLocationNameByDeviceInfo(dev);
+                        int[] matchedLocation = MatchLocationNameByDeviceInfo(dev);
 
                         // Keeps the value-changed handlers from clearing the country, province and
                         // district selection while the numbers are set in code.
                         locValueChanging = true;
 
-                        if (findedNearestLocation[0] != -1)
+                        if (matchedLocation[0] != -1)
                         {
                             // Setting these indexes fires the SelectedIndexChanged handlers, which
                             // fill the dependent lists. Country must come before province and
                             // province before district, or the indexes would point into lists not
                             // yet filled.
-                            locationNameComboBox.SelectedIndex = findedNearestLocation[0];
-                            provinceNumberComboBox.SelectedIndex = findedNearestLocation[1];
-                            districtNumberComboBox.SelectedIndex = findedNearestLocation[2];
+                            locationNameComboBox.SelectedIndex = matchedLocation[0];
+                            provinceNumberComboBox.SelectedIndex = matchedLocation[1];
+                            districtNumberComboBox.SelectedIndex = matchedLocation[2];
 
                             // Table byte 38: bit 0 set means north (positive) latitude, bit 4 set
                             // means east (positive) longitude. The degree bytes 33 and 35 hold
@@ -313,9 +312,9 @@ namespace Timer
         {
             Country = null;
 
-            int tempSelection = locationNameComboBox.SelectedIndex;
-            if (tempSelection != -1)
-                Country = CountriesList[tempSelection];
+            int countryIndex = locationNameComboBox.SelectedIndex;
+            if (countryIndex != -1)
+                Country = CountriesList[countryIndex];
 
             provinceNumberComboBox.Items.Clear();
             if (Country != null)
@@ -335,9 +334,9 @@ namespace Timer
         {
             ///////////////////////////////////////////////////////////////////////////////////////////
             // Assign Country.
-            int tempSelection = locationNameComboBox.SelectedIndex;
-            if (tempSelection != -1)
-                Country = CountriesList[tempSelection];
+            int countryIndex = locationNameComboBox.SelectedIndex;
+            if (countryIndex != -1)
+                Country = CountriesList[countryIndex];
 
             if (Country == null)
             {
@@ -347,9 +346,9 @@ namespace Timer
             // Assign Province.
             Province = null;
             {
-                int tempSelection2 = provinceNumberComboBox.SelectedIndex;
-                if (tempSelection2 != -1)
-                    Province = Country.GetProvinces()[tempSelection2];
+                int provinceIndex = provinceNumberComboBox.SelectedIndex;
+                if (provinceIndex != -1)
+                    Province = Country.GetProvinces()[provinceIndex];
             }
             ///////////////////////////////////////////////////////////////////////////////////////////
 
@@ -378,29 +377,29 @@ namespace Timer
             tZoneComboBox.SelectedIndex = 23;      // Offset hour.
         }
 
-        // : 30 minutes offset.
+        // The time zone's entry in tZoneComboBox: half-hour steps from GMT-11.5.
         private int GetTimeZoneByFloatTimeZone(float argTimeZone)
         {
-            float defaultTimeZone = -11.5F;
+            float firstTimeZone = -11.5F;
 
-            return (int)((argTimeZone - defaultTimeZone) * 2);
+            return (int)((argTimeZone - firstTimeZone) * 2);
         }
 
         /// <summary>
         /// Inverse of GetTimeZoneByFloatTimeZone. Example: index 34 gives -11.5 + 17 = 5.5.
         /// </summary>
-        private float GetFloatTimeZoneByTimeZone(int argTimeZone)
+        private float GetFloatTimeZoneByTimeZone(int timeZoneIndex)
         {
-            float defaultTimeZone = -11.5F;
+            float firstTimeZone = -11.5F;
 
-            return defaultTimeZone + argTimeZone * 0.5f;
+            return firstTimeZone + timeZoneIndex * 0.5f;
         }
 
         /// <summary>
         /// Handles a country selection. It fills the provinces and then moves to province 0, which
         /// cascades down to district 0 and its coordinates.
         /// </summary>
-        private void LocationNameLabelClicked(object sender, System.EventArgs e)
+        private void locationNameComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             OnCountryChanged();
 
@@ -411,7 +410,7 @@ namespace Timer
                 // going.
                 if( provinceNumberComboBox.SelectedIndex == 0 )
                 {
-                    provinceNumberLabelClicked(sender, e);
+                    provinceNumberComboBox_SelectedIndexChanged(sender, e);
                 }
                 else
                 {
@@ -421,14 +420,14 @@ namespace Timer
         }
 
         // Fill districts.
-        private void provinceNumberLabelClicked(object sender, System.EventArgs e)
+        private void provinceNumberComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             //////////////////////////////////////////////////////////////////////////////////////
             // Assign Country.
             {
-                int tempSelection1 = locationNameComboBox.SelectedIndex;
-                if( tempSelection1 != -1 )
-                    Country = CountriesList[tempSelection1];
+                int countryIndex = locationNameComboBox.SelectedIndex;
+                if( countryIndex != -1 )
+                    Country = CountriesList[countryIndex];
             }
 
             if( Country == null  )
@@ -440,9 +439,9 @@ namespace Timer
             // Assign Province.
             Province = null;
             {
-                int tempSelection2 = provinceNumberComboBox.SelectedIndex;
-                if( tempSelection2 != -1 )
-                    Province = Country.GetProvinces()[tempSelection2];
+                int provinceIndex = provinceNumberComboBox.SelectedIndex;
+                if( provinceIndex != -1 )
+                    Province = Country.GetProvinces()[provinceIndex];
             }
 
             if(Province != null)
@@ -455,7 +454,7 @@ namespace Timer
                 {
                     if (districtNumberComboBox.SelectedIndex == 0)
                     {
-                        districtNumberLabelClicked(sender, e);
+                        districtNumberComboBox_SelectedIndexChanged(sender, e);
                     }
                     else
                     {
@@ -466,14 +465,14 @@ namespace Timer
         }
 
         // Set open and sunset.
-        private void districtNumberLabelClicked(object sender, System.EventArgs e)
+        private void districtNumberComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             //////////////////////////////////////////////////////////////////////////////////////////
             // Assign Country.
             {
-                int tempSelection1 = locationNameComboBox.SelectedIndex;
-                if( tempSelection1 != -1 )
-                    Country = CountriesList[tempSelection1];
+                int countryIndex = locationNameComboBox.SelectedIndex;
+                if( countryIndex != -1 )
+                    Country = CountriesList[countryIndex];
             }
 
             if(Country == null)
@@ -485,9 +484,9 @@ namespace Timer
             // Assign Province.
             Province = null;
             {
-                int tempSelection2 = provinceNumberComboBox.SelectedIndex;
-                if( tempSelection2 != -1 )
-                    Province = Country.GetProvinces()[tempSelection2];
+                int provinceIndex = provinceNumberComboBox.SelectedIndex;
+                if( provinceIndex != -1 )
+                    Province = Country.GetProvinces()[provinceIndex];
             }
 
             if(Province == null)
@@ -500,9 +499,9 @@ namespace Timer
             // Assign District.
             District = null;
             {
-                int tempSelection3 = districtNumberComboBox.SelectedIndex;
-                if( tempSelection3 != -1 )
-                    District = Province.GetDistricts()[tempSelection3];
+                int districtIndex = districtNumberComboBox.SelectedIndex;
+                if( districtIndex != -1 )
+                    District = Province.GetDistricts()[districtIndex];
             }
 
             // Assign districts.
@@ -522,26 +521,26 @@ namespace Timer
                     this.checkBoxOneFinishDate.Checked = true;
                     this.comboBoxOneFinishDate.SelectedIndex = 2;
 
-                    this.prevString_ = Country.Name;
+                    this.prevCountryName = Country.Name;
                 }
                 else
                 {
                     // Leaving that country restores the checkbox and mode that were saved before
                     // it was chosen.
-                    if (prevString_ == "Tibet")
+                    if (prevCountryName == "Tibet")
                     {
-                        checkBoxOneFinishDate.Checked = prevCheckBox;
-                        this.comboBoxOneFinishDate.SelectedIndex = this.provinceOldIndex;
+                        checkBoxOneFinishDate.Checked = savedFinishDateChecked;
+                        this.comboBoxOneFinishDate.SelectedIndex = this.savedFinishDateIndex;
 
-                        prevString_ = "";
+                        prevCountryName = "";
                     }
 
                     // Delete old value.
-                    prevString_ = "";
+                    prevCountryName = "";
 
                     // Reserve old value.
-                    this.provinceOldIndex = this.comboBoxOneFinishDate.SelectedIndex;
-                    this.prevCheckBox = checkBoxOneFinishDate.Checked;
+                    this.savedFinishDateIndex = this.comboBoxOneFinishDate.SelectedIndex;
+                    this.savedFinishDateChecked = checkBoxOneFinishDate.Checked;
                 }
 
                 // TZ
@@ -763,7 +762,7 @@ namespace Timer
             }
         }
 
-        private void lonNS_Clicked(object sender, System.EventArgs e)
+        private void lonWE_Clicked(object sender, System.EventArgs e)
         {
             if (lonWE)
             {
@@ -935,8 +934,8 @@ namespace Timer
         {
             int[] returnValue = new int[] { -1, -1, -1 };
             bool isFind = false;
-            bool isLatTimesLargerThanZero = false;
-            bool isLonTimesLargerThanZero = false;
+            bool isNorth = false;
+            bool isEast = false;
 
             // Empty.
             if( device == null )
@@ -947,23 +946,23 @@ namespace Timer
             // Get Data.
             List<Country2> countriesList = (new DocumentLocation()).LoadCountries();
 
-            int Latitude_ = device.GetData()[33];
+            int LatitudeDeg = device.GetData()[33];
             int LatitudeMin = device.GetData()[34];
-            int Longitude_ = device.GetData()[35];
+            int LongitudeDeg = device.GetData()[35];
             int LongitudeMin = device.GetData()[36];
-            isLatTimesLargerThanZero = ((device.GetData()[38] & (1 << 0)) == 0x0) ? false : true;
-            isLonTimesLargerThanZero = ((device.GetData()[38] & (1 << 4)) == 0x0) ? false : true;
+            isNorth = ((device.GetData()[38] & (1 << 0)) == 0x0) ? false : true;
+            isEast = ((device.GetData()[38] & (1 << 4)) == 0x0) ? false : true;
 
             // Degree bytes are unsigned magnitudes. A clear sign bit means south or west, so
             // negate them to compare with the signed district values.
-            if( isLatTimesLargerThanZero == false )
+            if( isNorth == false )
             {
-                Latitude_ = -1 * Latitude_;
+                LatitudeDeg = -1 * LatitudeDeg;
             }
 
-            if( isLonTimesLargerThanZero == false )
+            if( isEast == false )
             {
-                Longitude_ = -1 * Longitude_;
+                LongitudeDeg = -1 * LongitudeDeg;
             }
 
             foreach (Country2 country in countriesList)
@@ -978,8 +977,8 @@ namespace Timer
 
                     foreach (District2 district in province.GetDistricts())
                     {
-                        if( Latitude_ == district.GetLatitude() && LatitudeMin == district.GetLatitudeMins() 
-                            && Longitude_ == district.GetLongitude() && LongitudeMin == district.GetLongitudeMins() )
+                        if( LatitudeDeg == district.GetLatitude() && LatitudeMin == district.GetLatitudeMins() 
+                            && LongitudeDeg == district.GetLongitude() && LongitudeMin == district.GetLongitudeMins() )
                         {
                             returnValue[0] = countriesList.IndexOf(country);
                             returnValue[1] = country.GetProvinces().IndexOf(province);
@@ -1029,9 +1028,7 @@ namespace Timer
         {
             // Builds a map search from the degrees, minutes and hemisphere letters, for example
             // 34°5'S+18°28'E. A value of exactly 0 takes S or W because of the > 0 test.
-            string s = "http://maps.google.com/maps?q=";
-
-            string googleMapSearchLink = s + Convert.ToString(System.Math.Abs(latitude.Value)) + "°" + Convert.ToString(latitudeMinutes.Value) + "'" + ((latitude.Value > 0) ? "N" : "S") + "+" +
+            string googleMapSearchLink = "http://maps.google.com/maps?q=" + Convert.ToString(System.Math.Abs(latitude.Value)) + "°" + Convert.ToString(latitudeMinutes.Value) + "'" + ((latitude.Value > 0) ? "N" : "S") + "+" +
                 Convert.ToString(System.Math.Abs(longitude.Value)) + "°" + Convert.ToString(longitudeMinutes.Value) + "'" + ((longitude.Value > 0) ? "E" : "W");
 
             System.Diagnostics.Process.Start(googleMapSearchLink);
@@ -1152,7 +1149,7 @@ namespace Timer
             this.locationNameComboBox.Name = "locationNameComboBox";
             this.locationNameComboBox.Size = new System.Drawing.Size(256, 21);
             this.locationNameComboBox.TabIndex = 2;
-            this.locationNameComboBox.SelectedIndexChanged += new System.EventHandler(this.LocationNameLabelClicked);
+            this.locationNameComboBox.SelectedIndexChanged += new System.EventHandler(this.locationNameComboBox_SelectedIndexChanged);
             // 
             // provinceNumberComboBox
             // 
@@ -1163,7 +1160,7 @@ namespace Timer
             this.provinceNumberComboBox.Name = "provinceNumberComboBox";
             this.provinceNumberComboBox.Size = new System.Drawing.Size(256, 21);
             this.provinceNumberComboBox.TabIndex = 3;
-            this.provinceNumberComboBox.SelectedIndexChanged += new System.EventHandler(this.provinceNumberLabelClicked);
+            this.provinceNumberComboBox.SelectedIndexChanged += new System.EventHandler(this.provinceNumberComboBox_SelectedIndexChanged);
             // 
             // locationNumberLabel
             // 
@@ -1431,7 +1428,7 @@ namespace Timer
             this.districtNumberComboBox.Name = "districtNumberComboBox";
             this.districtNumberComboBox.Size = new System.Drawing.Size(256, 21);
             this.districtNumberComboBox.TabIndex = 28;
-            this.districtNumberComboBox.SelectedIndexChanged += new System.EventHandler(this.districtNumberLabelClicked);
+            this.districtNumberComboBox.SelectedIndexChanged += new System.EventHandler(this.districtNumberComboBox_SelectedIndexChanged);
             // 
             // districtNumberLabel
             // 
@@ -1451,7 +1448,7 @@ namespace Timer
             this.buttonLonWE.Text = "+";
             this.buttonLonWE.UseVisualStyleBackColor = true;
             this.buttonLonWE.Visible = false;
-            this.buttonLonWE.Click += new System.EventHandler(this.lonNS_Clicked);
+            this.buttonLonWE.Click += new System.EventHandler(this.lonWE_Clicked);
             // 
             // buttonLatNS
             // 
