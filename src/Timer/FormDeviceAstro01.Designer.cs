@@ -159,13 +159,13 @@ namespace Timer
 
         public void updateDataGridsize()
         {
-            var r1 = this.dataGridViewTime.Width - 495 - 5;
-            var r2 = this.dataGridViewAstro.Width - 620 - 5;
-            var r3 = this.dataGridViewTemp.Width - 620 - 5;
+            var timeNoteWidth = this.dataGridViewTime.Width - 495 - 5;
+            var astroNoteWidth = this.dataGridViewAstro.Width - 620 - 5;
+            var tempNoteWidth = this.dataGridViewTemp.Width - 620 - 5;
 
-            this.column_SchNote1.Width = r1 > 150 ? r1 : 150;
-            this.column_SchNote4.Width = r2 > 150 ? r2 : 150;
-            this.column_SchNote7.Width = r3 > 150 ? r3 : 150;
+            this.column_SchNote1.Width = timeNoteWidth > 150 ? timeNoteWidth : 150;
+            this.column_SchNote4.Width = astroNoteWidth > 150 ? astroNoteWidth : 150;
+            this.column_SchNote7.Width = tempNoteWidth > 150 ? tempNoteWidth : 150;
 
             this.Refresh();
         }
@@ -281,9 +281,9 @@ namespace Timer
                 return false;
             }
 
-            int hour = ProgramAstro01.CellId(row.Cells[2]);
+            int relay = ProgramAstro01.CellId(row.Cells[2]);
 
-            if (hour == -1)
+            if (relay == -1)
             {
                 row.Cells[noteCode].Value = tmpLanguage.GetResourceManager().GetString("pleaseSetupHour", tmpLanguage.GetCulture());
                 return false;
@@ -325,10 +325,10 @@ namespace Timer
             }
 
             byte days = 0;
-            int j7 = 4;
+            int firstDay = 4;
             for (int i = 0; i < 7; i++) 
             {
-                System.Windows.Forms.DataGridViewCheckBoxCell cell_day = (System.Windows.Forms.DataGridViewCheckBoxCell)row.Cells[j7 + i];
+                System.Windows.Forms.DataGridViewCheckBoxCell cell_day = (System.Windows.Forms.DataGridViewCheckBoxCell)row.Cells[firstDay + i];
                 bool checked_day = (bool)cell_day.EditedFormattedValue;
                 if (checked_day)
                 {
@@ -386,17 +386,17 @@ namespace Timer
                 return false;
             }
 
-            int hour = ProgramAstro01.CellId(row.Cells[2]);
+            int relay = ProgramAstro01.CellId(row.Cells[2]);
 
-            if (hour == -1)
+            if (relay == -1)
             {
                 row.Cells[noteCode].Value = tmpLanguage.GetResourceManager().GetString("pleaseSetupHour", tmpLanguage.GetCulture());
                 return false;
             }
 
-            int val1 = ProgramAstro01.CellId(row.Cells[3]);
+            int astroMode = ProgramAstro01.CellId(row.Cells[3]);
 
-            if (val1 == -1)
+            if (astroMode == -1)
             {
                 row.Cells[noteCode].Value = tmpLanguage.GetResourceManager().GetString("pleaseSetupAstroMode", tmpLanguage.GetCulture());
                 return false;
@@ -410,24 +410,24 @@ namespace Timer
                 return false;
             }
 
-            int maxOffset = -24 * 60;
-            int minOffset = 24 * 60;
+            int lowerLimit = -24 * 60;
+            int upperLimit = 24 * 60;
 
-            if (val1 == 0)
+            if (astroMode == 0)
             {
-                int maxDawnTimediff = (int)(this.device.getSunHours()[0] * 60 + this.device.getSunMinutes()[0] - (this.device.getSunHours()[6] * 60 + this.device.getSunMinutes()[6]));
+                int maxDawnTimediff = this.device.getSunHours()[0] * 60 + this.device.getSunMinutes()[0] - (this.device.getSunHours()[6] * 60 + this.device.getSunMinutes()[6]);
                 maxDawnTimediff = maxDawnTimediff < 0 ? -1 * maxDawnTimediff : maxDawnTimediff;
 
-                maxOffset = -1 * (int)(this.device.getSunHours()[0] * 60 + this.device.getSunMinutes()[0] - maxDawnTimediff);
-                minOffset = 24 * 60 - (int)(this.device.getSunHours()[0] * 60 + this.device.getSunMinutes()[0] + maxDawnTimediff);
+                lowerLimit = -1 * (this.device.getSunHours()[0] * 60 + this.device.getSunMinutes()[0] - maxDawnTimediff);
+                upperLimit = 24 * 60 - (this.device.getSunHours()[0] * 60 + this.device.getSunMinutes()[0] + maxDawnTimediff);
             }
-            else if (val1 == 1)
+            else if (astroMode == 1)
             {
-                int maxDawnTimediff = (int)(this.device.getMoonHours()[0] * 60 + this.device.getMoonMinutes()[0] - (this.device.getMoonHours()[6] * 60 + this.device.getMoonMinutes()[6]));
+                int maxDawnTimediff = this.device.getMoonHours()[0] * 60 + this.device.getMoonMinutes()[0] - (this.device.getMoonHours()[6] * 60 + this.device.getMoonMinutes()[6]);
                 maxDawnTimediff = maxDawnTimediff < 0 ? -1 * maxDawnTimediff : maxDawnTimediff;
 
-                maxOffset = -1 * (int)(this.device.getMoonHours()[0] * 60 + this.device.getMoonMinutes()[0] - maxDawnTimediff);
-                minOffset = 24 * 60 - (int)(this.device.getMoonHours()[0] * 60 + this.device.getMoonMinutes()[0] + maxDawnTimediff);
+                lowerLimit = -1 * (this.device.getMoonHours()[0] * 60 + this.device.getMoonMinutes()[0] - maxDawnTimediff);
+                upperLimit = 24 * 60 - (this.device.getMoonHours()[0] * 60 + this.device.getMoonMinutes()[0] + maxDawnTimediff);
             }
 
             try
@@ -435,15 +435,15 @@ namespace Timer
                 int offsetValue = 0;
                 offsetValue = int.Parse(row.Cells[4].EditedFormattedValue.ToString());
 
-                if (offsetValue >= minOffset)
+                if (offsetValue >= upperLimit)
                 {
-                    row.Cells[noteCode].Value = tmpLanguage.GetResourceManager().GetString("timeIsTooLarge", tmpLanguage.GetCulture()).Replace("#1", (minOffset - 1).ToString());
+                    row.Cells[noteCode].Value = tmpLanguage.GetResourceManager().GetString("timeIsTooLarge", tmpLanguage.GetCulture()).Replace("#1", (upperLimit - 1).ToString());
                     return false;
                 }
 
-                if (offsetValue <= maxOffset)
+                if (offsetValue <= lowerLimit)
                 {
-                    row.Cells[noteCode].Value = tmpLanguage.GetResourceManager().GetString("timeIsTooSmall", tmpLanguage.GetCulture()).Replace("#1", (maxOffset + 1).ToString());
+                    row.Cells[noteCode].Value = tmpLanguage.GetResourceManager().GetString("timeIsTooSmall", tmpLanguage.GetCulture()).Replace("#1", (lowerLimit + 1).ToString());
                     return false;
                 }
             }
@@ -454,10 +454,10 @@ namespace Timer
             }
 
             byte days = 0;
-            int j7 = 5;
+            int firstDay = 5;
             for (int i = 0; i < 7; i++)
             {
-                System.Windows.Forms.DataGridViewCheckBoxCell cell_day = (System.Windows.Forms.DataGridViewCheckBoxCell)row.Cells[j7 + i];
+                System.Windows.Forms.DataGridViewCheckBoxCell cell_day = (System.Windows.Forms.DataGridViewCheckBoxCell)row.Cells[firstDay + i];
                 bool checked_day = (bool)cell_day.EditedFormattedValue;
                 if (checked_day)
                 {
@@ -515,17 +515,17 @@ namespace Timer
                 return false;
             }
 
-            int hour = ProgramAstro01.CellId(row.Cells[2]);
+            int relay = ProgramAstro01.CellId(row.Cells[2]);
 
-            if (hour == -1)
+            if (relay == -1)
             {
                 row.Cells[noteCode].Value = Language.Instance().GetText("pleaseSetupHour");
                 return false;
             }
 
-            int val1 = ProgramAstro01.CellId(row.Cells[3]);
+            int tempMode = ProgramAstro01.CellId(row.Cells[3]);
 
-            if (val1 == -1)
+            if (tempMode == -1)
             {
                 row.Cells[noteCode].Value = Language.Instance().GetText("pleaseSetupTempMode");
                 return false;
@@ -539,8 +539,8 @@ namespace Timer
                 return false;
             }
 
-            int maxOffset = -24 * 60;
-            int minOffset = 24 * 60;
+            int lowerLimit = -24 * 60;
+            int upperLimit = 24 * 60;
 
 
             try
@@ -548,15 +548,15 @@ namespace Timer
                 int offsetValue = 0;
                 offsetValue = int.Parse(row.Cells[4].EditedFormattedValue.ToString());
 
-                if (offsetValue >= minOffset)
+                if (offsetValue >= upperLimit)
                 {
-                    row.Cells[noteCode].Value = Language.Instance().GetText("timeIsTooLarge").Replace("#1", (minOffset - 1).ToString());
+                    row.Cells[noteCode].Value = Language.Instance().GetText("timeIsTooLarge").Replace("#1", (upperLimit - 1).ToString());
                     return false;
                 }
 
-                if (offsetValue <= maxOffset)
+                if (offsetValue <= lowerLimit)
                 {
-                    row.Cells[noteCode].Value = Language.Instance().GetText("timeIsTooSmall").Replace("#1", (maxOffset + 1).ToString());
+                    row.Cells[noteCode].Value = Language.Instance().GetText("timeIsTooSmall").Replace("#1", (lowerLimit + 1).ToString());
                     return false;
                 }
             }
@@ -567,10 +567,10 @@ namespace Timer
             }
 
             byte days = 0;
-            int j7 = 5;
+            int firstDay = 5;
             for (int i = 0; i < 7; i++)
             {
-                System.Windows.Forms.DataGridViewCheckBoxCell cell_day = (System.Windows.Forms.DataGridViewCheckBoxCell)row.Cells[j7 + i];
+                System.Windows.Forms.DataGridViewCheckBoxCell cell_day = (System.Windows.Forms.DataGridViewCheckBoxCell)row.Cells[firstDay + i];
                 bool checked_day = (bool)cell_day.EditedFormattedValue;
                 if (checked_day)
                 {
@@ -589,7 +589,7 @@ namespace Timer
             return true;
         }
 
-        private void dataGridView_CellContentClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+        private void dataGridViewTime_CellContentClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             
             if (e.RowIndex == -1)
@@ -603,7 +603,7 @@ namespace Timer
 
         }
 
-        private void dataGridView_CellContentClick2(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+        private void dataGridViewAstro_CellContentClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
 
             if (e.RowIndex == -1)
@@ -617,7 +617,7 @@ namespace Timer
 
         }
 
-        private void dataGridView_CellContentClick3(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+        private void dataGridViewTemp_CellContentClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
 
             if (e.RowIndex == -1)
@@ -631,7 +631,7 @@ namespace Timer
 
         }
 
-        private void forcedOnlyEndTo12(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+        private void checkRowLimit(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             if (this.deletingRow) return;
 
@@ -651,7 +651,7 @@ namespace Timer
             }
         }
 
-        private void forcedOnlyEndTo12Astro(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+        private void checkRowLimitAstro(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             if (this.deletingRow) return;
 
@@ -671,7 +671,7 @@ namespace Timer
             }
         }
 
-        private void forcedOnlyEndTo12Temp(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+        private void checkRowLimitTemp(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             if (this.deletingRow) return;
 
@@ -691,7 +691,7 @@ namespace Timer
             }
         }
 
-        private void itemRowsChanged(object sender, System.Windows.Forms.DataGridViewRowsAddedEventArgs e)
+        private void dataGridViewTime_RowsAdded(object sender, System.Windows.Forms.DataGridViewRowsAddedEventArgs e)
         {
             if (this.deletingRow) return;
 
@@ -707,7 +707,7 @@ namespace Timer
             }
         }
 
-        private void itemRowsChanged2(object sender, System.Windows.Forms.DataGridViewRowsAddedEventArgs e)
+        private void dataGridViewAstro_RowsAdded(object sender, System.Windows.Forms.DataGridViewRowsAddedEventArgs e)
         {
             if (this.deletingRow) return;
 
@@ -723,7 +723,7 @@ namespace Timer
             }
         }
 
-        private void itemRowsChanged3(object sender, System.Windows.Forms.DataGridViewRowsAddedEventArgs e)
+        private void dataGridViewTemp_RowsAdded(object sender, System.Windows.Forms.DataGridViewRowsAddedEventArgs e)
         {
             if (this.deletingRow) return;
 
@@ -739,7 +739,7 @@ namespace Timer
             }
         }
 
-        private void dataGridView_MouseDown(object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
+        private void dataGridViewTime_MouseDown(object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
@@ -750,7 +750,7 @@ namespace Timer
             }
         }
 
-        private void dataGridView_MouseDown2(object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
+        private void dataGridViewAstro_MouseDown(object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
@@ -761,7 +761,7 @@ namespace Timer
             }
         }
 
-        private void dataGridView_MouseDown3(object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
+        private void dataGridViewTemp_MouseDown(object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
@@ -823,23 +823,23 @@ namespace Timer
 
         private void deleteProgramInfo(ProgramType tabId, System.Windows.Forms.DataGridViewRow selRow)
         {
-            bool flag = false;
+            bool pastRemovedRow = false;
             for (int i = 0; i < this.lstProgramRows.Count; i++)
             {
                 if (selRow.Equals(this.lstProgramRows[i]))
                 {
-                    flag = true;
+                    pastRemovedRow = true;
                     continue;
                 }
                 else
                 {
-                    if (flag)
+                    if (pastRemovedRow)
                     {
                         try
                         {
-                            int count = (int)this.lstProgramRows[i].Cells[0].Value;
-                            count--;
-                            this.lstProgramRows[i].Cells[0].Value = count;
+                            int programNo = (int)this.lstProgramRows[i].Cells[0].Value;
+                            programNo--;
+                            this.lstProgramRows[i].Cells[0].Value = programNo;
                         }
                         catch
                         {
@@ -1356,7 +1356,7 @@ namespace Timer
 
                     if (this.checkBoxSchedulePlan.Checked)
                     {
-                        this.device.GetFlags()[3] |= (byte)0x10;
+                        this.device.GetFlags()[3] |= 0x10;
                     }
                     else
                     {
@@ -1411,7 +1411,7 @@ namespace Timer
             }
         }
 
-        private void dateTimePicker1Scroll(object sender, System.EventArgs e)
+        private void dateTimePicker1ValueChanged(object sender, System.EventArgs e)
         {
             if (this.device != null)
             {
@@ -1600,7 +1600,7 @@ namespace Timer
             }
         }
 
-        private void setTabEvent(object sender, System.EventArgs e)
+        private void buttonSet_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.DataGridViewRow row = null;
             int checkCellStarting = 0;
@@ -1929,7 +1929,7 @@ namespace Timer
             this.dateTimePicker1.Name = "dateTimePicker1";
             this.dateTimePicker1.Size = new System.Drawing.Size(82, 20);
             this.dateTimePicker1.TabIndex = 2;
-            this.dateTimePicker1.ValueChanged += new System.EventHandler(this.dateTimePicker1Scroll);
+            this.dateTimePicker1.ValueChanged += new System.EventHandler(this.dateTimePicker1ValueChanged);
             // 
             // checkBoxSchedulePlan
             // 
@@ -1950,7 +1950,7 @@ namespace Timer
             this.buttonSet.TabIndex = 4;
             this.buttonSet.Text = "";
             this.buttonSet.UseVisualStyleBackColor = true;
-            this.buttonSet.Click += new System.EventHandler(this.setTabEvent);
+            this.buttonSet.Click += new System.EventHandler(this.buttonSet_Click);
             // 
             // comboBoxProgram
             // 
@@ -2014,12 +2014,12 @@ namespace Timer
             this.dataGridViewTime.Size = new System.Drawing.Size(809, 279);
             this.dataGridViewTime.TabIndex = 0;
             this.dataGridViewTime.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dataGridViewTime_CellBeginEdit);
-            this.dataGridViewTime.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridView_MouseDown);
+            this.dataGridViewTime.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewTime_MouseDown);
             this.dataGridViewTime.Leave += new System.EventHandler(this.leave_dataGridTime);
-            this.dataGridViewTime.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.itemRowsChanged);
+            this.dataGridViewTime.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dataGridViewTime_RowsAdded);
             this.dataGridViewTime.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewTime_CellEndEdit);
-            this.dataGridViewTime.RowValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.forcedOnlyEndTo12);
-            this.dataGridViewTime.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_CellContentClick);
+            this.dataGridViewTime.RowValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.checkRowLimit);
+            this.dataGridViewTime.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewTime_CellContentClick);
             // 
             // column_SchNo1
             // 
@@ -2178,12 +2178,12 @@ namespace Timer
             this.dataGridViewAstro.Size = new System.Drawing.Size(809, 279);
             this.dataGridViewAstro.TabIndex = 0;
             this.dataGridViewAstro.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dataGridViewAstro_CellBeginEdit);
-            this.dataGridViewAstro.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridView_MouseDown2);
+            this.dataGridViewAstro.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewAstro_MouseDown);
             this.dataGridViewAstro.Leave += new System.EventHandler(this.leave_dataGridAstro);
-            this.dataGridViewAstro.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.itemRowsChanged2);
+            this.dataGridViewAstro.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dataGridViewAstro_RowsAdded);
             this.dataGridViewAstro.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewAstro_CellEndEdit);
-            this.dataGridViewAstro.RowValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.forcedOnlyEndTo12Astro);
-            this.dataGridViewAstro.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_CellContentClick2);
+            this.dataGridViewAstro.RowValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.checkRowLimitAstro);
+            this.dataGridViewAstro.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewAstro_CellContentClick);
             // 
             // column_SchNo4
             // 
@@ -2346,12 +2346,12 @@ namespace Timer
             this.dataGridViewTemp.Size = new System.Drawing.Size(809, 279);
             this.dataGridViewTemp.TabIndex = 0;
             this.dataGridViewTemp.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dataGridViewTemp_CellBeginEdit);
-            this.dataGridViewTemp.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridView_MouseDown3);
+            this.dataGridViewTemp.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewTemp_MouseDown);
             this.dataGridViewTemp.Leave += new System.EventHandler(this.leave_dataGridTemp);
-            this.dataGridViewTemp.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.itemRowsChanged3);
+            this.dataGridViewTemp.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dataGridViewTemp_RowsAdded);
             this.dataGridViewTemp.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewTemp_CellEndEdit);
-            this.dataGridViewTemp.RowValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.forcedOnlyEndTo12Temp);
-            this.dataGridViewTemp.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_CellContentClick3);
+            this.dataGridViewTemp.RowValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.checkRowLimitTemp);
+            this.dataGridViewTemp.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewTemp_CellContentClick);
             // 
             // column_SchNo7
             // 

@@ -64,16 +64,16 @@ public partial class FormDeviceAstro01 : Form
         this.dataGridViewTime.CellFormatting += this.showComboName;
         this.dataGridViewAstro.CellFormatting += this.showComboName;
         this.dataGridViewTemp.CellFormatting += this.showComboName;
-        // Under Mono a mouse-down on a cell clears the selection that dataGridView_MouseDown*
+        // Under Mono a mouse-down on a cell clears the selection that dataGridView*_MouseDown
         // makes; the click that follows on the same button selects the row again before the
         // context menu opens.
-        this.dataGridViewTime.CellMouseClick += this.dataGridView_MouseDown;
-        this.dataGridViewAstro.CellMouseClick += this.dataGridView_MouseDown2;
-        this.dataGridViewTemp.CellMouseClick += this.dataGridView_MouseDown3;
+        this.dataGridViewTime.CellMouseClick += this.dataGridViewTime_MouseDown;
+        this.dataGridViewAstro.CellMouseClick += this.dataGridViewAstro_MouseDown;
+        this.dataGridViewTemp.CellMouseClick += this.dataGridViewTemp_MouseDown;
         // Mono raises no RowValidated; the row limit is checked once a row is left.
-        this.dataGridViewTime.RowLeave += (sender, e) => this.rowLeft(this.forcedOnlyEndTo12, sender, e);
-        this.dataGridViewAstro.RowLeave += (sender, e) => this.rowLeft(this.forcedOnlyEndTo12Astro, sender, e);
-        this.dataGridViewTemp.RowLeave += (sender, e) => this.rowLeft(this.forcedOnlyEndTo12Temp, sender, e);
+        this.dataGridViewTime.RowLeave += (sender, e) => this.rowLeft(this.checkRowLimit, sender, e);
+        this.dataGridViewAstro.RowLeave += (sender, e) => this.rowLeft(this.checkRowLimitAstro, sender, e);
+        this.dataGridViewTemp.RowLeave += (sender, e) => this.rowLeft(this.checkRowLimitTemp, sender, e);
 
         #region Language 初始化
         this.updateLanguage();
@@ -85,7 +85,7 @@ public partial class FormDeviceAstro01 : Form
 
     /// <summary>
     /// Under Mono a row typed into a grid's new-row line raises no RowsAdded; this lists and
-    /// numbers such a row as itemRowsChanged does. CellEndEdit runs while the row is still the
+    /// numbers such a row as dataGridViewTime_RowsAdded does. CellEndEdit runs while the row is still the
     /// new-row line, whose cells read empty, so the *_CellEndEdit handlers check it afterwards.
     /// </summary>
     private void takeEditedRow(DataGridViewRow row)
@@ -99,7 +99,7 @@ public partial class FormDeviceAstro01 : Form
     }
 
     /// <summary>
-    /// Runs a row-limit check (forcedOnlyEndTo12*) after a row is left, once the grid has moved on:
+    /// Runs a row-limit check (checkRowLimit*) after a row is left, once the grid has moved on:
     /// Mono leaves a row typed into the new-row line as it moves into the next new-row line, and
     /// a click on another row leaves that line too, so one check runs for the rows left at once.
     /// A Mono grid told to drop its new-row line while the current cell stands in it, untouched,
@@ -128,7 +128,7 @@ public partial class FormDeviceAstro01 : Form
 
     /// <summary>
     /// Called after a grid is left. A click on the all-days button moves the focus from the grid
-    /// to the button first, so the row last edited stays for setTabEvent; a move elsewhere
+    /// to the button first, so the row last edited stays for buttonSet_Click; a move elsewhere
     /// forgets it.
     /// </summary>
     private void leaveGrid()
