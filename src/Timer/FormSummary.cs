@@ -155,7 +155,7 @@ namespace Timer
             // The labels are set after InitializeComponent, so they replace the designer's fixed
             // Spanish texts.
             this.LanguageChanged();
-            this.UpdateActiveShutter();
+            this.BuildSummaryText();
         }
 
         private void LanguageChanged()
@@ -170,7 +170,7 @@ namespace Timer
         /// Builds the whole summary by appending to Text over and over. A null device leaves the
         /// box empty. Sections print in a fixed order, and each one ends with its own line breaks.
         /// </summary>
-        private void UpdateActiveShutter()
+        private void BuildSummaryText()
         {
             string line = "\r\n";
             string line2 = "\r\n\r\n";
@@ -186,11 +186,11 @@ namespace Timer
                 this.textBoxview.Text += lg.GetResourceManager().GetString("sm_program", lg.GetCulture());
                 this.textBoxview.Text += line;
                 #region prog1-------------------------------------------------------
-                // The low two bits of program[2] select the schedule mode, 0 to 3, so every value
+                // The low two bits of flags[2] select the schedule mode, 0 to 3, so every value
                 // has a case. Bits 0x04, 0x08/0x10, 0x20, 0x40 and 0x80 of the same byte are
                 // decoded separately further down.
-                int progarion = this.device.GetFlags()[2] & 3;
-                switch (progarion)
+                int scheduleMode = this.device.GetFlags()[2] & 3;
+                switch (scheduleMode)
                 {
                     case 0:
                         this.textBoxview.Text += lg.GetResourceManager().GetString("sm_desactive", lg.GetCulture());
@@ -208,14 +208,14 @@ namespace Timer
                             // Only the hour and minute (data[4], data[5]) matter, since today's
                             // date just carries them for "HH:mm" formatting. An hour of 24 or
                             // more, or a minute of 60 or more, throws.
-                            DateTime OnHour = new DateTime(now.Year, now.Month, now.Day, (int)this.device.GetData()[4], (int)this.device.GetData()[5], 0);
+                            DateTime recalcStart = new DateTime(now.Year, now.Month, now.Day, this.device.GetData()[4], this.device.GetData()[5], 0);
 
                             int DayFrequency = this.device.GetData()[6];
                             int Weekfrequency = this.device.GetData()[7];
                             int TypeofDay = this.device.GetData()[8];
                             // This is the same trick for the second block, using data[9] and
                             // data[10] as hour and minute.
-                            DateTime MonthsDays = new DateTime(now.Year, now.Month, now.Day, (int)this.device.GetData()[9], (int)this.device.GetData()[10], 0);
+                            DateTime repeatStart = new DateTime(now.Year, now.Month, now.Day, this.device.GetData()[9], this.device.GetData()[10], 0);
 
                             this.textBoxview.Text += lg.GetResourceManager().GetString("sm_recalculate", lg.GetCulture());
                             this.textBoxview.Text += line + tab;
@@ -233,7 +233,7 @@ namespace Timer
                                 this.textBoxview.Text += lg.GetResourceManager().GetString("sm_hours", lg.GetCulture()) + td + Recurrencia + td + line2 + td;
                             }
                             this.textBoxview.Text += lg.GetResourceManager().GetString("sm_Days", lg.GetCulture()) + td + DayLabel(DaysOfWeek) + td + line2 + td;
-                            this.textBoxview.Text += lg.GetResourceManager().GetString("sm_starting", lg.GetCulture()) + td + OnHour.ToString("HH:mm");
+                            this.textBoxview.Text += lg.GetResourceManager().GetString("sm_starting", lg.GetCulture()) + td + recalcStart.ToString("HH:mm");
                             this.textBoxview.Text += line + tab;
 
                             this.textBoxview.Text += lg.GetResourceManager().GetString("sm_repcad", lg.GetCulture());
@@ -250,7 +250,7 @@ namespace Timer
                                 this.textBoxview.Text += lg.GetResourceManager().GetString("sm_hours", lg.GetCulture()) + td + Weekfrequency + td + line2 + td;
                             }
                             this.textBoxview.Text += lg.GetResourceManager().GetString("sm_Days", lg.GetCulture()) + td + DayLabel(TypeofDay) + td + line2 + td;
-                            this.textBoxview.Text += lg.GetResourceManager().GetString("sm_starting", lg.GetCulture()) + td + MonthsDays.ToString("HH:mm");
+                            this.textBoxview.Text += lg.GetResourceManager().GetString("sm_starting", lg.GetCulture()) + td + repeatStart.ToString("HH:mm");
                         }
                         break;
                     case 3:
@@ -264,7 +264,7 @@ namespace Timer
                 this.textBoxview.Text += lg.GetResourceManager().GetString("sm_restime", lg.GetCulture());
                 this.textBoxview.Text += line;
                 #region tiempt-------------------------------------------------------
-                // Bit 0x04 of program[2] is masked, so only 0 and 4 can occur.
+                // Bit 0x04 of flags[2] is masked, so only 0 and 4 can occur.
                 int flagTime = this.device.GetFlags()[2] & 4;
                 switch (flagTime)
                 {
@@ -277,7 +277,7 @@ namespace Timer
                         // data[11], which is the reverse of the byte order. A month or day of 0,
                         // or a value out of range, makes the DateTime constructor throw and the
                         // whole summary fails.
-                        DateTime ctime = new DateTime(this.device.GetData()[13] + 0x7d0, this.device.GetData()[12], this.device.GetData()[11], (int)this.device.GetData()[14], this.device.GetData()[15], 0);
+                        DateTime ctime = new DateTime(this.device.GetData()[13] + 0x7d0, this.device.GetData()[12], this.device.GetData()[11], this.device.GetData()[14], this.device.GetData()[15], 0);
                         this.textBoxview.Text += (ctime.ToString("dd/MM/yyyy HH:mm"));
                         break;
                 }
@@ -288,7 +288,7 @@ namespace Timer
                 this.textBoxview.Text += lg.GetResourceManager().GetString("sm_activewin", lg.GetCulture());
                 this.textBoxview.Text += line;
                 #region ventana
-                // In program[3], bits 0-1 are the active ID mode and bits 2-3 are the window mode.
+                // In flags[3], bits 0-1 are the active ID mode and bits 2-3 are the window mode.
                 // The section is marked deactivated only when both are zero.
                 int flagIDactivo = this.device.GetFlags()[3] & 3;
                 int flagWindow = this.device.GetFlags()[3] & 0xc;
@@ -317,10 +317,10 @@ namespace Timer
                             // data[0x10..0x12] for the start and data[0x13..0x15] for the end,
                             // each year plus 2000. Value 2 of the two low bits has no case and
                             // adds nothing after the heading.
-                            DateTime now = new DateTime(this.device.GetData()[0x10] + 0x7d0, this.device.GetData()[0x11], this.device.GetData()[0x12]);
-                            DateTime time2 = new DateTime(this.device.GetData()[0x13] + 0x7d0, this.device.GetData()[20], this.device.GetData()[0x15]);
+                            DateTime activeIdFrom = new DateTime(this.device.GetData()[0x10] + 0x7d0, this.device.GetData()[0x11], this.device.GetData()[0x12]);
+                            DateTime activeIdTo = new DateTime(this.device.GetData()[0x13] + 0x7d0, this.device.GetData()[0x14], this.device.GetData()[0x15]);
                             this.textBoxview.Text += lg.GetResourceManager().GetString("sm_from", lg.GetCulture());
-                            this.textBoxview.Text += " " + now.ToString("dd/MM/yyyy") + " - " + time2.ToString("dd/MM/yyyy") + ".";
+                            this.textBoxview.Text += " " + activeIdFrom.ToString("dd/MM/yyyy") + " - " + activeIdTo.ToString("dd/MM/yyyy") + ".";
                             break;
                     }
                     #endregion
@@ -346,10 +346,10 @@ namespace Timer
                                 // The window range is stored at data[0x16..0x18] and
                                 // data[0x19..0x1b] in the same year offset, month, day layout as
                                 // the active ID range. A zero day or month throws here too.
-                                DateTime time3 = new DateTime(this.device.GetData()[0x16] + 0x7d0, this.device.GetData()[0x17], this.device.GetData()[0x18]);
-                                DateTime time4 = new DateTime(this.device.GetData()[0x19] + 0x7d0, this.device.GetData()[0x1a], this.device.GetData()[0x1b]);
+                                DateTime windowFrom = new DateTime(this.device.GetData()[0x16] + 0x7d0, this.device.GetData()[0x17], this.device.GetData()[0x18]);
+                                DateTime windowTo = new DateTime(this.device.GetData()[0x19] + 0x7d0, this.device.GetData()[0x1a], this.device.GetData()[0x1b]);
                                 this.textBoxview.Text += lg.GetResourceManager().GetString("sm_from", lg.GetCulture());
-                                this.textBoxview.Text += " " + time3.ToString("dd/MM/yyyy") + " - " + time4.ToString("dd/MM/yyyy") + ".";
+                                this.textBoxview.Text += " " + windowFrom.ToString("dd/MM/yyyy") + " - " + windowTo.ToString("dd/MM/yyyy") + ".";
                                 break;
                             }
                     }
@@ -379,19 +379,19 @@ namespace Timer
                 //VANANCE----------------------------------------------------------------
                 this.textBoxview.Text += lg.GetResourceManager().GetString("sm_advance", lg.GetCulture());
                 this.textBoxview.Text += line;
-                #region flagVanance
-                // Advance (0x20) and delay (0x40) in program[2] are independent. Either or both
+                #region flagAdvance
+                // Advance (0x20) and delay (0x40) in flags[2] are independent. Either or both
                 // can print, and bit 0 and bit 4 of data[0x25] choose which label each one gets.
-                int flagVanance = this.device.GetFlags()[2] & 0x20;
+                int flagAdvance = this.device.GetFlags()[2] & 0x20;
                 int flagLate = this.device.GetFlags()[2] & 0x40;
-                if ((flagVanance != 0) || (flagLate != 0))
+                if ((flagAdvance != 0) || (flagLate != 0))
                 {
-                    if (flagVanance != 0)
+                    if (flagAdvance != 0)
                     {
                         this.textBoxview.Text += line + tab;
                         this.textBoxview.Text += lg.GetResourceManager().GetString("sm_in_advance", lg.GetCulture());
                         this.textBoxview.Text += line;
-                        int tmpx = (int)this.device.GetData()[0x25] & 1;
+                        int tmpx = this.device.GetData()[0x25] & 1;
                         if (tmpx != 0)
                         {
                             this.textBoxview.Text += lg.GetResourceManager().GetString("sm_from", lg.GetCulture());
@@ -406,7 +406,7 @@ namespace Timer
                         this.textBoxview.Text += line + tab;
                         this.textBoxview.Text += lg.GetResourceManager().GetString("sm_delay", lg.GetCulture());
                         this.textBoxview.Text += line;
-                        int tmpxx = (int)this.device.GetData()[0x25] & 0x10;
+                        int tmpxx = this.device.GetData()[0x25] & 0x10;
                         if (tmpxx != 0)
                         {
                             this.textBoxview.Text += lg.GetResourceManager().GetString("sm_from", lg.GetCulture());
@@ -429,7 +429,7 @@ namespace Timer
                 this.textBoxview.Text += lg.GetResourceManager().GetString("sm_log_clear", lg.GetCulture());
                 this.textBoxview.Text += line;
                 #region flagClearLog
-                int flagClearLog = (int)this.device.GetFlags()[3] & 0x80;
+                int flagClearLog = this.device.GetFlags()[3] & 0x80;
                 switch (flagClearLog)
                 {
                     case 0:
@@ -451,9 +451,9 @@ namespace Timer
                 this.textBoxview.Text += lg.GetResourceManager().GetString("sm_log_hor", lg.GetCulture());
                 this.textBoxview.Text += line;
                 #region flagLogHor
-                // flagLogHor keeps bits 3-4 of program[2]. Only 0 and 8 print anything; 0x10 and
+                // flagLogHor keeps bits 3-4 of flags[2]. Only 0 and 8 print anything; 0x10 and
                 // 0x18 leave the heading empty.
-                int flagLogHor = (int)this.device.GetFlags()[2] & 0x18;
+                int flagLogHor = this.device.GetFlags()[2] & 0x18;
                 switch (flagLogHor)
                 {
                     case 0:
@@ -489,16 +489,16 @@ namespace Timer
                                 MainPower = true;
                             }
 
-                            string paraofftamper = lg.GetResourceManager().GetString("sm_false", lg.GetCulture());
+                            string turnOffFlagText = lg.GetResourceManager().GetString("sm_false", lg.GetCulture());
                             if (Tamper)
                             {
-                                paraofftamper = lg.GetResourceManager().GetString("sm_true", lg.GetCulture());
+                                turnOffFlagText = lg.GetResourceManager().GetString("sm_true", lg.GetCulture());
                             }
 
-                            string paraofftimetamper = lg.GetResourceManager().GetString("sm_false", lg.GetCulture());
+                            string turnOnFlagText = lg.GetResourceManager().GetString("sm_false", lg.GetCulture());
                             if (MainPower)
                             {
-                                paraofftimetamper = lg.GetResourceManager().GetString("sm_true", lg.GetCulture());
+                                turnOnFlagText = lg.GetResourceManager().GetString("sm_true", lg.GetCulture());
                             }
 
                             this.textBoxview.Text += line + tab;
@@ -506,11 +506,11 @@ namespace Timer
                             this.textBoxview.Text += line;
                             // The hour and minute are concatenated as plain integers with no
                             // padding, so 7 and 5 print as "7:5".
-                            this.textBoxview.Text += TurnOffHour + ":" + TurnOffMinute + "  " + paraofftamper;
+                            this.textBoxview.Text += TurnOffHour + ":" + TurnOffMinute + "  " + turnOffFlagText;
                             this.textBoxview.Text += line + tab;
                             this.textBoxview.Text += lg.GetResourceManager().GetString("sm_turnon", lg.GetCulture());
                             this.textBoxview.Text += line;
-                            this.textBoxview.Text += TurnOnHour + ":" + TurnOnMinute + "  " + paraofftimetamper;
+                            this.textBoxview.Text += TurnOnHour + ":" + TurnOnMinute + "  " + turnOnFlagText;
                             int flagVan = this.device.GetFlags()[3] & 64;
                             if (flagVan != 0)
                             {
