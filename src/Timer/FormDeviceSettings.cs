@@ -144,20 +144,19 @@ namespace Timer
 					// subtracted for the combo index. Bytes 3 and 8 are stored 0-based and used as
 					// is. Bytes 4, 5, 9 and 10 are hour and minute; today's date only fills the
 					// picker value.
-					comboBoxOnMonth.SelectedIndex = (int)device.GetData()[1] - 1;
-					comboBoxOnWeek.SelectedIndex = (int)device.GetData()[2] - 1;
-					comboDateTimeOn.SelectedIndex = (int)device.GetData()[3];
-					dateTimePickerOnTime.Value = new DateTime(dt.Year,dt.Month,dt.Day, (int)device.GetData()[4],(int)device.GetData()[5],0);
+					comboBoxOnMonth.SelectedIndex = device.GetData()[1] - 1;
+					comboBoxOnWeek.SelectedIndex = device.GetData()[2] - 1;
+					comboDateTimeOn.SelectedIndex = device.GetData()[3];
+					dateTimePickerOnTime.Value = new DateTime(dt.Year,dt.Month,dt.Day, device.GetData()[4],device.GetData()[5],0);
 					
-					comboBoxOffMonth.SelectedIndex = (int)device.GetData()[6] - 1;
-					comboBoxOffWeek.SelectedIndex = (int)device.GetData()[7] - 1;
-					comboDateTimeOff.SelectedIndex = (int)device.GetData()[8];
-					dateTimePickerOffTime.Value = new DateTime(dt.Year,dt.Month,dt.Day, (int)device.GetData()[9],(int)device.GetData()[10],0);
+					comboBoxOffMonth.SelectedIndex = device.GetData()[6] - 1;
+					comboBoxOffWeek.SelectedIndex = device.GetData()[7] - 1;
+					comboDateTimeOff.SelectedIndex = device.GetData()[8];
+					dateTimePickerOffTime.Value = new DateTime(dt.Year,dt.Month,dt.Day, device.GetData()[9],device.GetData()[10],0);
 				}
 				else
 				{
-					DateTime dt = DateTime.Now;
-					int nYear = dt.Year;
+					int nYear = DateTime.Now.Year;
 
 					// These are defaults when the device holds no rule. Index 2 is the third month
 					// item, and index 4 and index 6 are the last week and day items.
@@ -198,81 +197,81 @@ namespace Timer
 				// The year byte is an offset from 2000, so 15 becomes 2015. Day, month and year
 				// come from bytes 11, 12 and 13, and hour and minute from bytes 14 and 15.
 				dateTimePickerAstroDate.Value = new DateTime( device.GetData()[13]+2000, 
-															   (int)device.GetData()[12], 
-															   (int)device.GetData()[11], 
-															   (int)device.GetData()[14],
-															   (int)device.GetData()[15],
+															   device.GetData()[12], 
+															   device.GetData()[11], 
+															   device.GetData()[14],
+															   device.GetData()[15],
 															   0);
 			}
 			
 
 			// Bits 0x03 of flags byte 3 are the hourly beeper: 0x1 is on with no period, and 0x3
 			// is on with the period held in bytes 16 to 21.
-			int nBeepMask	= device.GetFlags()[3] & 0x03;
+			int hourBeepMask	= device.GetFlags()[3] & 0x03;
 			// Bits 0x0C of flags byte 3 are the alarm beeper: 0x4 is on with no period, and 0xC is
 			// on with the period held in bytes 22 to 27.
-			int nlightMask	= device.GetFlags()[3] & 0x0C;
+			int alarmBeepMask	= device.GetFlags()[3] & 0x0C;
 
-			if( nBeepMask != 0 )
+			if( hourBeepMask != 0 )
 			{
 				SetBeep.Checked = true;
 
-				if( nBeepMask == 0x1 )
+				if( hourBeepMask == 0x1 )
 				{
 					BeepHour.Checked = false;
 				}
-				else if( nBeepMask == 0x3 ) 
+				else if( hourBeepMask == 0x3 ) 
 				{
 					BeepHour.Checked = true;
 					dateTimePickerStart.Value = new DateTime( device.GetData()[16]+2000, 
-																(int)device.GetData()[17], 
-																(int)device.GetData()[18]);
+																device.GetData()[17], 
+																device.GetData()[18]);
 					dateTimePickerFinish.Value = new DateTime( device.GetData()[19]+2000, 
-																(int)device.GetData()[20], 
-																(int)device.GetData()[21]);
+																device.GetData()[20], 
+																device.GetData()[21]);
 
 				}
 
 			}
 
-			if( nlightMask != 0 )
+			if( alarmBeepMask != 0 )
 			{
 				SetBeep.Checked = true;
 
-				if( nlightMask == 0x4 )
+				if( alarmBeepMask == 0x4 )
 				{
 					BeepAlarm.Checked = false;
 				}
-				else if( nlightMask == 0xC ) 
+				else if( alarmBeepMask == 0xC ) 
 				{
 					BeepAlarm.Checked = true;
 					dateTimePickerAstroStart.Value = new DateTime( device.GetData()[22]+2000, 
-																(int)device.GetData()[23], 
-																(int)device.GetData()[24]);
+																device.GetData()[23], 
+																device.GetData()[24]);
 
 					dateTimePickerAstroFinish.Value = new DateTime( device.GetData()[25]+2000, 
-																(int)device.GetData()[26], 
-																(int)device.GetData()[27]);
+																device.GetData()[26], 
+																device.GetData()[27]);
 
 				}
 
 			}
 			
 
-			int LightTimerOn	= device.GetFlags()[2] & 0x80;
+			int codeSet	= device.GetFlags()[2] & 0x80;
 
-			if( LightTimerOn != 0 )
+			if( codeSet != 0 )
 			{
 				SetLight.Checked = true;
 
 				// The access code is a big-endian ushort in bytes 30 and 31. For example, 0x01 and
 				// 0x2C give 300.
-				ushort n = (ushort)(((ushort)device.GetData()[30] << 8)+(ushort)device.GetData()[31]);
+				ushort code = (ushort)((device.GetData()[30] << 8) + device.GetData()[31]);
 
 				// The same value fills both boxes, so the match check in onButtonOK passes when
 				// the dialog is reopened unchanged.
-				maskedTextBoxOn.Text = n.ToString();
-				maskedTextBoxOff.Text = n.ToString();
+				maskedTextBoxOn.Text = code.ToString();
+				maskedTextBoxOff.Text = code.ToString();
 			}
 
 
@@ -286,9 +285,7 @@ namespace Timer
 			{
 				SetFlash.Checked = true;
 
-				int nbitFlashOn = device.GetData()[37] & 0x01;
-
-				if( nbitFlashOn != 0 )
+				if( (device.GetData()[37] & 0x01) != 0 )
 				{
 					checkBoxFlashOn.Checked = true;
 				}
@@ -299,9 +296,7 @@ namespace Timer
 			{
 				SetFlash.Checked = true;
 
-				int nbitFlashOff = device.GetData()[37] & 0x10;
-
-				if( nbitFlashOff != 0 )
+				if( (device.GetData()[37] & 0x10) != 0 )
 				{
 					checkBoxFlashOff.Checked = true;
 				}
@@ -309,15 +304,13 @@ namespace Timer
 
 			// Flags byte 3 bit 0x80 means byte 41 holds the contrast. The track bar maximum is 7,
 			// and a byte above 7 makes the Value setter throw.
-			int LightControl	= device.GetFlags()[3] & 0x80;
+			int contrastSet	= device.GetFlags()[3] & 0x80;
 
-			if( LightControl != 0 )
+			if( contrastSet != 0 )
 			{
 				SetLCD.Checked = true;
 
-				int contrastValue =(int)device.GetData()[41];
-
-				trackBarContrast.Value = contrastValue;
+				trackBarContrast.Value = device.GetData()[41];
 
 				// The text box is read-only and only mirrors the track bar.
 				textBoxContrast.Text = trackBarContrast.Value.ToString();
@@ -735,7 +728,7 @@ namespace Timer
 			// The device's flag and data arrays have already been changed in place by this point.
 			// Closing the form is the only other result.
 			Dispose();
-		}// onButton_ok
+		}// onButtonOK
 
 		/// <summary>
 		/// onButtonCancel.
@@ -745,7 +738,7 @@ namespace Timer
 			// Cancel writes nothing, so the device bytes keep the values they had when the dialog
 			// opened.
 			Dispose();
-		}//onButton_Cancel
+		}//onButtonCancel
 
 		/// <summary>
 		/// onSetHour.
@@ -805,19 +798,19 @@ namespace Timer
 			this.groupBoxRadio.Text =						lang.GetResourceManager().GetString(Strings.RADIO, lang.GetCulture());
 			this.SetRadio.Text =							lang.GetResourceManager().GetString(Strings.ENABLE, lang.GetCulture());
 
-			System.Windows.Forms.ComboBox.ObjectCollection comboBoxEventOn = 
+			System.Windows.Forms.ComboBox.ObjectCollection operationItems = 
 					this.combo_radio_operation.Items;
 
 			// This order defines the mode mapping: item 0 is mode 1, item 1 is the rule mode 2,
 			// and item 2 is mode 3.
-			object[] comboBoxEventOnItems = new object[3];
-			comboBoxEventOnItems[0] = lang.GetResourceManager().GetString(Strings.ALARM, lang.GetCulture());
+			object[] operationNames = new object[3];
+			operationNames[0] = lang.GetResourceManager().GetString(Strings.ALARM, lang.GetCulture());
 
-			comboBoxEventOnItems[1] = lang.GetResourceManager().GetString(Strings.RADIO_RULE, lang.GetCulture());
+			operationNames[1] = lang.GetResourceManager().GetString(Strings.RADIO_RULE, lang.GetCulture());
 
-			comboBoxEventOnItems[2] = lang.GetResourceManager().GetString(Strings.AZUAN_DATABASE, lang.GetCulture());
+			operationNames[2] = lang.GetResourceManager().GetString(Strings.AZUAN_DATABASE, lang.GetCulture());
 
-			comboBoxEventOn.AddRange(comboBoxEventOnItems);
+			operationItems.AddRange(operationNames);
 
 			this.labelMo.Text =								lang.GetResourceManager().GetString(Strings.RECEIVE_MONTH, lang.GetCulture());
 			this.labelAt.Text =								lang.GetResourceManager().GetString(Strings.AT, lang.GetCulture());

@@ -54,7 +54,7 @@ namespace Timer
 		/// </summary>
 		internal bool IsCodeAccepted( string typed )
 		{
-			ushort code = (ushort)(((ushort)device.GetData()[30] << 8)+(ushort)device.GetData()[31]);
+			ushort code = (ushort)((device.GetData()[30] << 8) + device.GetData()[31]);
 
 			ushort n;
 
