@@ -85,8 +85,8 @@ public partial class FormDeviceAstro01 : Form
 
     /// <summary>
     /// Under Mono a row typed into a grid's new-row line raises no RowsAdded; this lists and
-    /// numbers such a row as dataGridViewTime_RowsAdded does. CellEndEdit runs while the row is still the
-    /// new-row line, whose cells read empty, so the *_CellEndEdit handlers check it afterwards.
+    /// numbers such a row as the *_RowsAdded handlers do. CellEndEdit runs while the row is still
+    /// the new-row line, whose cells read empty, so the *_CellEndEdit handlers check it afterwards.
     /// </summary>
     private void takeEditedRow(DataGridViewRow row)
     {
